@@ -1,0 +1,3 @@
+namespace GALNONIA.input.DORAST.view.inp
+{
+}

@@ -1,0 +1,121 @@
+using GALNONIA.common;
+using GALNONIA.constant;
+using GALNONIA.exception;
+using System.IO;
+using System.Windows.Forms;
+using GALNONIA.main.info;
+using GALNONIA.input.common.view;
+
+namespace GALNONIA.main.fun
+{
+    /// <summary>
+    /// 工程编辑器管理类
+    /// </summary>
+    public class ProjectMgr
+    {
+        /// <summary>
+        /// 初始化计算模块包
+        /// </summary>
+        public void InitCalcPramItem(CalcProgramManager calcProgram, ref CalcProgramInfo CurCalcProgram)
+        {
+            // The list item is built but never added to any list view; the only effect of the loop
+            // is choosing the program whose display name is "设备源项".
+            foreach (CalcProgramInfo calProgramInfo in calcProgram.CalcProgramInfos)
+            {
+                ListViewItem listViewItem = new ListViewItem(calProgramInfo.DisplayName,
+                                                          GetCalcImageKey(calProgramInfo.Type));
+                listViewItem.Tag = calProgramInfo;
+
+                if (calProgramInfo.DisplayName == "设备源项")
+                {
+                    CurCalcProgram = calProgramInfo;
+                }
+            }
+        }
+
+        public void InitProjectInfo(CalcProgramManager calcPramManager, ref TextBox textBox)
+        {
+             textBox.Text = calcPramManager.SystemInfo.WorkspacePath;
+        }
+
+        /// <summary>
+        /// 新建工程
+        /// </summary> 
+        public void CreateProj(ProjectInfo projectInfo)
+        {
+            // An existing folder is refused, so a project never overwrites another one.
+            if (Directory.Exists(projectInfo.Path))
+            {
+                throw new PlatException("工程路径：" + projectInfo.Path + "已经存在。");
+            }
+
+            Directory.CreateDirectory(projectInfo.Path);
+            foreach (CalcProgramInfo calcPramInfo in projectInfo.CalcPramInfoList.Values)
+            {
+                //新建计算程序的工程文件目录
+                Directory.CreateDirectory(projectInfo.Path + "\\" + calcPramInfo.DisplayName);
+                Directory.CreateDirectory(projectInfo.Path + "\\" + calcPramInfo.DisplayName + "\\InputFile");
+                Directory.CreateDirectory(projectInfo.Path + "\\" + calcPramInfo.DisplayName + "\\OutputFile");
+
+                //隐藏计算程序的工程文件目录
+                File.SetAttributes(projectInfo.Path + "\\" + calcPramInfo.DisplayName, FileAttributes.Hidden);
+                File.SetAttributes(projectInfo.Path + "\\" + calcPramInfo.DisplayName + "\\InputFile", FileAttributes.Hidden);
+                File.SetAttributes(projectInfo.Path + "\\" + calcPramInfo.DisplayName + "\\OutputFile", FileAttributes.Hidden);
+
+                //创建计算程序的输入、输出文件
+                foreach (CalcUnitInfo calcUnitInfo in calcPramInfo.CalcUnitInfos)
+                {
+                    foreach (CalcPramFileInfo calcPramFileInfo in calcUnitInfo.InpFileDefNames)
+                    {
+                        if (calcPramFileInfo.IsCreate)
+                        {
+                            // Template input files are moved out of the nuclide info folder, so
+                            // each template is available to only one project creation unless it is
+                            // replaced.
+                            string fileName = SystemConst.NUCLIDEINFOPATH + "\\InpFile\\" + calcPramFileInfo.FileName;
+                            FileOptTool.MoveFile(fileName, projectInfo.Path + "\\" + calcPramInfo.DisplayName + "\\InputFile\\" + calcPramFileInfo.FileName);
+                        }
+                    }
+
+                    foreach (CalcPramFileInfo calcPramFileInfo in calcUnitInfo.OutFileDefNames)
+                    {
+                        if (calcPramFileInfo.IsCreate)
+                        {
+                            FileOptTool.CreateEmptyFile(projectInfo.Path + "\\" + calcPramInfo.DisplayName + "\\OutputFile\\" + calcPramFileInfo.FileName);
+                        }
+                    }                   
+                }
+            }
+
+            // The project file is written last, so a failure above leaves the folders without a
+            // .proj file.
+            XMLSerializerMgr.XMLSerialize(projectInfo, projectInfo.Path + "\\" + projectInfo.Name + ".proj");
+        }
+
+        /// <summary>
+        /// 检查计算程序
+        /// </summary>
+        public void CheckCalcProgram(CalcProgramInfo calcPramInfo)
+        {
+            foreach (CalcUnitInfo calcUnitInfo in calcPramInfo.CalcUnitInfos)
+            {
+                foreach (string inpFilePath in calcUnitInfo.InpFileFullNames)
+                {
+                    // Input paths must contain a backslash; otherwise LastIndexOf returns -1 and
+                    // Substring throws.
+                    string path = inpFilePath.Substring(0, inpFilePath.LastIndexOf("\\"));
+                    if (!Directory.Exists(path))
+                    {
+                        throw new PlatException("路径：" + path + "不存在！"); 
+                    }
+                }
+            }
+        }
+
+        private string GetCalcImageKey(CalcType calcType)
+        {
+            // For example, type value X gives the key "exe_X.PNG", using the enum's name.
+            return "exe_" + calcType + ".PNG";
+        }
+    }
+}
