@@ -8,7 +8,6 @@ using System.IO;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using GALNONIA.input.common.view;
-using GALNONIA.input.DORAST.info;
 using GALNONIA.constant;
 using GALNONIA.exception;
 using GALNONIA.input.common.fun;
@@ -115,8 +114,8 @@ namespace GALNONIA.main.fun
                         tmpFileInfo.CopyTo(calcUnitInfo.OutFileFullNames[index], true);
                         tmpFileInfo.Attributes = tmpFileInfo.Attributes & ~FileAttributes.ReadOnly & ~FileAttributes.Hidden;
                         tmpFileInfo.Delete();
-                        index++;
                     }
+                    index++;
                 }
             }
 

@@ -16,15 +16,16 @@ namespace GALNONIA.main.fun
         /// <summary>
         /// 初始化计算模块包
         /// </summary>
-        public void InitCalcPramItem(CalcProgramManager calcProgram, ref CalcProgramInfo CurCalcProgram)
+        public void InitCalcPramItem(CalcProgramManager calcProgram, ref CalcProgramInfo CurCalcProgram, ListView listView)
         {
-            // The list item is built but never added to any list view; the only effect of the loop
-            // is choosing the program whose display name is "设备源项".
+            // Each program gets an item in the list view; the program whose display name is
+            // "设备源项" is also handed back as the current one.
             foreach (CalcProgramInfo calProgramInfo in calcProgram.CalcProgramInfos)
             {
                 ListViewItem listViewItem = new ListViewItem(calProgramInfo.DisplayName,
                                                           GetCalcImageKey(calProgramInfo.Type));
                 listViewItem.Tag = calProgramInfo;
+                listView.Items.Add(listViewItem);
 
                 if (calProgramInfo.DisplayName == "设备源项")
                 {
@@ -69,11 +70,10 @@ namespace GALNONIA.main.fun
                     {
                         if (calcPramFileInfo.IsCreate)
                         {
-                            // Template input files are moved out of the nuclide info folder, so
-                            // each template is available to only one project creation unless it is
-                            // replaced.
+                            // The template input file is copied from the nuclide info folder, so
+                            // every new project starts from it.
                             string fileName = SystemConst.NUCLIDEINFOPATH + "\\InpFile\\" + calcPramFileInfo.FileName;
-                            FileOptTool.MoveFile(fileName, projectInfo.Path + "\\" + calcPramInfo.DisplayName + "\\InputFile\\" + calcPramFileInfo.FileName);
+                            File.Copy(fileName, projectInfo.Path + "\\" + calcPramInfo.DisplayName + "\\InputFile\\" + calcPramFileInfo.FileName);
                         }
                     }
 

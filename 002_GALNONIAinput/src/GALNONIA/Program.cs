@@ -1,0 +1,20 @@
+using System;
+using System.Windows.Forms;
+using GALNONIA.main.view;
+
+namespace GALNONIA
+{
+    static class Program
+    {
+        /// <summary>
+        /// 程序入口
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new MainForm());
+        }
+    }
+}
