@@ -1,6 +1,6 @@
-// Stand-in for the chart control: its plain painting. Titles on top, the legend docked at top or
-// bottom, then one box per chart area; every series is drawn in the first area: columns, lines
-// (spline, step), pie slices or a radar polygon, the Y axis on a log scale when IsLogarithmic.
+// Stand-in for the chart control: its plain painting. Titles on top, the legend at the bottom, then
+// one box per chart area; every series is drawn in the first area: columns, lines (spline, step),
+// pie slices or a radar polygon, the Y axis on a log scale when IsLogarithmic.
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -135,7 +135,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             return slices;
         }
 
-        /// <summary>Lays the legend's entries out in rows at the top or bottom; returns the rectangle left over.</summary>
+        /// <summary>Lays the legend's entries out in rows at the bottom; returns the rectangle left over.</summary>
         private RectangleF PaintLegend(Graphics g, Legend legend, RectangleF rest)
         {
             List<Tuple<string, Color, int>> entries = new List<Tuple<string, Color, int>>();
@@ -170,7 +170,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 rows.Last().Add(entry);
                 rowWidth += w;
             }
-            float top = legend.Docking == Docking.Top ? rest.Y : rest.Bottom - rows.Count * lineHeight;
+            float top = rest.Bottom - rows.Count * lineHeight;
             foreach (List<Tuple<string, Color, int>> row in rows)
             {
                 float width = row.Sum(en => 20 + g.MeasureString(en.Item1, Font).Width);
@@ -188,8 +188,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 }
                 top += lineHeight;
             }
-            float used = rows.Count * lineHeight;
-            return new RectangleF(rest.X, legend.Docking == Docking.Top ? rest.Y + used : rest.Y, rest.Width, rest.Height - used);
+            return new RectangleF(rest.X, rest.Y, rest.Width, rest.Height - rows.Count * lineHeight);
         }
 
         private void PaintPie(Graphics g, Series series, RectangleF box)

@@ -6,7 +6,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public enum MarkerStyle { None, Diamond }
 
-    public enum Docking { Top, Bottom }
+    public enum Docking { Bottom }
 
     public enum ChartValueType { Auto, Double, String }
 
