@@ -21,7 +21,7 @@ namespace ControlDll.CustomTextBoxGroup
             this.title = new System.Windows.Forms.Label();
             this.unit = new System.Windows.Forms.Label();
             this.errorIcon = new System.Windows.Forms.PictureBox();
-            this.textBox = new CustomTextBox();
+            this.textBox = new ControlDll.CustomTextBoxGroupwithUnit.CustomTextBoxwithUnit();
             ((System.ComponentModel.ISupportInitialize)(this.errorIcon)).BeginInit();
             this.SuspendLayout();
             // 
@@ -81,7 +81,7 @@ namespace ControlDll.CustomTextBoxGroup
         private System.Windows.Forms.ToolTip errorText;
         private System.Windows.Forms.Label title;
         private System.Windows.Forms.PictureBox errorIcon;
-        private CustomTextBox textBox;
+        private ControlDll.CustomTextBoxGroupwithUnit.CustomTextBoxwithUnit textBox;
         private System.Windows.Forms.Label unit;
     }
 }
