@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using GALNONIA.main.fun;
 using GALNONIA.main.info;
@@ -67,7 +68,7 @@ namespace GALNONIA.main.view
         {
             ProjectInfo = new ProjectInfo();
             ProjectInfo.Name = textBox_name.Text;
-            ProjectInfo.Path = textBox_path.Text + "\\" + textBox_name.Text;
+            ProjectInfo.Path = Path.GetFullPath(textBox_path.Text) + "\\" + textBox_name.Text;
             foreach (ListViewItem item in listView_program.CheckedItems)
             {
                 CalcProgramInfo calcProgramInfo = (CalcProgramInfo)item.Tag;
