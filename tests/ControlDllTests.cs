@@ -156,6 +156,37 @@ namespace GALNONIA.Tests
             Assert.Null(byPercent.Series[0]["CollectedThreshold"]);
         }
 
+        private class ClickablePie : CustomChart_Pie
+        {
+            public ClickablePie() : base("饼", Info, false, false) { }
+
+            public void Click(int x, int y)
+            {
+                OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+            }
+        }
+
+        [Fact]
+        public void PieChartExplodesTheClickedSliceAndCollapsesItOnASecondClick()
+        {
+            var pie = new ClickablePie();
+            InForm(pie, () =>
+            {
+                pie.Refresh();
+                var hit = Enumerable.Range(0, pie.Width * pie.Height)
+                    .Select(i => new { X = i % pie.Width, Y = i / pie.Width })
+                    .First(p => pie.HitTest(p.X, p.Y).ChartElementType == ChartElementType.DataPoint);
+                int index = pie.HitTest(hit.X, hit.Y).PointIndex;
+
+                pie.Click(hit.X, hit.Y);
+                Assert.Equal("Exploded=true", pie.Series[0].Points[index].CustomProperties);
+                Assert.Equal(1, pie.Series[0].Points.Count(p => p.CustomProperties != ""));
+
+                pie.Click(hit.X, hit.Y);
+                Assert.All(pie.Series[0].Points, p => Assert.Equal("", p.CustomProperties));
+            });
+        }
+
         [Fact]
         public void RadarAndStepLineChartsBuildTheirSeries()
         {

@@ -16,6 +16,7 @@ public class CustomChart_Pie : CustomChart
         public CustomChart_Pie(string title, SeriesInfo seriesInfo,bool isRealValue,bool isShowOther)
             : base()
         {
+            InitializeComponent();
             this.Name = title;
 
 
@@ -125,7 +126,7 @@ public class CustomChart_Pie : CustomChart
             }
         }
         /// <summary>
-        /// Wires the mouse handlers; they only take effect if something calls this method.
+        /// Wires the mouse handlers; the constructor calls it.
         /// </summary>
         private void InitializeComponent()
         {
