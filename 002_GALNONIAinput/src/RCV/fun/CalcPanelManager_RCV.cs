@@ -14,7 +14,6 @@ using System.Data;
 using GALNONIA.exception;
 using GALNONIA.main.info;
 using System.IO;
-using GALNONIA.db.common.fun;
 
 namespace GALNONIA.input.RCV.fun
 {
@@ -63,9 +62,9 @@ namespace GALNONIA.input.RCV.fun
 
         protected override void LoadInpFile()
         {
-            // Clearing before the null check means a failed import still leaves the list empty.
+            // Clearing before the empty-path check means a failed import still leaves the list empty.
             this._calcPramInfo.CalcUnitInfos[0].InpFileFullNames.Clear();
-            if (_inpFileText == null)
+            if (string.IsNullOrEmpty(_inpFileText))
             {
                 throw new PlatException("请选择需要导入的输入文件。");
             }

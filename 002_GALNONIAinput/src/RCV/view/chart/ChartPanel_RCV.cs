@@ -96,6 +96,7 @@ namespace GALNONIA.input.RCV.view.chart
 
             customMulChart.Dock = System.Windows.Forms.DockStyle.Fill;
 
+            tabPage.Controls.Clear();
             tabPage.Controls.Add(customMulChart);
         }
 
