@@ -110,9 +110,7 @@
               if (IsStandModel)
               {
                   _calcPramInfo.CalcUnitInfos[0].InpFileFullNames.Clear();
-                  // Only null is rejected here. An empty path goes on to
-                  // CalcDataHandle.LoadInpFile.
-                  if (InpFileTextStand == null)
+                  if (string.IsNullOrEmpty(InpFileTextStand))
                   {
                       throw new PlatException("请选择需要导入的保守模式输入文件。");
                   }
@@ -145,7 +143,7 @@
               if (IsActualityModel)
               {
                   _calcPramInfo.CalcUnitInfos[1].InpFileFullNames.Clear();
-                  if (InpFileTextActuality == null)
+                  if (string.IsNullOrEmpty(InpFileTextActuality))
                   {
                       throw new PlatException("请选择需要导入的现实模式输入文件。");
                   }

@@ -1,7 +1,6 @@
 using GALNONIA.input.common.view;
 using GALNONIA.input.ZGT.fun;
 using GALNONIA.input.common.fun;
-using GALNONIA.util.File;
 using System;
 using System.Windows.Forms;
 

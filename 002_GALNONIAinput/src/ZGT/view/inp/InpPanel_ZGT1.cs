@@ -1,6 +1,5 @@
 using GALNONIA.input.common.view;
 using GALNONIA.input.ZGT.fun;
-using GALNONIA.util.File;
 using System;
 using System.Collections.Generic;
 using GALNONIA.input.common.fun;

@@ -2,10 +2,7 @@ using GALNONIA.input.common.view;
 using GALNONIA.input.ZGT.fun;
 using System.Windows.Forms;
 using GALNONIA.input.common;
-using GALNONIA.input.common.model;
 using GALNONIA.input.common.fun;
-using GALNONIA.input.Items.view;
-using GALNONIA.util.File;
 
 namespace GALNONIA.input.ZGT.view.inp
 {
