@@ -42,6 +42,10 @@ namespace GALNONIA.main.view
         {
             switch (calcProgramInfo.Type)
             {
+                case CalcType.RCV:
+                    return new GALNONIA.input.RCV.fun.CalcPanelManager_RCV(projectInfo, calcProgramInfo);
+                case CalcType.ZGT:
+                    return new GALNONIA.input.ZGT.fun.CalcPanelManager_ZGT(projectInfo, calcProgramInfo);
                 default:
                     throw new PlatException("计算程序" + calcProgramInfo.DisplayName + "尚不可用。");
             }
