@@ -155,7 +155,6 @@ namespace GALNONIA.input.ZGT.view.inp
             this.groupBox_fileInp.TabIndex = 0;
             this.groupBox_fileInp.TabStop = false;
             this.groupBox_fileInp.Text = "文件输入";
-            this.groupBox_fileInp.EnabledChanged += new System.EventHandler(this.groupBox_fileInp_EnableChanged);
             // 
             // button_open2
             // 

@@ -42,9 +42,8 @@ namespace GALNONIA.input.ZGT.view.inp
             groupBox_fileInp.Enabled = radioButton_fileInp.Checked;
             //输入模式标志位切换
             _calcPanelManager.IsFileInp = radioButton_fileInp.Checked;
-            // Both radios' CheckedChanged and the group box's EnabledChanged share this handler,
-            // so one mode switch runs it several times. Every step must give the same result when
-            // repeated.
+            // Both radios' CheckedChanged share this handler, so one mode switch runs it twice.
+            // Every step must give the same result when repeated.
             _calcPanelManager.IsUserInp = radioButton_userInp.Checked;
             // Model choices reach the base flags only here, on a mode switch. The checkbox
             // handlers update only the ZGT flags.
