@@ -74,8 +74,9 @@ namespace GALNONIA.Tests
             _manager.Active(1);
             ((InpPanel_RCV1)_manager.InpPanelList[1]).inp2.Value = 7.5m;
             _manager.Active(2);
-            DataTable nuclides = (DataTable)((InpPanel_RCV2)_manager.InpPanelList[2]).dg_nuclide.DataSource;
-            Assert.Equal(2, nuclides.Rows.Count);
+            DataGridView grid = ((InpPanel_RCV2)_manager.InpPanelList[2]).dg_nuclide;
+            Assert.Equal(new object[] { "Xe133", "I131" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[0].Value));
+            DataTable nuclides = (DataTable)grid.DataSource;
             nuclides.Rows[1][1] = "4.2E+01";
 
             _manager.CheckCalcPramInfo();

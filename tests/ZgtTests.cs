@@ -84,8 +84,9 @@ namespace GALNONIA.Tests
             _manager.Active(1);
             ((InpPanel_ZGT1)_manager.InpPanelList[1]).InpPanel_Stand.inp3.Value = 7.25m;
             _manager.Active(2);
-            DataTable actuality = (DataTable)((InpPanel_ZGT2)_manager.InpPanelList[2]).InpPanel_Actuality.dg_nuclide.DataSource;
-            Assert.Equal(2, actuality.Rows.Count);
+            DataGridView grid = ((InpPanel_ZGT2)_manager.InpPanelList[2]).InpPanel_Actuality.dg_nuclide;
+            Assert.Equal(new object[] { "I131", "Kr85m" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[0].Value));
+            DataTable actuality = (DataTable)grid.DataSource;
             actuality.Rows[1][2] = "66";
 
             _manager.CheckCalcPramInfo();

@@ -53,6 +53,9 @@ namespace GALNONIA.input.RCV.view.inp
         public override void InitParas(List<string> fileMap)
         {
             int line = 3;
+            // Mono's grid leaves out the last row added to a table it is bound to, so the rows
+            // are added unbound and the table is bound again afterwards.
+            dg_nuclide.DataSource = null;
             try
             {
                 for (int i = 2; i < fileMap.Count; i++)
@@ -74,6 +77,10 @@ namespace GALNONIA.input.RCV.view.inp
             catch (Exception)
             {
                 throw new Exception("输入文件第" + line + "行格式错误。");
+            }
+            finally
+            {
+                dg_nuclide.DataSource = _dataTable;
             }
         }
 
