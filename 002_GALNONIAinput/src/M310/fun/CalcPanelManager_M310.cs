@@ -34,14 +34,6 @@ namespace GALNONIA.input.M310.fun
         /// </summary>
         private string InpFilePath;
         /// <summary>
-        ///  是否气态模式
-        /// </summary>
-        public bool IsGasModel { get; set; }
-        /// <summary>
-        ///  是否液态模式
-        /// </summary>
-        public bool IsLiqModel { get; set; }
-        /// <summary>
         /// 输出图片按钮显示的下标
         /// </summary>
         public int ShowIndex { get; set; }
@@ -103,16 +95,14 @@ namespace GALNONIA.input.M310.fun
         /// </summary>
         protected override void LoadInpFile()
         {
-            if (IsGas)
+            if (IsGasModel)
             {                                            //情况2.模式切换
                 // The list is cleared before the check, so a failed check leaves unit 0 with no
                 // file names at all.
                 _calcPramInfo.CalcUnitInfos[0].InpFileFullNames.Clear();
-                // An empty string passes this check. Only null stops it, so a cleared text box
-                // still gets added as a path and sent to ReadFile.
-                if (Text_Gas[0] == null ||
-                    Text_Gas[1] == null ||
-                    Text_Gas[2] == null)
+                if (string.IsNullOrEmpty(Text_Gas[0]) ||
+                    string.IsNullOrEmpty(Text_Gas[1]) ||
+                    string.IsNullOrEmpty(Text_Gas[2]))
                 {
                     throw new PlatException("请选择需要导入的气态模式输入文件。");
                 }
@@ -177,10 +167,10 @@ namespace GALNONIA.input.M310.fun
                 // As with gas, clearing first means a missing liquid file leaves unit 1 empty when
                 // the exception is thrown.
                 _calcPramInfo.CalcUnitInfos[1].InpFileFullNames.Clear();
-                if (Text_Liq[0] == null ||
-                    Text_Liq[1] == null ||
-                    Text_Liq[2] == null ||
-                    Text_Liq[3] == null)
+                if (string.IsNullOrEmpty(Text_Liq[0]) ||
+                    string.IsNullOrEmpty(Text_Liq[1]) ||
+                    string.IsNullOrEmpty(Text_Liq[2]) ||
+                    string.IsNullOrEmpty(Text_Liq[3]))
                 {
                     throw new PlatException("请选择需要导入的液态模式输入文件。");
                 }

@@ -259,6 +259,8 @@ namespace GALNONIA.main.fun
        {
            Process myEXE = new Process();
            List<Process> processList = (List<Process>)e.Argument;
+           // 已启动的计算程序（未选择的模型不启动）
+           List<Process> startedList = new List<Process>();
            int index = 0;
 
            string rootPath = SystemConst.ROOTPATH;
@@ -302,6 +304,7 @@ namespace GALNONIA.main.fun
                           // The same Process object is restarted once per case, and nothing waits
                           // for the previous run to exit.
                           myEXE.Start();
+                          if (!startedList.Contains(myEXE)) startedList.Add(myEXE);
                           //重新加载mygas计算结果
                           while (!File.Exists(GazOUT_Valume[0]))
                           {
@@ -340,6 +343,7 @@ namespace GALNONIA.main.fun
                           FileTemp.CopyTo(GazIN_Valume[1], true);
                           myEXE = processList[index];
                           myEXE.Start();
+                          if (!startedList.Contains(myEXE)) startedList.Add(myEXE);
                           //重新加载myliq计算结果
                           while (!File.Exists(GazOUT_Valume[1]))
                           {
@@ -370,21 +374,22 @@ namespace GALNONIA.main.fun
             //汇总程序的相关参数设置
             myEXE = processList[index - 1];
             myEXE.Start();
+            startedList.Add(myEXE);
             myEXE.WaitForExit();
 
 
-           foreach (Process exep in processList)
+           foreach (Process exep in startedList)
            {
                //等待目标计算程序运行
-               if (!myEXE.WaitForExit(5000))
+               if (!exep.WaitForExit(5000))
                {
-                   myEXE.Kill();
+                   exep.Kill();
                    e.Result = "error";
                }
                else
                {
                    //把运行结果记录下来
-                   e.Result = myEXE.StandardOutput.ReadToEnd();
+                   e.Result = exep.StandardOutput.ReadToEnd();
                }
            }
        }

@@ -5,8 +5,6 @@ using System.IO;
 using GALNONIA.input.common.fun;
 using GALNONIA.input.common.view;
 using GALNONIA.common;
-using ControlDll.TableForm;
-using ControlDll.RichTextForm;
 using ControlDll.CustomDataGridView;
 using GALNONIA.exception;
 using GALNONIA.main.info;

@@ -1,0 +1,48 @@
+using System;
+
+using GALNONIA.input.common.fun;
+using GALNONIA.input.M310.fun;
+using GALNONIA.input.common.view;
+
+
+namespace GALNONIA.input.M310.view.inp.liq
+{
+    public sealed partial class InpPanel_M310_liq_para6 : InpPanel
+    {
+        public InpPanel_M310_liq_para6(CalcPanelManager calcPanelManager)
+            : base(calcPanelManager)
+        {
+            InitializeComponent();
+
+        }
+
+        public override void InitParas(string source)
+        {
+            string para = "";
+            try
+            {
+                para = "SGN";
+                inp38.Value = CalcDataHandle_M310.ReadTable2Para(para, source);
+                para = "SGBDN";
+                inp39.Value = CalcDataHandle_M310.ReadTable2Para(para, source);
+                para = "QBRS";
+                inp40.Value = CalcDataHandle_M310.ReadTable2Para(para, source);
+                // TN 各值以逗号分隔，去掉 ReadTable3Para 结果开头的 "X"
+                para = "TN";
+                inp41.Value = CalcDataHandle_M310.ReadTable3Para(para, source).TrimStart('X', ',');
+                para = "QCVC";
+                inp42.Value = CalcDataHandle_M310.ReadTable2Para(para, source);
+                para = "TERD";
+                inp43.Value = CalcDataHandle_M310.ReadTable2Para(para, source);
+            }
+            catch (Exception)
+            {
+                throw new Exception("输入文件中变量（" + para + "）输入错误。");
+            }
+
+        }
+
+    }
+
+
+}
