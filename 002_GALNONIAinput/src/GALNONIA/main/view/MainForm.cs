@@ -42,6 +42,8 @@ namespace GALNONIA.main.view
         {
             switch (calcProgramInfo.Type)
             {
+                case CalcType.M310:
+                    return new GALNONIA.input.M310.fun.CalcPanelManager_M310(projectInfo, calcProgramInfo);
                 default:
                     throw new PlatException("计算程序" + calcProgramInfo.DisplayName + "尚不可用。");
             }
