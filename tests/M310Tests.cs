@@ -77,13 +77,12 @@ namespace GALNONIA.Tests
             return m.Groups["v"].Value.Split('\n').Where(l => l.Trim() != "").Select(l => Regex.Split(l.Trim(), @"\s+")).ToList();
         }
 
+        /// <summary>The first T inside the tab pages of these titles, each within the one before.</summary>
         private static T Find<T>(Control root, params string[] pages) where T : Control
         {
-            foreach (string page in pages)
-            {
-                root = Descendants(root).OfType<TabPage>().First(p => p.Text == page);
-            }
-            return Descendants(root).OfType<T>().First();
+            if (pages.Length == 0) return Descendants(root).OfType<T>().FirstOrDefault();
+            return Descendants(root).OfType<TabPage>().Where(p => p.Text == pages[0])
+                .Select(p => Find<T>(p, pages.Skip(1).ToArray())).FirstOrDefault(c => c != null);
         }
 
         private static IEnumerable<Control> Descendants(Control root)
@@ -173,7 +172,9 @@ namespace GALNONIA.Tests
         public void TheOutputTablesHoldTheNumbersOfTheOutputFiles()
         {
             CalcPanelManager_M310 manager = RunNewProject();
+            int shown = TestEnv.Messages.Count;
             manager.OutPanelList[0].Active();
+            Assert.Empty(TestEnv.Messages.Skip(shown));
 
             DataTable gasA = (DataTable)Find<DataGridView>(manager.OutPanelList[0], "气态流出物计算结果", "CASE A", "废气处理系统排放的气体放射性活度").DataSource;
             List<string[]> rows = Body(Output(manager, 0, 0), "TABLE 1", '=');
@@ -191,7 +192,9 @@ namespace GALNONIA.Tests
         public void TheChartSeriesHoldTheNumbersOfTheOutputFiles()
         {
             CalcPanelManager_M310 manager = RunNewProject();
+            int shown = TestEnv.Messages.Count;
             manager.ChartPanel.Active();
+            Assert.Empty(TestEnv.Messages.Skip(shown));
 
             Chart noble = Find<Chart>(manager.ChartPanel, "气态流出物计算结果", "CASE B", "废气处理系统排放的惰性气体放射性总活度");
             List<string[]> rows = Body(Output(manager, 2, 0), "TABLE 1", '=').Where(r => int.Parse(r[0]) > 5).ToList();

@@ -48,7 +48,7 @@ static class dataSummary
     static List<List<string>> Blocks(string text)
     {
         var blocks = new List<List<string>> { new List<string>() };
-        foreach (string raw in text.Split('\n'))
+        foreach (string raw in text.Split('\r', '\n'))
         {
             string line = raw.TrimEnd('\r');
             if (line.Trim() == "end") blocks.Add(new List<string>());
