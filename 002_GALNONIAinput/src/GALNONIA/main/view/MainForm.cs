@@ -46,6 +46,8 @@ namespace GALNONIA.main.view
                     return new GALNONIA.input.RCV.fun.CalcPanelManager_RCV(projectInfo, calcProgramInfo);
                 case CalcType.ZGT:
                     return new GALNONIA.input.ZGT.fun.CalcPanelManager_ZGT(projectInfo, calcProgramInfo);
+                case CalcType.M310:
+                    return new GALNONIA.input.M310.fun.CalcPanelManager_M310(projectInfo, calcProgramInfo);
                 default:
                     throw new PlatException("计算程序" + calcProgramInfo.DisplayName + "尚不可用。");
             }
