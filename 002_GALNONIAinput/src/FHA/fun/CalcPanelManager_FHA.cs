@@ -76,8 +76,7 @@ namespace GALNONIA.input.FHA.fun
             if (IsStandModel)
             {//保守模型
                 _calcPramInfo.CalcUnitInfos[0].InpFileFullNames.Clear();
-                // Only null is rejected; an empty path string goes on to LoadInpFile.
-                if (InpFileTextStand == null)
+                if (string.IsNullOrEmpty(InpFileTextStand))
                     throw new PlatException("请选择需要导入的保守模式输入文件。");
                 _calcPramInfo.CalcUnitInfos[0].InpFileFullNames.Add(InpFileTextStand);
 
@@ -100,7 +99,7 @@ namespace GALNONIA.input.FHA.fun
             if (IsActualityModel)
             {//现实模型
                 _calcPramInfo.CalcUnitInfos[1].InpFileFullNames.Clear();
-                if (InpFileTextActuality == null)
+                if (string.IsNullOrEmpty(InpFileTextActuality))
                     throw new PlatException("请选择需要导入的现实模式输入文件。");
                 _calcPramInfo.CalcUnitInfos[1].InpFileFullNames.Add(InpFileTextActuality);
 

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using GALNONIA.input.common.view;
 using GALNONIA.input.common.fun;
-using GALNONIA.input.common.util;
 using GALNONIA.main.info;
 using GALNONIA.input.FHA.fun;
 

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using GALNONIA.exception;
-using GALNONIA.file;
 using GALNONIA.input.common.fun;
 using GALNONIA.input.FHA.fun;
 

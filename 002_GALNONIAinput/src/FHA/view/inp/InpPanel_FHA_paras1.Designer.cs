@@ -35,7 +35,7 @@ namespace GALNONIA.input.FHA.view.inp
             catch (System.Exception)
             {
                 
-                throw new System.Exception("输入文件格式错误。");
+                throw new GALNONIA.exception.PlatException("输入文件格式错误。");
             }
 
         }

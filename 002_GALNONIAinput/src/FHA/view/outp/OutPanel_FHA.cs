@@ -3,15 +3,10 @@ using System.IO;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using GALNONIA.input.control.Path.view;
 using GALNONIA.exception;
 using GALNONIA.input.common.view;
 using GALNONIA.input.common.fun;
-using GALNONIA.input.common.dao;
-using GALNONIA.input.common.dao.stream;
 using ControlDll.CustomDataGridView;
-using ControlDll.CustomDataGridView.Model;
-using ControlDll.CustomDataGridView.DataModel;
 using GALNONIA.main.info;
 using GALNONIA.input.FHA.fun;
 

@@ -42,6 +42,8 @@ namespace GALNONIA.main.view
         {
             switch (calcProgramInfo.Type)
             {
+                case CalcType.FHA:
+                    return new GALNONIA.input.FHA.fun.CalcPanelManager_FHA(projectInfo, calcProgramInfo);
                 default:
                     throw new PlatException("计算程序" + calcProgramInfo.DisplayName + "尚不可用。");
             }
