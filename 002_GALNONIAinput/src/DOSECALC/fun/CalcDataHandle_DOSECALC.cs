@@ -6,11 +6,9 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using ControlDll.CustomChart;
 using ControlDll.CustomDataGridView;
-using ControlDll.CustomControl;
 using GALNONIA.exception;
 using GALNONIA.common;
 using GALNONIA.input.DOSECALC.view.inp;
-using GALNONIA.input.common.view.inp;
 using GALNONIA.main.info;
 using GALNONIA.input.common.fun;
 namespace GALNONIA.input.DOSECALC.fun

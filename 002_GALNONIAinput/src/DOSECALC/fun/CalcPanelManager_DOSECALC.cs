@@ -7,20 +7,13 @@ using System.Data;
 using System.IO;
 using ControlDll.CustomChart;
 using ControlDll.CustomDataGridView;
-using ControlDll.CustomControl;
 using GALNONIA.exception;
 using GALNONIA.common;
 using GALNONIA.input.DOSECALC.view.inp;
-using GALNONIA.input.common.view.inp;
 using GALNONIA.main.info;
 using GALNONIA.input.common.fun;
-using GALNONIA.input.DOSECALC.view.wiz;
 using GALNONIA.input.DOSECALC.view.chart;
 using GALNONIA.input.DOSECALC.view.outp;
-using ControlDll.CustomControl.TreeViewWithCheck;
-using GALNONIA.detail.info;
-using GALNONIA.DBUtility;
-using GALNONIA.result.fun;
 
 namespace GALNONIA.input.DOSECALC.fun
 {
@@ -84,16 +77,15 @@ namespace GALNONIA.input.DOSECALC.fun
         {
             _calcPramInfo.CalcUnitInfos[0].InpFileFullNames.Clear();
 
-            // Each path is checked for null only; an empty text still gets past these checks.
-            if (jlfFileText == null)
+            if (string.IsNullOrEmpty(jlfFileText))
             {
                 throw new PlatException("请选择需要导入的jlf.DOS文件。");
             }
-            if (pavanoutFileText == null)
+            if (string.IsNullOrEmpty(pavanoutFileText))
             {
                 throw new PlatException("请选择需要导入的pavanout.DOS文件。");
             }
-            if (SourceFileText == null)
+            if (string.IsNullOrEmpty(SourceFileText))
             {
                 throw new PlatException("请选择需要导入的输入文件。");
             }

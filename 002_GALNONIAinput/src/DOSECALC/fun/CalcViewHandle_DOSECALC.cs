@@ -10,10 +10,8 @@ using ControlDll.CustomDataGridView;
 using GALNONIA.exception;
 using GALNONIA.common;
 using GALNONIA.input.DOSECALC.view.inp;
-using GALNONIA.input.common.view.inp;
 using GALNONIA.main.info;
 using GALNONIA.input.common.fun;
-using GALNONIA.detail.info;
 namespace GALNONIA.input.DOSECALC.fun
 {
     public class CalcViewHandle_DOSECALC
@@ -209,15 +207,15 @@ namespace GALNONIA.input.DOSECALC.fun
                             }
 
                             string[] arr = Regex.Split(line.Trim(), @"\s+");
-                            // Fields 2, 4 and 6 are taken as the three pathway doses, counted
-                            // after the leading field is split off. Each share is its dose over
-                            // their sum, e.g. 1, 3 and 6 give 0.1, 0.3 and 0.6. If the sum is
-                            // zero, the shares are NaN.
-                            double tempValue = Double.Parse(arr[2].Trim()) + Double.Parse(arr[4].Trim()) + Double.Parse(arr[6].Trim());
+                            // Fields 0, 2 and 4 after Total are the three pathway doses (each
+                            // followed by its percentage). Each share is its dose over their sum,
+                            // e.g. 1, 3 and 6 give 0.1, 0.3 and 0.6. If the sum is zero, the
+                            // shares are NaN.
+                            double tempValue = Double.Parse(arr[0].Trim()) + Double.Parse(arr[2].Trim()) + Double.Parse(arr[4].Trim());
 
-                            pie_type.Add("烟云浸没外照射");pie_values.Add((Double.Parse(arr[2].Trim())) / tempValue);
-                            pie_type.Add("地面沉积外照射"); pie_values.Add((Double.Parse(arr[4].Trim())) / tempValue);
-                            pie_type.Add("空气吸入内照射"); pie_values.Add((Double.Parse(arr[6].Trim())) / tempValue);
+                            pie_type.Add("烟云浸没外照射");pie_values.Add((Double.Parse(arr[0].Trim())) / tempValue);
+                            pie_type.Add("地面沉积外照射"); pie_values.Add((Double.Parse(arr[2].Trim())) / tempValue);
+                            pie_type.Add("空气吸入内照射"); pie_values.Add((Double.Parse(arr[4].Trim())) / tempValue);
 
                             line = reader.ReadLine();
                         }

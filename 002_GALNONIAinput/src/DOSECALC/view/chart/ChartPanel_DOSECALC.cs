@@ -135,7 +135,7 @@ namespace GALNONIA.input.DOSECALC.view.chart
 
             ControlDll.CustomChart.CustomMulChart chart = new ControlDll.CustomChart.CustomMulChart(_chartViews);
             chart.Dock = System.Windows.Forms.DockStyle.Fill;
-            // Each call adds another chart control to the tab page without removing earlier ones.
+            tp_chart.Controls.Clear();
             tp_chart.Controls.Add(chart);
         }
 

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using GALNONIA.constant;
 using GALNONIA.input.common.view;
 using GALNONIA.input.DOSECALC.fun;
-using GALNONIA.src.input.common.view;
 using System.Text.RegularExpressions;
 
 namespace GALNONIA.input.DOSECALC.view.inp

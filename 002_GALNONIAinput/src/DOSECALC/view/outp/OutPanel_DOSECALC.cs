@@ -8,7 +8,6 @@ using GALNONIA.input.DOSECALC.fun;
 using ControlDll.CustomChart;
 using ControlDll.CustomTextBoxGroup;
 using System.Drawing;
-using ControlDll.CustomChart.ChartDBSource;
 using GALNONIA.main;
 using GALNONIA.exception;
 using GALNONIA.main.info;

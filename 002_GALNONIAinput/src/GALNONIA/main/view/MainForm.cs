@@ -42,6 +42,8 @@ namespace GALNONIA.main.view
         {
             switch (calcProgramInfo.Type)
             {
+                case CalcType.DOSECALC:
+                    return new GALNONIA.input.DOSECALC.fun.CalcPanelManager_DOSECALC(projectInfo, calcProgramInfo);
                 case CalcType.FHA:
                     return new GALNONIA.input.FHA.fun.CalcPanelManager_FHA(projectInfo, calcProgramInfo);
                 default:
