@@ -83,7 +83,8 @@ namespace GALNONIA.Tests
             DataTable nuclides = (DataTable)source.dg_nuclide.DataSource;
             Assert.Equal("720", source.inp1.Value);
             Assert.Equal(new object[] { "I131", "2.00E-14", "4.00E-16", "8.00E-09", "1.00E-07", "4.00E-03", "1.00E-02" }, jlf.Rows[2].ItemArray);
-            Assert.Equal(16, pavanout.Rows.Count);
+            Assert.Equal(16, editors.InpPanel_DOSECALC_pavanout.pavanout_datagd.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+            Assert.Equal(4, source.dg_nuclide.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
             Assert.Equal(new object[] { "Xe133", "4.00E+13", "3.00E+13", "2.00E+13", "1.00E+13", "5.00E+12" }, nuclides.Rows[1].ItemArray);
 
             // 添加核素信息: the list dialog, answered by ticking Sr90.

@@ -71,7 +71,9 @@ namespace GALNONIA.Tests
             InpPanel_FHA_nuclide nuclide = ((InpPanel_FHA2)_manager.InpPanelList[2]).InpPanel_Stand;
             DataTable table = (DataTable)nuclide.dg_nuclide.DataSource;
             Assert.Equal(33m, paras.inp_t4.Value);
+            DataTable tmp = (DataTable)((InpPanel_FHA2)_manager.InpPanelList[2]).InpPanel_Actuality.dg_nuclide.DataSource;
             Assert.Equal(new[] { "Kr85", "I131" }, table.Rows.Cast<DataRow>().Select(r => (string)r[0]));
+            Assert.Equal(2, nuclide.dg_nuclide.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
             Assert.Equal(new[] { "0.6", "0.05", "0.1", "0.4", "1", "0.2" },
                 new[] { nuclide.shape1, nuclide.clean1, nuclide.filter1, nuclide.shape2, nuclide.clean2, nuclide.filter2 }.Select(b => b.Value));
 

@@ -46,6 +46,8 @@ namespace GALNONIA.input.DOSECALC.view.inp
         public override void InitParas(List<string> fileMap)
         {
             int line = 1;
+            // Mono的DataGridView在已绑定的空表上逐行添加时会少显示一行：先解除绑定，填完再绑定。
+            pavanout_datagd.DataSource = null;
             try
             {
                 for (int i = 1; i < fileMap.Count; i++)
@@ -63,6 +65,10 @@ namespace GALNONIA.input.DOSECALC.view.inp
             catch (Exception)
             {
                 throw new Exception("pavanout文件第" + line + "行格式错误。");
+            }
+            finally
+            {
+                pavanout_datagd.DataSource = _dataTable;
             }
         }
 

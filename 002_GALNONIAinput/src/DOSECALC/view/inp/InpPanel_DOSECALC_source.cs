@@ -71,6 +71,8 @@ namespace GALNONIA.input.DOSECALC.view.inp
             // Holds the 1-based file line being parsed, so the error message names the line that
             // failed. It stays 1 when the evaluation time on the first line does not parse.
             int line = 1;
+            // Mono的DataGridView在已绑定的空表上逐行添加时会少显示一行：先解除绑定，填完再绑定。
+            dg_nuclide.DataSource = null;
             try
             {
                 //评价时间
@@ -97,6 +99,10 @@ namespace GALNONIA.input.DOSECALC.view.inp
                 // Any failure, including a short row or a non-integer time, is rethrown with the
                 // line number only. Rows added before the failure stay in the table.
                 throw new Exception("输入文件第" + line + "行格式错误。");
+            }
+            finally
+            {
+                dg_nuclide.DataSource = _dataTable;
             }
         }
 

@@ -65,6 +65,8 @@ namespace GALNONIA.input.FHA.view.inp
         public override void InitParas(List<string> fileMap)
         {
             int line = 4;
+            // Mono的DataGridView在已绑定的空表上逐行添加时会少显示一行：先解除绑定，填完再绑定。
+            dg_nuclide.DataSource = null;
             try
             {
                 for (int i = 4; i < fileMap.Count; i++)
@@ -101,6 +103,10 @@ namespace GALNONIA.input.FHA.view.inp
             {
                 throw new PlatException("输入文件第" + line + "行格式错误。");
             }
+            finally
+            {
+                dg_nuclide.DataSource = _dataTable;
+            }
         }
 
         private void checkBox_import_CheckedChanged(object sender, EventArgs e)
@@ -130,7 +136,7 @@ namespace GALNONIA.input.FHA.view.inp
             base.Dispose(disposing);
         }
 
-        private ControlDll.CustomTextBoxGroup.CustomTextBoxGroup CreateFactor(string name, string title, int x, int y)
+        private ControlDll.CustomTextBoxGroup.CustomTextBoxGroup CreateFactor(string name, string title, int y)
         {
             ControlDll.CustomTextBoxGroup.CustomTextBoxGroup factor = new ControlDll.CustomTextBoxGroup.CustomTextBoxGroup();
             factor.Name = name;
@@ -140,8 +146,8 @@ namespace GALNONIA.input.FHA.view.inp
             factor.Maximum = 1E+25D;
             factor.Value = "1";
             factor.ValueType = ControlDll.CustomTextBoxGroup.TextBoxValueType.Double;
-            factor.Location = new System.Drawing.Point(x, y);
-            factor.Size = new System.Drawing.Size(300, 21);
+            factor.Location = new System.Drawing.Point(9, y);
+            factor.Size = new System.Drawing.Size(623, 21);
             this.groupBox_iodine.Controls.Add(factor);
             return factor;
         }
@@ -193,15 +199,15 @@ namespace GALNONIA.input.FHA.view.inp
             // groupBox_iodine
             // 
             this.groupBox_iodine.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.groupBox_iodine.Height = 110;
+            this.groupBox_iodine.Height = 200;
             this.groupBox_iodine.Name = "groupBox_iodine";
             this.groupBox_iodine.Text = "碘的参数";
-            this.shape1 = CreateFactor("shape1", "元素碘形态份额", 9, 20);
-            this.clean1 = CreateFactor("clean1", "元素碘净化系数", 9, 50);
-            this.filter1 = CreateFactor("filter1", "元素碘过滤系数", 9, 80);
-            this.shape2 = CreateFactor("shape2", "有机碘形态份额", 320, 20);
-            this.clean2 = CreateFactor("clean2", "有机碘净化系数", 320, 50);
-            this.filter2 = CreateFactor("filter2", "有机碘过滤系数", 320, 80);
+            this.shape1 = CreateFactor("shape1", "元素碘形态份额", 20);
+            this.clean1 = CreateFactor("clean1", "元素碘净化系数", 49);
+            this.filter1 = CreateFactor("filter1", "元素碘过滤系数", 78);
+            this.shape2 = CreateFactor("shape2", "有机碘形态份额", 107);
+            this.clean2 = CreateFactor("clean2", "有机碘净化系数", 136);
+            this.filter2 = CreateFactor("filter2", "有机碘过滤系数", 165);
             // 
             // dg_nuclide
             // 
