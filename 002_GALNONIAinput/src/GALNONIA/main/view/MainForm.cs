@@ -48,6 +48,10 @@ namespace GALNONIA.main.view
                     return new GALNONIA.input.ZGT.fun.CalcPanelManager_ZGT(projectInfo, calcProgramInfo);
                 case CalcType.M310:
                     return new GALNONIA.input.M310.fun.CalcPanelManager_M310(projectInfo, calcProgramInfo);
+                case CalcType.DOSECALC:
+                    return new GALNONIA.input.DOSECALC.fun.CalcPanelManager_DOSECALC(projectInfo, calcProgramInfo);
+                case CalcType.FHA:
+                    return new GALNONIA.input.FHA.fun.CalcPanelManager_FHA(projectInfo, calcProgramInfo);
                 default:
                     throw new PlatException("计算程序" + calcProgramInfo.DisplayName + "尚不可用。");
             }
