@@ -251,6 +251,10 @@ namespace GALNONIA.main.view
             {
                 ex.ShowError();
             }
+            catch (Exception ex)
+            {
+                PlatException.ShowError("输入文件读取失败。", ex.Message);
+            }
         }
 
         private void button_back_Click(object sender, EventArgs e)
