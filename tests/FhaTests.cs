@@ -97,6 +97,22 @@ namespace GALNONIA.Tests
         }
 
         [Fact]
+        public void AnImportedNuclideFileIsWrittenInPlaceOfTheGridAsSevenColumns()
+        {
+            Import(Input, Input);
+            InpPanel_FHA_nuclide nuclide = ((InpPanel_FHA2)_manager.InpPanelList[2]).InpPanel_Actuality;
+            nuclide.IsFileInp_Nuclide = true;
+            nuclide.textBox_import_nuclides.Text = Path.Combine(_project.Path, "import", "n.txt");
+            File.WriteAllText(nuclide.textBox_import_nuclides.Text, "| Cs137 | 1.0E+04 | 1.1E+04 | 0.2 | 1 | 1 | 1 |\r\nshort row\r\n\r\nXe133 2 3 4 5 6 7 8\r\n");
+            _manager.Active(2);
+            _manager.SaveInpFile();
+
+            string[] saved = File.ReadAllLines(ProjectFile("InputFile", "FHA_actuality.fha"));
+            Assert.Equal(new[] { "nuclide Ae(100h) T1/2 f f1 f2 f3", "Cs137     1.0E+04   1.1E+04   0.2       1         1         1         ",
+                "Xe133     2         3         4         5         6         7         " }, saved.Skip(3));
+        }
+
+        [Fact]
         public void RunningPutsEachModelsResultsComputedFromItsInputIntoTheProject()
         {
             Import(Input, Input.Replace("1,3,9,33", "0,2,8,24"));
