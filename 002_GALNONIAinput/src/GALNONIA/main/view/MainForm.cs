@@ -187,15 +187,14 @@ namespace GALNONIA.main.view
         {
             CalcPanelManager manager = _curCalcPanelManager;
             panel_content.Controls.Clear();
-            foreach (InpPanel inpPanel in manager.InpPanelList)
-            {
-                panel_content.Controls.Add(inpPanel);
-            }
-
             Control control = null;
             switch (page)
             {
                 case "inp":
+                    foreach (InpPanel inpPanel in manager.InpPanelList)
+                    {
+                        panel_content.Controls.Add(inpPanel);
+                    }
                     manager.Active(manager.Index);
                     IDEManager.GetInstance().Button_finish_enable = true;
                     return;
