@@ -1,5 +1,4 @@
 using GALNONIA.common;
-using GALNONIA.common.util;
 using GALNONIA.exception;
 using GALNONIA.input.common.fun;
 using GALNONIA.input.common.view;
@@ -7,7 +6,6 @@ using GALNONIA.input.GALE.view.chart;
 using GALNONIA.input.GALE.view.dynamicPic;
 using GALNONIA.input.GALE.view.inp;
 using GALNONIA.input.GALE.view.outp;
-using GALNONIA.main.info.calcinfo;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -89,8 +87,7 @@ namespace GALNONIA.input.GALE.fun
         {
             //清空文件
             this._calcPramInfo.CalcUnitInfos[0].InpFileFullNames.Clear();
-            // Only null is rejected here. An empty path goes on to CalcDataHandle.LoadInpFile.
-            if (this.InpFileText == null)
+            if (string.IsNullOrEmpty(this.InpFileText))
             {
                 throw new PlatException("请选择需要导入的输入文件。");
             }

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using GALNONIA.input.common.fun;
-using GALNONIA.input.common.model;
 using GALNONIA.input.common.view;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.IO;
@@ -100,7 +99,7 @@ namespace GALNONIA.input.GALE.view.dynamicPic
                 + _calcPanelManager.ProjectInfo.CurCalcProgramInfo.DisplayName
                 + "\\OutputFile\\"
                 +
-                _calcPanelManager.CalcProgramInfo.CalcUnitInfos[0].OutFileDefNames[0].FileName;
+                _calcPanelManager.CalcProgramInfo.CalcUnitInfos[0].OutFileDefNames[1].FileName;
 
             string content = CalcDataHandle.ReadFile(outFilePath_gassource);
             // The summary grids are written only when the trimmed file text is exactly "OK".

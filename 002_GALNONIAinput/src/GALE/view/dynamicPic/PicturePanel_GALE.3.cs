@@ -29,6 +29,10 @@ namespace GALNONIA.input.GALE.view.dynamicPic
             //输入文件信息获取
             if (_calcPanelManager.CalcProgramInfo.CalcUnitInfos[1].InpFileFullNames.Count != 0)     //存在完整输入文件列表
             {
+                // The liquid file has two header lines ahead of the 43 cards; fileLiqMap holds the cards.
+                fileLiqMap = CalcDataHandle.LoadInpFile(inpLiqFilePath);
+                if (fileLiqMap.Count >= 45)
+                    fileLiqMap.RemoveRange(0, 2);
                 // Only indexes 0 (imperial) and 1 (metric) fill the cells. Any other
                 // SelectedIndex, such as -1 when nothing is selected, leaves the current values in
                 // place.

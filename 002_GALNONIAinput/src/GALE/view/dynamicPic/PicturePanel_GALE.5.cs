@@ -9,7 +9,6 @@ using ZgkeLib;
 using GALNONIA.input.common.view;
 using GALNONIA.common;
 using GALNONIA.exception;
-using GALNONIA.inputparse;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Drawing.Imaging;
 

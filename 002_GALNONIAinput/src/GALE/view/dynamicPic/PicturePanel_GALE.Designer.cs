@@ -2,7 +2,6 @@ namespace GALNONIA.input.GALE.view.dynamicPic
 {
     using System.Windows.Forms;
     using System.Drawing.Imaging;
-    using ControlDll.DataTable;
     using GALNONIA.input.common.view;
 
     /// <summary>

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ControlDll;
 using GALNONIA.input.common.fun;
 using GALNONIA.input.common.view;
-using GALNONIA.platform.io;
 namespace GALNONIA.input.GALE.view.dynamicPic
 {
     public partial class PicturePanel_GALE : PicturePanel

@@ -5,7 +5,6 @@ namespace GALNONIA.input.GALE.view.inp
     using System.Windows.Forms;
     using GALNONIA.input.common.view;
     using GALNONIA.input.GALE.fun;
-    using GALNONIA.input.common.db.access;
 
     /// <summary>
     /// 国标源项输入参数界面(包含输入参数和计算参数)

@@ -3,7 +3,6 @@ namespace GALNONIA.input.GALE.view.inp
     using System;
     using System.Collections.Generic;
     using System.Windows.Forms;
-    using ControlDll.DataTable;
     using GALNONIA.input.common.view;
     using GALNONIA.input.GALE.fun;
 

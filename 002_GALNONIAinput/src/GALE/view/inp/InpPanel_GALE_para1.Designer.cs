@@ -2,8 +2,6 @@ namespace GALNONIA.input.GALE.view.inp
 {
     using System;
     using System.Windows.Forms;
-    using ControlDll.DataTable.Constraint;
-    using ControlDll.DataTable.DataBind;
     using GALNONIA.input.common.fun;
     using GALNONIA.input.common.view;
     using GALNONIA.input.GALE.fun;

@@ -1,0 +1,102 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+
+namespace GALNONIA.input.common.fun
+{
+    /// <summary>
+    /// 只有GALE使用的数据处理方法。
+    /// </summary>
+    public static partial class CalcDataHandle
+    {
+        /// <summary>
+        /// 取出定长字段(从第col列起，共width列，列号从1开始；超出行尾的部分截去)中的整数。
+        /// </summary>
+        public static int HandleInt(int col, int width, string line)
+        {
+            return int.Parse(HandleString(col, width, line));
+        }
+
+        /// <summary>
+        /// 取出定长字段(从第col列起，共width列，列号从1开始；超出行尾的部分截去)的文字，去掉两端空格。
+        /// </summary>
+        public static string HandleString(int col, int width, string line)
+        {
+            if (col - 1 >= line.Length)
+                return "";
+            return line.Substring(col - 1, Math.Min(width, line.Length - col + 1)).Trim();
+        }
+
+        /// <summary>
+        /// 把一段文字分成行。
+        /// </summary>
+        public static List<string> LoadInpSource(string text)
+        {
+            List<string> lines = new List<string>();
+            using (StringReader reader = new StringReader(text))
+            {
+                string line;
+                while ((line = reader.ReadLine()) != null)
+                    lines.Add(line);
+            }
+            return lines;
+        }
+
+        /// <summary>
+        /// 取出行中"="后面的数值。
+        /// </summary>
+        public static string MathValueWithEqual(string line)
+        {
+            return Regex.Split(line.Substring(line.IndexOf('=') + 1).Trim(), @"\s+")[0];
+        }
+
+        /// <summary>
+        /// 按顺序把数值填入行的各列，多出的数值不填。
+        /// </summary>
+        public static void FillRowValue(ref DataRow row, string[] values)
+        {
+            for (int i = 0; i < values.Length && i < row.Table.Columns.Count; i++)
+                row[i] = values[i];
+        }
+
+        /// <summary>
+        /// 去掉从第start个起的count个数值(冷却剂浓度等不列入表格的列)，其余按顺序填入行。
+        /// </summary>
+        public static void FillRowValue(ref DataRow row, string[] values, int start, int count)
+        {
+            List<string> list = new List<string>(values);
+            if (list.Count > start)
+                list.RemoveRange(start, Math.Min(count, list.Count - start));
+            FillRowValue(ref row, list.ToArray());
+        }
+
+        /// <summary>
+        /// 液态排放物的一行：核素名，半衰期和两个冷却剂浓度不列入表格，其后8个数值依次填入。
+        /// </summary>
+        public static void FillRowValue_GALE_Liq(ref DataRow row, string[] values)
+        {
+            FillRowValue(ref row, values, 1, 3);
+        }
+    }
+
+    public static partial class CalcViewHandle
+    {
+        /// <summary>
+        /// GALE的报告每行132列：用等宽字体、不自动换行显示，使各列对齐。
+        /// </summary>
+        public static Control CreateResultText_GALE(string path)
+        {
+            RichTextBox rtb = new RichTextBox();
+            rtb.ReadOnly = true;
+            rtb.WordWrap = false;
+            rtb.Dock = DockStyle.Fill;
+            rtb.Font = new Font(FontFamily.GenericMonospace, 9);
+            rtb.Text = CalcDataHandle.ReadFile(path);
+            return rtb;
+        }
+    }
+}
