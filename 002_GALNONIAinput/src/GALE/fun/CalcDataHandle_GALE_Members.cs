@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Drawing;
 using System.IO;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -86,17 +85,11 @@ namespace GALNONIA.input.common.fun
     public static partial class CalcViewHandle
     {
         /// <summary>
-        /// GALE的报告每行132列：用等宽字体、不自动换行显示，使各列对齐。
+        /// GALE的液态报告：与其他结果文件一样以只读等宽文本显示。
         /// </summary>
         public static Control CreateResultText_GALE(string path)
         {
-            RichTextBox rtb = new RichTextBox();
-            rtb.ReadOnly = true;
-            rtb.WordWrap = false;
-            rtb.Dock = DockStyle.Fill;
-            rtb.Font = new Font(FontFamily.GenericMonospace, 9);
-            rtb.Text = CalcDataHandle.ReadFile(path);
-            return rtb;
+            return CreateResultText(path);
         }
     }
 }
