@@ -99,7 +99,7 @@ public static class GaleStandin
         for (int i = 0; i < iodine.Length; i++) GasRow(r, i + 1, iodine[i], 5, true);
         Line(r, "0" + Dashes);
         Line(r, "0                              TOTAL H-3 RELEASED VIA GASEOUS PATHWAY = " + F(P * 0.1) + " CI/YR");
-        Line(r, "0                              C-14 RELEASED VIA GASEOUS PATHWAY = " + F(P * 0.0025) + " CI/YR");
+        Line(r, "                               C-14 RELEASED VIA GASEOUS PATHWAY = " + F(P * 0.0025) + " CI/YR");
         Line(r, "");
         Line(r, "1");
         Line(r, "                          NOBLE GAS RELEASE RATES (CURIES PER YEAR)");
@@ -111,7 +111,6 @@ public static class GaleStandin
         for (int i = 0; i < noble.Length; i++) nobleTotal += GasRow(r, i + 1, noble[i], 7, true);
         Line(r, "0    TOTAL NOBLE GASES  " + F(nobleTotal));
         Line(r, "0" + Dashes);
-        Line(r, "");
         Line(r, "1");
         Line(r, "                          AIRBORNE PARTICULATE RELEASE RATES (CURIES PER YEAR)");
         Line(r, "                 WASTE GAS   BUILDING VENTILATION");

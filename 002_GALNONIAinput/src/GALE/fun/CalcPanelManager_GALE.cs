@@ -103,9 +103,18 @@ namespace GALNONIA.input.GALE.fun
             }
             // Index 0 is the unit and file selector panel, which takes no card data. Each later
             // panel gets the full line list and picks out its own cards.
-            for (int i = 1; i < this.InpPanelList.Count; i++)
+            try
             {
-                ((InpPanel_GALE1)this.InpPanelList[i]).InpPanel.InitParas(lineTextList);
+                for (int i = 1; i < this.InpPanelList.Count; i++)
+                {
+                    ((InpPanel_GALE1)this.InpPanelList[i]).InpPanel.InitParas(lineTextList);
+                }
+            }
+            catch (Exception ex)
+            {
+                // The panels name the malformed cards in a plain Exception; pass it on as the
+                // PlatException that the main window shows.
+                throw new PlatException(ex.Message);
             }
         }
 
