@@ -9,13 +9,27 @@ namespace ZgkeLib
     public static class ControlImage_print
     {
         /// <summary>
-        /// 把面板(连同其上的图片和表格)画到一张同样大小的位图上。
+        /// 把面板连同其上的图片和表格画到一张同样大小的位图上。
         /// </summary>
         public static Bitmap GetPanel(Panel panel)
         {
             Bitmap bitmap = new Bitmap(panel.Width, panel.Height);
-            panel.DrawToBitmap(bitmap, new Rectangle(0, 0, panel.Width, panel.Height));
+            Draw(panel, bitmap, Point.Empty);
             return bitmap;
+        }
+
+        /// <summary>
+        /// 先画控件本身，再按从下到上的次序画其子控件(Mono的DrawToBitmap不画子控件)。
+        /// </summary>
+        private static void Draw(Control control, Bitmap bitmap, Point offset)
+        {
+            control.DrawToBitmap(bitmap, new Rectangle(offset, control.Size));
+            for (int i = control.Controls.Count - 1; i >= 0; i--)
+            {
+                Control child = control.Controls[i];
+                if (child.Visible)
+                    Draw(child, bitmap, new Point(offset.X + child.Left, offset.Y + child.Top));
+            }
         }
     }
 }

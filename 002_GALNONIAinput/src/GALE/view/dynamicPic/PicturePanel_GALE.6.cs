@@ -23,7 +23,6 @@ namespace GALNONIA.input.GALE.view.dynamicPic
             SetupContainer(container_gas, unitSelect_gas, panel1, pictureBox1, Path.Combine(SystemConst.ROOTPATH, "image", "GALEg.jpg"), GetFocus1);
             height_gas = pictureBox1.Image.Height;
             length_gas = pictureBox1.Image.Width;
-            lengthIn_gas = pictureBox1.Image.Width;
 
             EventHandler leaveGas = new EventHandler(this.EnterComplete_gas);
             AddGrid(true, grida6, labela6, "反应堆", new string[] { "热功率", "一回路冷却剂质量" }, 0, 0, leaveGas);
@@ -61,7 +60,6 @@ namespace GALNONIA.input.GALE.view.dynamicPic
             SetupContainer(container_liq, unitSelect_liq, panel2, pictureBox2, Path.Combine(SystemConst.ROOTPATH, "image", "GALEl.jpg"), GetFocus2);
             height_liq = pictureBox2.Image.Height;
             length_liq = pictureBox2.Image.Width;
-            lengthIn_liq = pictureBox2.Image.Width;
 
             EventHandler leaveLiq = new EventHandler(this.EnterComplete_liq);
             string[] treat = new string[] { "碘去污因子", "铯铷去污因子", "其他核素去污因子", "收集时间" };
@@ -194,7 +192,6 @@ namespace GALNONIA.input.GALE.view.dynamicPic
             double heightReal = gas ? heightReal_gas : heightReal_liq;
             int length = gas ? length_gas : length_liq;
             int height = gas ? height_gas : height_liq;
-            int lengthIn = gas ? lengthIn_gas : lengthIn_liq;
 
             double x = 0.3 + col * 2.9;
             double y = 0.3 + row * 1.3;
@@ -219,7 +216,6 @@ namespace GALNONIA.input.GALE.view.dynamicPic
             grid.AllowUserToResizeColumns = false;
             grid.AllowUserToResizeRows = false;
             grid.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            grid.DefaultCellStyle.Font = new Font(FontFamily.GenericSansSerif, (float)Convert.ToInt32(fontSize * length / lengthIn));
             grid.Location = new Point(Convert.ToInt32(x / lengthReal * length), Convert.ToInt32(y / heightReal * height));
             grid.Size = new Size(Convert.ToInt32(2.7 / lengthReal * length), rowPixels * (rows.Length + 1) + 2);
             grid.RowCount = rows.Length + 1;
