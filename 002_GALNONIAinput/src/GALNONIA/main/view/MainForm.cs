@@ -52,6 +52,8 @@ namespace GALNONIA.main.view
                     return new GALNONIA.input.DOSECALC.fun.CalcPanelManager_DOSECALC(projectInfo, calcProgramInfo);
                 case CalcType.FHA:
                     return new GALNONIA.input.FHA.fun.CalcPanelManager_FHA(projectInfo, calcProgramInfo);
+                case CalcType.GALE:
+                    return new GALNONIA.input.GALE.fun.CalcPanelManager_GALE(projectInfo, calcProgramInfo);
                 default:
                     throw new PlatException("计算程序" + calcProgramInfo.DisplayName + "尚不可用。");
             }
