@@ -278,6 +278,10 @@ namespace GALNONIA.main.view
             {
                 ex.ShowError();
             }
+            catch (Exception ex)
+            {
+                PlatException.ShowError("输入文件保存失败。", ex.Message);
+            }
         }
     }
 }
