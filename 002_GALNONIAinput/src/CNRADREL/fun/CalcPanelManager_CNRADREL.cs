@@ -8,8 +8,6 @@ using GALNONIA.main.info;
 using GALNONIA.input.common;
 using GALNONIA.common;
 using GALNONIA.exception;
-using GALNONIA.input.view;
-using ControlDll.common;
 using GALNONIA.input.common.fun;
 using GALNONIA.input.common.view;
 using GALNONIA.input.CNRADREL.view.inp;
@@ -104,7 +102,7 @@ namespace GALNONIA.input.CNRADREL.fun
             // path again when saving.
             CalcProgramInfo.CalcUnitInfos[0].InpFileFullNames.Clear();
             //参数显示
-            if (InpFileText == null)
+            if (string.IsNullOrEmpty(InpFileText))
             {
                 throw new PlatException("请选择需要导入的输入文件。");
             }
@@ -399,7 +397,8 @@ namespace GALNONIA.input.CNRADREL.fun
                 paraTextSb.Append(string.Format("{0,6}{1,-8}{2,15}{3,26}{4,-100}", "LFS = ", Convert.ToDecimal(float.Parse(para14.inp8_2.Value)).ToString("#0.0000"), "(GBq/a)/(GBq/t)", "", "!运行期间碘排放与主冷却剂比活度归一值。根据NUREG-0017 REV给出的经验参数(ACP1000)"));
 
             }
-            return paraTextSb.ToString();
+            // 输入文件各行统一以CRLF结尾（读取输入文件的正则按CRLF匹配）
+            return paraTextSb.ToString().Replace("\r\n", "\n").Replace("\n", "\r\n");
         }
         /// <summary>
         /// 获取核素参数信息

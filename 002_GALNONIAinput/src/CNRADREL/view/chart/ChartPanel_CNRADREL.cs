@@ -110,7 +110,7 @@ namespace GALNONIA.input.CNRADREL.view.chart
                     // condition makes Add throw.
                     working_condition_charts.Add(chart1.Name, chart1);
 
-                    CalcViewHandle_CNRADREL.CreateChart1_LiqTotal(outFileData, out seriesInfo);
+                    CalcViewHandle_CNRADREL.CreateChart2_LiqTotal(outFileData, out seriesInfo);
                     CustomChart_Pie chart2
                         = new CustomChart_Pie("单台机组处于保守工况下液态放射性流出物的年排放量", seriesInfo, false, false);
                     working_condition_charts.Add(chart2.Name, chart2);
@@ -124,6 +124,9 @@ namespace GALNONIA.input.CNRADREL.view.chart
                 }
                 else
                 {
+                    if (working_condition == "现实工况") chartId = 0;
+                    else if (working_condition == "保守工况") chartId = 1;
+
                     SeriesInfo seriesInfo;
                     
                     // 创建图表_硼回收系统排放的废液的放射性总活度(柱状图)

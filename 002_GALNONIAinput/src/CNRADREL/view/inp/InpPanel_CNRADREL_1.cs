@@ -4,10 +4,6 @@ using System.Windows.Forms;
 
 using GALNONIA.input.common.view;
 using GALNONIA.input.common.fun;
-using GALNONIA.input.common.unit;
-using GALNONIA.input.CNRADREL.view.inp.inp0101;
-using GALNONIA.input.CNRADREL.view.inp.inp0102;
-using GALNONIA.input.CNRADREL.view.inp.inp0103;
 
 namespace GALNONIA.input.CNRADREL.view.inp
 {

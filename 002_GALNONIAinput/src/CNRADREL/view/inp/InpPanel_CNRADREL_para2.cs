@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ControlDll.DataLib;
-using ControlDll.FrmLib;
 using GALNONIA.input.common.fun;
 using GALNONIA.input.common.view;
 

@@ -1,4 +1,3 @@
-using GALNONIA.input.common.entity;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

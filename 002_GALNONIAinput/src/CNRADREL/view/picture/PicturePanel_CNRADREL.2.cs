@@ -1,12 +1,7 @@
 using System;
 using System.Windows.Forms;
-using GALNONIA.common.view;
-using GALNONIA.common.tool;
-using GALNONIA.common.manager;
 using GALNONIA.constant;
-using GALNONIA.input.common.tool;
 using GALNONIA.input.CNRADREL.fun;
-using GALNONIA.common.entity;
 using GALNONIA.input.common.view;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -67,7 +62,7 @@ namespace GALNONIA.input.CNRADREL.view.picture
             // The liquid diagram is read from the image folder under the application root.
             // Image.FromFile throws if the file is missing or is not a valid image, and it keeps
             // the file open for as long as the image is in use.
-            string filePath1 = SystemConst.ROOTPATH + @"\image\CNRADRELl.jpg";
+            string filePath1 = System.IO.Path.Combine(SystemConst.ROOTPATH, "image", "CNRADRELl.jpg");
             // The split container puts a fixed 40-pixel strip on top for the save and export
             // buttons. The scrolling diagram goes in the panel below it.
             container_liq.Dock = DockStyle.Fill;
@@ -1517,7 +1512,7 @@ namespace GALNONIA.input.CNRADREL.view.picture
 
             // The gas section repeats the liquid layout. It uses its own image and its own scale
             // values ending in _gas.
-            string filePath= SystemConst.ROOTPATH+ @"\image\CNRADRELg.jpg";
+            string filePath = System.IO.Path.Combine(SystemConst.ROOTPATH, "image", "CNRADRELg.jpg");
             TabPage page1 = new TabPage("气相");
             container_gas.Dock = DockStyle.Fill;
             container_gas.Orientation = System.Windows.Forms.Orientation.Horizontal;

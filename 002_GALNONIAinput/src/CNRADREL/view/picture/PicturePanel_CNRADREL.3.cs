@@ -3,9 +3,7 @@ using System.IO;
 using System.Windows.Forms;
 using GALNONIA.input;
 using GALNONIA.input.common;
-using GALNONIA.input.common.doc;
 using GALNONIA.input.common.fun;
-using GALNONIA.input.common.ctrl;
 using GALNONIA.input.common.view;
 using System.Text.RegularExpressions;
 

@@ -1,87 +1,19 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using GALNONIA.calcdllbase.entity;
-using GALNONIA.calcdllbase.obj;
 using GALNONIA.common;
-using GALNONIA.control.entity.linkcontrol;
-using GALNONIA.control.uicontrol._1dchart;
 using GALNONIA.exception;
-using GALNONIA.Language;
-using GALNONIA.input.common.util;
 using GALNONIA.input.common.view;
 using GALNONIA.input.CNRADREL.fun;
 using System.IO;
 using System.Text;
-using GALNONIA.input.CNRADREL.view.panel.impgrid_1_panel;
 
 
 namespace GALNONIA.input.CNRADREL.view.picture {
     /// <summary>
     /// 辐照参数面板
     /// </summary>
-    public class PicturePanel_CNRADREL : PicturePanel {
-        /// <summary>
-        /// 输入文件路径
-        /// </summary>
-        private string inpFilePath;
-        /// <summary>
-        /// 输入文件条目
-        /// </summary>
-        private List<string> fileMap;
-        /// <summary>
-        /// 核素编号
-        /// </summary>
-        private string nuclidePara;
-        /// <summary>
-        /// 输入文件头部语句
-        /// </summary>
-        private string headString;
-        //***********************************辐照时间间隔面板数据及相关****************************************
-        private DataGridView grida1;
-        //***********************************结构材料面板数据及相关****************************************
-        private DataGridView grida2;
-        //***********************************燃料棒面板数据及相关****************************************
-        private DataGridView grida3;
-        //***********************************冷却液面板数据及相关****************************************
-        private DataGridView grida4;
-        //***********************************结构材料及包壳材料压力面板数据及相关****************************************
-        private DataGridView grida5;
-        //***********************************包壳材料及辐照条件面板数据及相关****************************************
-        private DataGridView grida6;
-        //***********************************元素扩散面板数据及相关****************************************
-        private DataGridView grida7;
-        //***********************************附加气体产生率面板数据及相关****************************************
-        private DataGridView grida8;
-        //***********************************气体的可溶性面板数据及相关****************************************
-        private DataGridView grida9;
-        //***********************************气体释放激活能面板数据及相关****************************************
-        private DataGridView grida10;
-        //***********************************气体释放参考点面板数据及相关****************************************
-        private DataGridView grida11;
-        //***********************************氧化程度面板数据及相关****************************************
-        private DataGridView grida12;
-        //***********************************周期功率面板数据及相关****************************************
-        private DataGridView grida13;
-        //***********************************稳态功率面板数据及相关****************************************
-        private DataGridView grida14;
-        //***********************************气泡扩散激活能面板数据及相关****************************************
-        private DataGridView grida15;
-        //***********************************气泡分离面板数据及相关****************************************
-        private DataGridView grida16;
-        //***********************************元素面板数据及相关****************************************
-        private DataGridView grida17;
-        //***********************************气体滞后时间常量面板数据及相关****************************************
-        private DataGridView grida18;
-        //***********************************控制变量面板数据及相关****************************************
-        private DataGridView grida20;
-        //***********************************其他面板数据及相关****************************************
-        private DataGridView grida21;
-        //***********************************辐照条件面板数据及相关****************************************
-        private DataGridView grida22;
-        //***********************************输出变量面板数据及相关****************************************
-        private DataGridView gridb1;
-        //******************************************************************************************
+    public partial class PicturePanel_CNRADREL : PicturePanel {
         /// <summary>
         /// 保存按钮单击事件
         /// </summary>
@@ -120,7 +52,7 @@ namespace GALNONIA.input.CNRADREL.view.picture {
                 int flag = 1;//未填数据的标志
 
                 /*辐照时间间隔面板*/
-                if (gridb1.Rows[1].Cells[1].Value != null) {
+                if (grida1.Rows[1].Cells[1].Value != null) {
                     // fileMap[n - 1] addresses record n, counted from 1, among the lines after the
                     // header and nuclide line.
                     stringTemp = fileMap[5 - 1];
@@ -130,7 +62,7 @@ namespace GALNONIA.input.CNRADREL.view.picture {
                     stringTemp = stringTemp.Remove(6, 8);
                     // double.Parse uses the current culture, so the decimal separator must match
                     // it. Text that is not a number throws and aborts the whole save.
-                    dataTemp = double.Parse(gridb1.Rows[1].Cells[1].Value.ToString());
+                    dataTemp = double.Parse(grida1.Rows[1].Cells[1].Value.ToString());
                     // F2 rounds to two decimals. For example, 12.5 becomes "12.50", which is five
                     // characters.
                     dataTempSting = dataTemp.ToString("F2");
@@ -151,12 +83,12 @@ namespace GALNONIA.input.CNRADREL.view.picture {
                 else {
                     flag = 0;
                 }
-                if (gridb1.Rows[2].Cells[1].Value != null) {
+                if (grida1.Rows[2].Cells[1].Value != null) {
                     // This value goes into the first field of record 42. The second field of that
                     // record is written separately from the bubble-separation grid further down.
                     stringTemp = fileMap[42 - 1];
                     stringTemp = stringTemp.Remove(6, 8);
-                    dataTemp = double.Parse(gridb1.Rows[2].Cells[1].Value.ToString());
+                    dataTemp = double.Parse(grida1.Rows[2].Cells[1].Value.ToString());
                     dataTempSting = dataTemp.ToString("F2");
                     strLen = dataTempSting.Length;
                     if (strLen < 8) {
@@ -296,10 +228,10 @@ namespace GALNONIA.input.CNRADREL.view.picture {
                     flag = 0;
                 }
                 // This value is read from grida6 and written into record 2.
-                if (grida6.Rows[2].Cells[1].Value != null) {
+                if (grida6.Rows[1].Cells[1].Value != null) {
                     stringTemp = fileMap[2 - 1];
                     stringTemp = stringTemp.Remove(6, 8);
-                    dataTemp = double.Parse(grida6.Rows[2].Cells[1].Value.ToString());
+                    dataTemp = double.Parse(grida6.Rows[1].Cells[1].Value.ToString());
                     dataTempSting = dataTemp.ToString("F2");
                     strLen = dataTempSting.Length;
                     if (strLen < 8) {
@@ -593,7 +525,7 @@ namespace GALNONIA.input.CNRADREL.view.picture {
                 /*气泡分离面板*/
                 if (grida16.Rows[1].Cells[1].Value != null) {
                     // This fills the second field of record 42, whose first field was written from
-                    // gridb1 row 2.
+                    // grida1 row 2.
                     stringTemp = fileMap[42 - 1];
                     stringTemp = stringTemp.Remove(26, 8);
                     dataTemp = double.Parse(grida16.Rows[1].Cells[1].Value.ToString());
@@ -770,6 +702,7 @@ namespace GALNONIA.input.CNRADREL.view.picture {
                     // The file is written in GB2312, so characters outside that code page cannot
                     // be stored as they are.
                     using (StreamWriter writeStreamWriter = new StreamWriter(writeFileStream, Encoding.GetEncoding("GB2312"))) {
+                        writeStreamWriter.NewLine = "\r\n";
                         // The header comes first, then a line starting with NUCNUM followed by the
                         // nuclide parameters. The records follow from the third line on, which is
                         // the layout the loader reads back.

@@ -9,7 +9,6 @@ namespace GALNONIA.input.CNRADREL.view.picture
     using GALNONIA.exception;
     using common;
     using GALNONIA.constant;
-    using GALNONIA.input.common.view.calcu.calcuopt;
     using GALNONIA.common;
     using GALNONIA.input.CNRADREL.fun;
     using GALNONIA.input.common.view;
@@ -1236,6 +1235,7 @@ namespace GALNONIA.input.CNRADREL.view.picture
                         // fileMap must only contain characters that encoding can represent.
                         using (StreamWriter streamWriter = new StreamWriter(fileStream, System.Text.Encoding.GetEncoding("GB2312")))
                         {
+                            streamWriter.NewLine = "\r\n";
                             streamWriter.Write(this.headString);
                             streamWriter.WriteLine("");
                             // The second line is the literal "NUCNUM" followed directly by
