@@ -42,6 +42,8 @@ namespace GALNONIA.main.view
         {
             switch (calcProgramInfo.Type)
             {
+                case CalcType.CNRADREL:
+                    return new GALNONIA.input.CNRADREL.fun.CalcPanelManager_CNRADREL(projectInfo, calcProgramInfo);
                 default:
                     throw new PlatException("计算程序" + calcProgramInfo.DisplayName + "尚不可用。");
             }
