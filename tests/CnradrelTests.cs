@@ -219,6 +219,7 @@ namespace GALNONIA.Tests
             Assert.Contains("\n WP = 200.00  t", saved);
             Assert.Contains("\n FS = 6100.00 t/h", saved);
             Assert.Contains("\r\nXE-133   1   5.50E-03 | 6.50E+01", saved);
+            Assert.Contains("\r\n------------总体参数-----------------\r\n", saved);
         }
 
         [Fact]
