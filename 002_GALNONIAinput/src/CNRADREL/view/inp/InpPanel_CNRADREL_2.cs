@@ -80,6 +80,9 @@ namespace GALNONIA.input.CNRADREL.view.inp
                     throw new Exception("输入文件核素参数格式错误。");
                 }
             }
+            // 重新绑定，表格按整表重建各行
+            dg_nuclide.DataSource = null;
+            dg_nuclide.DataSource = DataTable;
         }
 
         private void button_nuclide_Click(object sender, EventArgs e)
