@@ -52,6 +52,19 @@ namespace GALNONIA.input.CNRADREL.view.picture
             using (Bitmap bitmap = new Bitmap(pictureBox.Width, pictureBox.Height))
             {
                 pictureBox.DrawToBitmap(bitmap, new Rectangle(0, 0, pictureBox.Width, pictureBox.Height));
+                // 表格和标签是图片框的子控件，逐个画到各自位置（先加入的在上层，故倒序画）
+                using (Graphics graphics = Graphics.FromImage(bitmap))
+                {
+                    for (int i = pictureBox.Controls.Count - 1; i >= 0; i--)
+                    {
+                        Control control = pictureBox.Controls[i];
+                        using (Bitmap part = new Bitmap(control.Width, control.Height))
+                        {
+                            control.DrawToBitmap(part, new Rectangle(0, 0, control.Width, control.Height));
+                            graphics.DrawImage(part, control.Location);
+                        }
+                    }
+                }
                 bitmap.Save(path, format);
             }
         }
