@@ -235,7 +235,7 @@ namespace GALNONIA.Tests
         {
             CalcPanelManager_CNRADREL manager = NewManager();
             manager.InpFileText = AcpFile(" WP = 185.0 ", " WP = abc   ");
-            Exception e = Assert.Throws<Exception>(() => manager.Active(1));
+            PlatException e = Assert.Throws<PlatException>(() => manager.Active(1));
             Assert.Equal("输入文件第1输入卡格式错误。", e.Message);
         }
     }

@@ -110,16 +110,24 @@ namespace GALNONIA.input.CNRADREL.fun
             string flag;
             // The flag returned here is handed to the nuclide panel so it can show a category
             // mismatch. ParaFileMap is replaced by the parsed parameter list.
-            CalcDataHandle_CNRADREL.parameterInfo(InpFileText, out flag, out ParaFileMap);
-            //逐条赋值给界面控件
-            for (int i = 1; i < this.InpPanelList.Count - 1; i++)
+            try
             {
-                //点击确认键后参数初始化
-                if (ParaFileMap.Count > 0)
-                    ((InpPanel_CNRADREL_1)InpPanelList[i]).InpPanel.InitParas(ParaFileMap);
+                CalcDataHandle_CNRADREL.parameterInfo(InpFileText, out flag, out ParaFileMap);
+                //逐条赋值给界面控件
+                for (int i = 1; i < this.InpPanelList.Count - 1; i++)
+                {
+                    //点击确认键后参数初始化
+                    if (ParaFileMap.Count > 0)
+                        ((InpPanel_CNRADREL_1)InpPanelList[i]).InpPanel.InitParas(ParaFileMap);
+                }
+                //初始化核素参数DataTable
+                ((InpPanel_CNRADREL_2)InpPanelList[InpPanelList.Count - 1]).InitParas(flag);
             }
-            //初始化核素参数DataTable
-            ((InpPanel_CNRADREL_2)InpPanelList[InpPanelList.Count - 1]).InitParas(flag);
+            catch (Exception exception)
+            {
+                // 读文件或输入卡格式的错误以PlatException交给界面显示
+                throw new PlatException(exception.Message);
+            }
         }
         /// <summary>
         /// 保存输入文件
