@@ -54,6 +54,8 @@ namespace GALNONIA.main.view
                     return new GALNONIA.input.FHA.fun.CalcPanelManager_FHA(projectInfo, calcProgramInfo);
                 case CalcType.GALE:
                     return new GALNONIA.input.GALE.fun.CalcPanelManager_GALE(projectInfo, calcProgramInfo);
+                case CalcType.CNRADREL:
+                    return new GALNONIA.input.CNRADREL.fun.CalcPanelManager_CNRADREL(projectInfo, calcProgramInfo);
                 default:
                     throw new PlatException("计算程序" + calcProgramInfo.DisplayName + "尚不可用。");
             }
