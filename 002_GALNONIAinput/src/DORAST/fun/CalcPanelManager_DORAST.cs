@@ -92,7 +92,7 @@ namespace GALNONIA.input.DORAST.fun
             // Clearing the list first means that after a reload, the path list holds exactly one
             // entry.
             _calcPramInfo.CalcUnitInfos[0].InpFileFullNames.Clear();
-            if (this.InpFileText == null)
+            if (string.IsNullOrEmpty(this.InpFileText))
             {
                 throw new PlatException("请选择需要导入的输入文件。");
             }

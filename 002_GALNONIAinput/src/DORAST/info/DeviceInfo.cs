@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using GALNONIA.common;
-using GALNONIA.dbaccess;
 
 namespace GALNONIA.input.DORAST.info
 {

@@ -60,8 +60,7 @@ namespace GALNONIA.input.DORAST.view.chart
 
         /// <summary>
         /// The chart data comes from the first output definition, not the status file. Each call
-        /// builds a new map and adds another chart control to the tab, without removing earlier
-        /// ones.
+        /// builds a new map and replaces the chart control on the tab.
         /// </summary>
         private void LoadChartData()
         {
@@ -78,12 +77,13 @@ namespace GALNONIA.input.DORAST.view.chart
             Dictionary<string, string> dataBlkDic;
             CalcDataHandle_DORAST.GetDataBlk(rawData, out dataBlkDic);
             _chartViews = new Dictionary<string, Dictionary<string, Chart>>();
-            // Blocks whose names start with "Release" hold several "$$" sub-blocks and get
-            // prefixed chart keys. All other blocks map directly to one set of charts.
+            // Blocks whose model names (after the "<n> " key prefix) start with "Release" hold
+            // several "$$" sub-blocks and get prefixed chart keys. All other blocks map directly
+            // to one set of charts.
             foreach (string dataBlkName in dataBlkDic.Keys)
             {
                 Dictionary<string, Chart> chartDic;
-                if (dataBlkName.StartsWith("Release"))
+                if (dataBlkName.Substring(dataBlkName.IndexOf(' ') + 1).StartsWith("Release"))
                 {
                     chartDic = CreateReleaseChart(dataBlkDic[dataBlkName]);
                 }
@@ -98,6 +98,7 @@ namespace GALNONIA.input.DORAST.view.chart
             //载入到界面上
             CustomMulChart2 customMulChart2 = new CustomMulChart2(_chartViews);
             customMulChart2.Dock = DockStyle.Fill;
+            this.tp_chart.Controls.Clear();
             this.tp_chart.Controls.Add(customMulChart2);
         }
 

@@ -8,7 +8,6 @@ using ControlDll.CustomDataGridView;
 using GALNONIA.exception;
 using GALNONIA.input.common.fun;
 using GALNONIA.main.info;
-using GALNONIA.output.view.common;
 using GALNONIA.input.common.view;
 using GALNONIA.input.DORAST.fun;
 
@@ -93,9 +92,9 @@ namespace GALNONIA.input.DORAST.view.outp
             Dictionary<string, CustomDataGridView> dic;
             foreach (string key in dataBlks.Keys)
             {
-                // Blocks whose key starts with "Release" are split into sub-sections; all other
-                // blocks produce one fixed set of tables.
-                if (key.StartsWith("Release"))
+                // Blocks whose model name (after the "<n> " key prefix) starts with "Release" are
+                // split into sub-sections; all other blocks produce one fixed set of tables.
+                if (key.Substring(key.IndexOf(' ') + 1).StartsWith("Release"))
                 {
                     dic = this.CreateReleaseTable(dataBlks[key]);
                 }

@@ -194,6 +194,7 @@ namespace GALNONIA.input.DORAST.view.picture
 
                 customP.Dock = System.Windows.Forms.DockStyle.Fill;
                 panel1.Dock = System.Windows.Forms.DockStyle.Fill;
+                panel1.Controls.Clear();
                 panel1.Controls.Add(customP);
             }
           
@@ -349,31 +350,31 @@ namespace GALNONIA.input.DORAST.view.picture
             dataGridView1.Rows[0].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
             match = Regex.Match(DeviceParameter, "GUN(?<value>.*)");
             dataGridView1.Rows[1].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
-            match = Regex.Match(DeviceParameter, "CSA(?<value>.*)");
-            dataGridView1.Rows[2].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
             match = Regex.Match(DeviceParameter, "FFN(?<value>.*)");
+            dataGridView1.Rows[2].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
+            match = Regex.Match(DeviceParameter, "CSA(?<value>.*)");
             dataGridView1.Rows[3].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
             match = Regex.Match(DeviceParameter, "UC(?<value>.*)");
             dataGridView1.Rows[4].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
-            match = Regex.Match(DeviceParameter, "FAT(?<value>.*)");
-            dataGridView1.Rows[5].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
-            match = Regex.Match(DeviceParameter, "DT(?<value>.*)");
-            dataGridView1.Rows[6].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
-            match = Regex.Match(DeviceParameter, "PFT(?<value>.*)");
-            dataGridView1.Rows[7].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
-            match = Regex.Match(DeviceParameter, "FCF(?<value>.*)");
-            dataGridView1.Rows[8].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
-            match = Regex.Match(DeviceParameter, "FUF(?<value>.*)");
-            dataGridView1.Rows[9].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
-            match = Regex.Match(DeviceParameter, "FPF(?<value>.*)");
-            dataGridView1.Rows[10].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
-            match = Regex.Match(DeviceParameter, "FCV(?<value>.*)");
-            dataGridView1.Rows[11].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
-            match = Regex.Match(DeviceParameter, "MCC(?<value>.*)");
-            dataGridView1.Rows[12].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
-            match = Regex.Match(DeviceParameter, "MD(?<value>.*)");
-            dataGridView1.Rows[13].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
             match = Regex.Match(DeviceParameter, "SCT(?<value>.*)");
+            dataGridView1.Rows[5].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
+            match = Regex.Match(DeviceParameter, "MD(?<value>.*)");
+            dataGridView1.Rows[6].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
+            match = Regex.Match(DeviceParameter, "MCC(?<value>.*)");
+            dataGridView1.Rows[7].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
+            match = Regex.Match(DeviceParameter, "FCV(?<value>.*)");
+            dataGridView1.Rows[8].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
+            match = Regex.Match(DeviceParameter, "FPF(?<value>.*)");
+            dataGridView1.Rows[9].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
+            match = Regex.Match(DeviceParameter, "FCF(?<value>.*)");
+            dataGridView1.Rows[10].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
+            match = Regex.Match(DeviceParameter, "FUF(?<value>.*)");
+            dataGridView1.Rows[11].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
+            match = Regex.Match(DeviceParameter, "PFT(?<value>.*)");
+            dataGridView1.Rows[12].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
+            match = Regex.Match(DeviceParameter, "DT(?<value>.*)");
+            dataGridView1.Rows[13].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
+            match = Regex.Match(DeviceParameter, "FAT(?<value>.*)");
             dataGridView1.Rows[14].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
             // The total source strength is the computed result, and only this cell's value comes
             // from the output file.
@@ -431,25 +432,25 @@ namespace GALNONIA.input.DORAST.view.picture
             dataGridView1.Rows[0].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
             match = Regex.Match(DeviceParameter, "PF(?<value>.*)");
             dataGridView1.Rows[1].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
-            match = Regex.Match(DeviceParameter, "NFD(?<value>.*)");
+            match = Regex.Match(DeviceParameter, "ACF(?<value>.*)");
             dataGridView1.Rows[2].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
-            match = Regex.Match(DeviceParameter, "FCT(?<value>.*)");
+            match = Regex.Match(DeviceParameter, "AUF(?<value>.*)");
             dataGridView1.Rows[3].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
-            match = Regex.Match(DeviceParameter, "CLT(?<value>.*)");
+            match = Regex.Match(DeviceParameter, "OT(?<value>.*)");
             dataGridView1.Rows[4].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
+            match = Regex.Match(DeviceParameter, "NFD(?<value>.*)");
+            dataGridView1.Rows[5].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
+            match = Regex.Match(DeviceParameter, "CCT(?<value>.*)");
+            dataGridView1.Rows[6].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
+            match = Regex.Match(DeviceParameter, "CD(?<value>.*)");
+            dataGridView1.Rows[7].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
+            match = Regex.Match(DeviceParameter, "FCT(?<value>.*)");
+            dataGridView1.Rows[8].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
+            match = Regex.Match(DeviceParameter, "CLT(?<value>.*)");
+            dataGridView1.Rows[9].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
             // "ST" also occurs inside other words, so the first line in the device text containing
             // "ST" wins.
             match = Regex.Match(DeviceParameter, "ST(?<value>.*)");
-            dataGridView1.Rows[5].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
-            match = Regex.Match(DeviceParameter, "ACF(?<value>.*)");
-            dataGridView1.Rows[6].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
-            match = Regex.Match(DeviceParameter, "AUF(?<value>.*)");
-            dataGridView1.Rows[7].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
-            match = Regex.Match(DeviceParameter, "OT(?<value>.*)");
-            dataGridView1.Rows[8].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
-            match = Regex.Match(DeviceParameter, "CCT(?<value>.*)");
-            dataGridView1.Rows[9].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
-            match = Regex.Match(DeviceParameter, "CD(?<value>.*)");
             dataGridView1.Rows[10].Cells[1].Value = Double.Parse(match.Groups["value"].Value.Trim()).ToString("0.00E+00");
             dataGridView1.Rows[11].Cells[1].ReadOnly = true;
             dataGridView1.Rows[11].Cells[1].Value = Double.Parse(Output[1]).ToString("0.00E+00");

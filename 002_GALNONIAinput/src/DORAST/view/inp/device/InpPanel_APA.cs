@@ -1,4 +1,3 @@
-using GALNONIA.input.DORAST.control;
 using GALNONIA.input.DORAST.info;
 using System;
 using System.ComponentModel;

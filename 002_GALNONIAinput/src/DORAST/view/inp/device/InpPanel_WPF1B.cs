@@ -1,5 +1,4 @@
 using GALNONIA.input.DORAST.info;
-using GALNONIA.util;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
