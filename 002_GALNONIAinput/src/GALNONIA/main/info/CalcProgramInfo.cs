@@ -21,6 +21,11 @@ namespace GALNONIA.main.info
 
         public List<CalcUnitInfo> CalcUnitInfos { get; set; }
 
+        /// <summary>
+        /// 设备目录（设备源项程序的选择设备窗口）
+        /// </summary>
+        public List<Device> DevicesType { get; set; }
+
         public CalcProgramInfo()
         {
             CalcUnitInfos = new List<CalcUnitInfo>();

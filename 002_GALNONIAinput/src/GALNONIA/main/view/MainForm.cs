@@ -42,6 +42,8 @@ namespace GALNONIA.main.view
         {
             switch (calcProgramInfo.Type)
             {
+                case CalcType.DORAST:
+                    return new GALNONIA.input.DORAST.fun.CalcPanelManager_DORAST(projectInfo, calcProgramInfo);
                 default:
                     throw new PlatException("计算程序" + calcProgramInfo.DisplayName + "尚不可用。");
             }
