@@ -507,7 +507,8 @@ namespace GALNONIA.input.DORAST.fun
             {
                 using (StreamWriter sr = new StreamWriter(fs))
                 {
-                    sr.Write(sb.ToString());
+                    // Lines end in CRLF on every platform, as the section patterns expect.
+                    sr.Write(Regex.Replace(sb.ToString(), "\r?\n", "\r\n"));
                 }
             }
         }

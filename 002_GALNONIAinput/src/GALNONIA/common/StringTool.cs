@@ -68,7 +68,8 @@ namespace GALNONIA.common
                     // but is still appended.
                     line = line.Substring(0, Math.Max(0, line.IndexOf("*", StringComparison.Ordinal)-1));
                 }
-                sb.AppendLine(line.Trim());
+                // CRLF on every platform: the readers of this text match "\r\n".
+                sb.Append(line.Trim()).Append("\r\n");
                 line = reader.ReadLine();
             }
             source = sb.ToString();

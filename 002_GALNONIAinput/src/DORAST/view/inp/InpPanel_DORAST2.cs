@@ -76,6 +76,7 @@ namespace GALNONIA.input.DORAST.view.inp
             InpForm_DeviceConf form = new InpForm_DeviceConf(_manager.DorastInfo.DeviceList[index]);
             if (form.ShowDialog(this) == DialogResult.OK)
             {
+                form.Device.IsConfed = true;
                 _manager.DorastInfo.DeviceList[index] = form.Device;
                 FillDeviceList();
             }

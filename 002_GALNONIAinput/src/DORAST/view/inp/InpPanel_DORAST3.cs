@@ -64,7 +64,7 @@ namespace GALNONIA.input.DORAST.view.inp
             _dataTable.Rows.Clear();
             radioButton_grid.Checked = true;
             comboBox_unit.SelectedIndex = 0;
-            Match match = Regex.Match(source, @"\#nuclide.*\r\n(?<value>[\s\S]*?)\#end");
+            Match match = Regex.Match(source, @"\#nuclide\b.*\r\n(?<value>[\s\S]*?)\#end");
             if (!match.Success)
             {
                 return;

@@ -223,7 +223,8 @@ namespace GALNONIA.input.DORAST.view.picture
         pictureBox1.Click += new EventHandler(GetFocus);
         // Image.FromFile throws if the file is missing. AutoSize makes the PictureBox take the
         // image's pixel size, which the overlay coordinates below assume.
-        pictureBox1.Image = Image.FromFile(imgUrl);
+        // The path is built with backslashes; Image.FromFile gets it with the platform's separator.
+        pictureBox1.Image = Image.FromFile(imgUrl.Replace('\\', Path.DirectorySeparatorChar));
         pictureBox1.SizeMode = PictureBoxSizeMode.AutoSize;
         pictureBox1.Name = DeviceNum + " " + DeviceInfo.Name(deviceType);
 
