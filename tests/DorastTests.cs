@@ -282,8 +282,11 @@ namespace GALNONIA.Tests
             PlatException none = Assert.Throws<PlatException>(() => Import(""));
             Assert.Equal("请选择需要导入的输入文件。", none.Message);
 
-            Exception bad = Assert.ThrowsAny<Exception>(() => Import(TemplateCopy(t => t.Replace("GMN 6", "GMN six"))));
+            PlatException bad = Assert.Throws<PlatException>(() => Import(TemplateCopy(t => t.Replace("GMN 6", "GMN six"))));
             Assert.Equal("输入文件格式错误。", bad.Message);
+
+            PlatException badDevice = Assert.Throws<PlatException>(() => Import(TemplateCopy(t => t.Replace("SRK 0.5", "SRK half"))));
+            Assert.Equal("加载设备GPFB信息发生错误，请检查输入文件是否正确。", badDevice.Message);
         }
     }
 }

@@ -214,7 +214,7 @@ namespace GALNONIA.input.DORAST.fun
                     {
                         // Any failure while building or loading one device is rethrown as a single
                         // message that names that device, and the original exception is dropped.
-                        throw new Exception("加载设备" + devName + "信息发生错误，请检查输入文件是否正确。");
+                        throw new GALNONIA.exception.PlatException("加载设备" + devName + "信息发生错误，请检查输入文件是否正确。");
                     }
                 }
             }

@@ -272,7 +272,7 @@ namespace GALNONIA.input.DORAST.view.inp
             }
             catch (Exception)
             {
-                throw new Exception("输入文件格式错误。");
+                throw new GALNONIA.exception.PlatException("输入文件格式错误。");
             }
         }
         #endregion
