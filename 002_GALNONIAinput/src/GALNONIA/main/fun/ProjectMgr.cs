@@ -101,9 +101,9 @@ namespace GALNONIA.main.fun
             {
                 foreach (string inpFilePath in calcUnitInfo.InpFileFullNames)
                 {
-                    // Input paths must contain a backslash; otherwise LastIndexOf returns -1 and
-                    // Substring throws.
-                    string path = inpFilePath.Substring(0, inpFilePath.LastIndexOf("\\"));
+                    // The folder ends at the last separator: "\\" in the project's own paths, "/"
+                    // in a path chosen in Mono's file dialog.
+                    string path = inpFilePath.Substring(0, inpFilePath.LastIndexOfAny(new char[] { '\\', '/' }));
                     if (!Directory.Exists(path))
                     {
                         throw new PlatException("路径：" + path + "不存在！"); 

@@ -44,6 +44,18 @@ namespace GALNONIA.main.view
             {
                 case CalcType.DORAST:
                     return new GALNONIA.input.DORAST.fun.CalcPanelManager_DORAST(projectInfo, calcProgramInfo);
+                case CalcType.RCV:
+                    return new GALNONIA.input.RCV.fun.CalcPanelManager_RCV(projectInfo, calcProgramInfo);
+                case CalcType.ZGT:
+                    return new GALNONIA.input.ZGT.fun.CalcPanelManager_ZGT(projectInfo, calcProgramInfo);
+                case CalcType.M310:
+                    return new GALNONIA.input.M310.fun.CalcPanelManager_M310(projectInfo, calcProgramInfo);
+                case CalcType.DOSECALC:
+                    return new GALNONIA.input.DOSECALC.fun.CalcPanelManager_DOSECALC(projectInfo, calcProgramInfo);
+                case CalcType.FHA:
+                    return new GALNONIA.input.FHA.fun.CalcPanelManager_FHA(projectInfo, calcProgramInfo);
+                case CalcType.GALE:
+                    return new GALNONIA.input.GALE.fun.CalcPanelManager_GALE(projectInfo, calcProgramInfo);
                 default:
                     throw new PlatException("计算程序" + calcProgramInfo.DisplayName + "尚不可用。");
             }
@@ -179,15 +191,14 @@ namespace GALNONIA.main.view
         {
             CalcPanelManager manager = _curCalcPanelManager;
             panel_content.Controls.Clear();
-            foreach (InpPanel inpPanel in manager.InpPanelList)
-            {
-                panel_content.Controls.Add(inpPanel);
-            }
-
             Control control = null;
             switch (page)
             {
                 case "inp":
+                    foreach (InpPanel inpPanel in manager.InpPanelList)
+                    {
+                        panel_content.Controls.Add(inpPanel);
+                    }
                     manager.Active(manager.Index);
                     IDEManager.GetInstance().Button_finish_enable = true;
                     return;
@@ -242,6 +253,10 @@ namespace GALNONIA.main.view
             catch (PlatException ex)
             {
                 ex.ShowError();
+            }
+            catch (Exception ex)
+            {
+                PlatException.ShowError("输入文件读取失败。", ex.Message);
             }
         }
 
