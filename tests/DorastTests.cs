@@ -100,6 +100,7 @@ namespace GALNONIA.Tests
             Assert.Equal(3500, ((Device_FPA)_manager.DorastInfo.DeviceList[0]).TP);
             Assert.Equal(8, _manager.DorastInfo.Egn);
             Assert.Equal(7, ((DataTable)InpPanel_DORAST3.datagrid_nuclide.DataSource).Rows.Count);
+            Assert.Equal("Co-60", InpPanel_DORAST3.datagrid_nuclide.Rows[6].Cells[0].Value);
 
             ((InpPanel_DORAST1)_manager.InpPanelList[1]).inp_Describution.Value = "改过的备注";
             ((DataTable)InpPanel_DORAST3.datagrid_nuclide.DataSource).Rows[2][1] = "7.5E-02";
@@ -287,6 +288,9 @@ namespace GALNONIA.Tests
 
             PlatException badDevice = Assert.Throws<PlatException>(() => Import(TemplateCopy(t => t.Replace("SRK 0.5", "SRK half"))));
             Assert.Equal("加载设备GPFB信息发生错误，请检查输入文件是否正确。", badDevice.Message);
+
+            PlatException badNuclide = Assert.Throws<PlatException>(() => Import(TemplateCopy(t => t.Replace("Kr-88 2.00E-03", "Kr-88"))));
+            Assert.Equal("输入文件格式错误。", badNuclide.Message);
         }
     }
 }

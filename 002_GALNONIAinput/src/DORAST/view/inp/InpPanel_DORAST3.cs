@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using GALNONIA.exception;
 using GALNONIA.input.common.view;
 using GALNONIA.input.DORAST.fun;
 
@@ -69,14 +70,27 @@ namespace GALNONIA.input.DORAST.view.inp
             {
                 return;
             }
-            foreach (string line in Regex.Split(match.Groups["value"].Value, @"\r\n"))
+            // 解除绑定后再加行（Mono 的表格对绑定时加入的行少显示一行）
+            datagrid_nuclide.DataSource = null;
+            try
             {
-                if (string.IsNullOrEmpty(line.Trim()))
+                foreach (string line in Regex.Split(match.Groups["value"].Value, @"\r\n"))
                 {
-                    continue;
+                    if (string.IsNullOrEmpty(line.Trim()))
+                    {
+                        continue;
+                    }
+                    string[] items = Regex.Split(line.Trim(), @"\s+");
+                    _dataTable.Rows.Add(items[0], items[1]);
                 }
-                string[] items = Regex.Split(line.Trim(), @"\s+");
-                _dataTable.Rows.Add(items[0], items[1]);
+            }
+            catch (Exception)
+            {
+                throw new PlatException("输入文件格式错误。");
+            }
+            finally
+            {
+                datagrid_nuclide.DataSource = _dataTable;
             }
         }
 
