@@ -42,6 +42,8 @@ namespace GALNONIA.main.view
         {
             switch (calcProgramInfo.Type)
             {
+                case CalcType.DORAST:
+                    return new GALNONIA.input.DORAST.fun.CalcPanelManager_DORAST(projectInfo, calcProgramInfo);
                 case CalcType.RCV:
                     return new GALNONIA.input.RCV.fun.CalcPanelManager_RCV(projectInfo, calcProgramInfo);
                 case CalcType.ZGT:
