@@ -4,15 +4,16 @@ using System.Data;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using ControlDll.CustomDataGridView;
+using GALNONIA.input.common.fun;
 using GALNONIA.input.common.view;
 using GALNONIA.input.RCV.fun;
 
 namespace GALNONIA.input.RCV.view.inp
 {
     /// <summary>
-    /// RCV2-核素输入面板：核素表格，或选择核素文件。
+    /// RCV2-核素输入面板：核素表格，或选择核素文件。ZGT的核素子面板以其他列名沿用本面板。
     /// </summary>
-    public sealed class InpPanel_RCV2 : InpPanel
+    public class InpPanel_RCV2 : InpPanel
     {
         /// <summary>
         /// 核素表格数据：nuclide, as, T1/2, fp1, vf, fi。
@@ -29,11 +30,15 @@ namespace GALNONIA.input.RCV.view.inp
         }
 
         public InpPanel_RCV2(CalcPanelManager_RCV calcPanelManager)
+            : this(calcPanelManager, new string[] { "nuclide", "as", "T1/2", "fp1", "vf", "fi" })
+        {
+        }
+
+        protected InpPanel_RCV2(CalcPanelManager calcPanelManager, string[] columnNames)
             : base(calcPanelManager)
         {
             InitializeComponent();
             _dataTable = new DataTable();
-            string[] columnNames = { "nuclide", "as", "T1/2", "fp1", "vf", "fi" };
             foreach (string columnName in columnNames)
             {
                 _dataTable.Columns.Add(new DataColumn(columnName));
@@ -48,7 +53,7 @@ namespace GALNONIA.input.RCV.view.inp
         }
 
         /// <summary>
-        /// 第1行为参数，第2行为表头，第3行起为核素行（每行6项）。
+        /// 第1行为参数，第2行为表头，第3行起为核素行（每行项数同表格列数）。
         /// </summary>
         public override void InitParas(List<string> fileMap)
         {
@@ -67,7 +72,7 @@ namespace GALNONIA.input.RCV.view.inp
                     }
                     string[] arrNuclide = Regex.Split(fileMap[i].Trim(), @"\s+");
                     DataRow drNuclide = _dataTable.NewRow();
-                    for (int ci = 0; ci < 6; ci++)
+                    for (int ci = 0; ci < _dataTable.Columns.Count; ci++)
                     {
                         drNuclide[ci] = arrNuclide[ci];
                     }
@@ -191,7 +196,7 @@ namespace GALNONIA.input.RCV.view.inp
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.groupBox1);
-            this.Name = "InpPanel_RCV2";
+            this.Name = GetType().Name;
             this.Size = new System.Drawing.Size(400, 300);
             this.panel_file.ResumeLayout(false);
             this.panel_file.PerformLayout();
