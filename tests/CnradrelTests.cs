@@ -82,32 +82,20 @@ namespace GALNONIA.Tests
         {
             foreach (string text in path)
             {
-                root = Descendants(root).OfType<TabPage>().First(p => p.Text == text);
+                root = TestEnv.All<TabPage>(root).First(p => p.Text == text);
             }
             return root;
         }
 
-        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control root)
-        {
-            foreach (Control child in root.Controls)
-            {
-                yield return child;
-                foreach (Control c in Descendants(child))
-                {
-                    yield return c;
-                }
-            }
-        }
-
         private static DataTable Table(Control root, string name, params string[] path)
         {
-            CustomDataGridView grid = Descendants(Page(root, path)).OfType<CustomDataGridView>().First(g => g.Name == name);
+            CustomDataGridView grid = TestEnv.All<CustomDataGridView>(Page(root, path)).First(g => g.Name == name);
             return (DataTable)grid.DataSource;
         }
 
         private static double Point(Control root, string name, string label, params string[] path)
         {
-            Chart chart = Descendants(Page(root, path)).OfType<Chart>().First(c => c.Name == name);
+            Chart chart = TestEnv.All<Chart>(Page(root, path)).First(c => c.Name == name);
             return chart.Series[0].Points.First(p => p.AxisLabel == label).YValues[0];
         }
 

@@ -70,18 +70,6 @@ namespace GALNONIA.Tests
             return tabs.TabPages.Cast<TabPage>().ToDictionary(p => p.Text, p => p.Controls[0]);
         }
 
-        private static IEnumerable<Control> All(Control control)
-        {
-            foreach (Control child in control.Controls)
-            {
-                yield return child;
-                foreach (Control grandChild in All(child))
-                {
-                    yield return grandChild;
-                }
-            }
-        }
-
         /// <summary>The report's lines of a section of the n-th "Model" block (label, numbers).</summary>
         private string[] ReportRow(int model, string section, string label)
         {
@@ -131,9 +119,9 @@ namespace GALNONIA.Tests
             File.WriteAllText(nuclides, "I-131 3.7E+10\r\n\r\nCs-137  7.4E+10\r\n");
             Control panel3 = _manager.InpPanelList[3];
             TestEnv.Host(panel3);
-            All(panel3).OfType<RadioButton>().Single(r => r.Text == "核素文件").Checked = true;
-            All(panel3).OfType<TextBox>().Single().Text = nuclides;
-            All(panel3).OfType<ComboBox>().Single().SelectedItem = "Bq/L";
+            TestEnv.All<RadioButton>(panel3).Single(r => r.Text == "核素文件").Checked = true;
+            TestEnv.All<TextBox>(panel3).Single().Text = nuclides;
+            TestEnv.All<ComboBox>(panel3).Single().SelectedItem = "Bq/L";
             _manager.SaveInpFile();
 
             string saved = File.ReadAllText(ProjectFile("InputFile", "DORAST.DOR"));
@@ -143,7 +131,7 @@ namespace GALNONIA.Tests
         [Fact]
         public void DevicesAreSelectedFromTheCatalogueAndEachTypeIsConfigured()
         {
-            All(_manager.InpPanelList[0]).OfType<RadioButton>().Single(r => r.Text == "手动输入").Checked = true;
+            TestEnv.All<RadioButton>(_manager.InpPanelList[0]).Single(r => r.Text == "手动输入").Checked = true;
             _manager.Active(1);
             Control panel2 = _manager.InpPanelList[2];
             Form host = TestEnv.Host(panel2);
@@ -159,7 +147,7 @@ namespace GALNONIA.Tests
                         // a dialog that stays open after OK is cancelled
                         clicks[form] = clicks.ContainsKey(form) ? clicks[form] + 1 : 1;
                         string button = clicks[form] < 10 ? "btn_ok" : "btn_cancel";
-                        foreach (CustomTextTableGroup table in All(form).OfType<CustomTextTableGroup>())
+                        foreach (CustomTextTableGroup table in TestEnv.All<CustomTextTableGroup>(form))
                         {
                             // the user's entry in the grid, checked when the grid is left
                             table.Value = string.Join(",", Enumerable.Repeat("1.5", table.InpNum));
@@ -167,17 +155,17 @@ namespace GALNONIA.Tests
                         }
                         if (form is SelectDeviceForm && clicks[form] == 1)
                         {
-                            accumulation = All(form).OfType<ListView>().Single(l => l.Name == "accu_deviceList").Items.Count;
-                            All(form).OfType<Button>().Single(b => b.Name == "btn_addAll").PerformClick();
+                            accumulation = TestEnv.All<ListView>(form).Single(l => l.Name == "accu_deviceList").Items.Count;
+                            TestEnv.All<Button>(form).Single(b => b.Name == "btn_addAll").PerformClick();
                         }
-                        All(form).OfType<Button>().Single(b => b.Name == button).PerformClick();
+                        TestEnv.All<Button>(form).Single(b => b.Name == button).PerformClick();
                     }
                 }
             };
             driver.Start();
             try
             {
-                All(panel2).OfType<Button>().Single(b => b.Text == "选择设备").PerformClick();
+                TestEnv.All<Button>(panel2).Single(b => b.Text == "选择设备").PerformClick();
                 List<Device_DORAST> devices = _manager.DorastInfo.DeviceList;
                 Assert.Equal(8, accumulation);
                 Assert.Equal(6 + 17, devices.Count);
@@ -188,7 +176,7 @@ namespace GALNONIA.Tests
                 for (int i = 6; i < devices.Count; i++)
                 {
                     list.CurrentCell = list.Rows[i].Cells[0];
-                    Button conf = All(panel2).OfType<Button>().Single(b => b.Text == "配置设备");
+                    Button conf = TestEnv.All<Button>(panel2).Single(b => b.Text == "配置设备");
                     // the closed dialog's messages are handled before the next one opens
                     DateTime pause = DateTime.Now.AddMilliseconds(300);
                     TestEnv.WaitFor(() => DateTime.Now > pause && conf.CanSelect);
@@ -224,7 +212,7 @@ namespace GALNONIA.Tests
             TestEnv.Host(outPanel);
             outPanel.Active();
 
-            Control table = All(outPanel).OfType<CustomMulDataGridView2>().Single();
+            Control table = TestEnv.All<CustomMulDataGridView2>(outPanel).Single();
             Dictionary<string, Control> models = Tabs(table);
             Assert.Equal(new[] { "1 FissionProductsA", "2 ActivationProductsA", "3 TankMode1A", "4 GasPurificationB", "5 TankMode1C", "6 ReleaseMode2D" }, models.Keys);
 
@@ -247,7 +235,7 @@ namespace GALNONIA.Tests
             _manager.ChartPanel.Active();
             _manager.ChartPanel.Active();
 
-            Control chart = All(_manager.ChartPanel).OfType<ControlDll.CustomChart.CustomMulChart2>().Single();
+            Control chart = TestEnv.All<ControlDll.CustomChart.CustomMulChart2>(_manager.ChartPanel).Single();
             Dictionary<string, Control> models = Tabs(chart);
             Chart groups = (Chart)Tabs(models["3 TankMode1A"])["各群的核素的放射性活度"];
             string[] sum = ReportRow(3, "# Beta-Activity of Nuclide Group", "Sum");
@@ -263,14 +251,14 @@ namespace GALNONIA.Tests
             _manager.PicturePanel.Active();
             _manager.PicturePanel.Active();
 
-            Control pictures = All(_manager.PicturePanel).OfType<ControlDll.CustomPicture.CustomMulPicture>().Single();
+            Control pictures = TestEnv.All<ControlDll.CustomPicture.CustomMulPicture>(_manager.PicturePanel).Single();
             Dictionary<string, Control> devices = Tabs(pictures);
             Assert.Equal(new[] { "1 FPA", "2 APA", "3 TK1A", "4 GPFB", "5 TK1C", "6 RS2D" }, devices.Keys);
-            DataGridView fpa = All(devices["1 FPA"]).OfType<DataGridView>().Single();
+            DataGridView fpa = TestEnv.All<DataGridView>(devices["1 FPA"]).Single();
             Assert.Equal("1.00E-02", fpa.Rows[2].Cells[1].Value);   // FFN
             Assert.Equal("5.00E+03", fpa.Rows[3].Cells[1].Value);   // CSA
             Assert.Equal("8.00E+03", fpa.Rows[14].Cells[1].Value);  // FAT
-            DataGridView apa = All(devices["2 APA"]).OfType<DataGridView>().Single();
+            DataGridView apa = TestEnv.All<DataGridView>(devices["2 APA"]).Single();
             Assert.Equal("2.00E+00", apa.Rows[2].Cells[1].Value);   // ACF
             Assert.Equal("1.00E-02", apa.Rows[10].Cells[1].Value);  // ST
             double sum = double.Parse(ReportRow(2, "# Beta-Activity of Nuclide Group", "Sum")[2], CultureInfo.InvariantCulture);

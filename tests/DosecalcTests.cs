@@ -33,21 +33,6 @@ namespace GALNONIA.Tests
             return Path.Combine(_project.Path, "DOSECALC", folder, name);
         }
 
-        private static IEnumerable<T> Find<T>(Control parent) where T : Control
-        {
-            foreach (Control c in parent.Controls)
-            {
-                if (c is T)
-                {
-                    yield return (T)c;
-                }
-                foreach (T inner in Find<T>(c))
-                {
-                    yield return inner;
-                }
-            }
-        }
-
         private static string Template(string name)
         {
             return File.ReadAllText(Path.Combine(TestEnv.Root, "conf", "InpFile", name));
@@ -93,13 +78,13 @@ namespace GALNONIA.Tests
             {
                 foreach (SelectNuclideForm form in Application.OpenForms.OfType<SelectNuclideForm>().ToList())
                 {
-                    CheckedListBox list = Find<CheckedListBox>(form).Single();
+                    CheckedListBox list = TestEnv.All<CheckedListBox>(form).Single();
                     list.SetItemChecked(list.Items.IndexOf("Sr90"), true);
-                    Find<Button>(form).Single(b => b.Text == "确定").PerformClick();
+                    TestEnv.All<Button>(form).Single(b => b.Text == "确定").PerformClick();
                 }
             };
             picker.Start();
-            Find<Button>(source).Single(b => b.Text == "添加核素信息").PerformClick();
+            TestEnv.All<Button>(source).Single(b => b.Text == "添加核素信息").PerformClick();
             picker.Dispose();
             Assert.Equal("Sr90", nuclides.Rows[4][0]);
 
@@ -164,8 +149,8 @@ namespace GALNONIA.Tests
             _manager.OutPanelList[0].Active();
 
             Assert.Empty(TestEnv.Messages);
-            Assert.Equal(2, Find<TextBox>(_manager.OutPanelList[0]).Count());
-            List<CustomDataGridView> grids = Find<CustomDataGridView>(_manager.OutPanelList[0]).ToList();
+            Assert.Equal(2, TestEnv.All<TextBox>(_manager.OutPanelList[0]).Count());
+            List<CustomDataGridView> grids = TestEnv.All<CustomDataGridView>(_manager.OutPanelList[0]).ToList();
             Assert.Equal(5, grids.Count);
             Assert.Equal("1-4天各核素为有效剂量的每种途径贡献的剂量", grids[3].Name);
             DataTable table = (DataTable)grids[3].DataSource;
@@ -181,10 +166,10 @@ namespace GALNONIA.Tests
             _manager.ChartPanel.Active();
 
             Assert.Empty(TestEnv.Messages);
-            Assert.Single(Find<CustomMulChart>(_manager.ChartPanel));
-            List<CustomChart_Radar> radars = Find<CustomChart_Radar>(_manager.ChartPanel).ToList();
-            List<CustomChart_Line> lines = Find<CustomChart_Line>(_manager.ChartPanel).ToList();
-            List<CustomChart_Pie> pies = Find<CustomChart_Pie>(_manager.ChartPanel).ToList();
+            Assert.Single(TestEnv.All<CustomMulChart>(_manager.ChartPanel));
+            List<CustomChart_Radar> radars = TestEnv.All<CustomChart_Radar>(_manager.ChartPanel).ToList();
+            List<CustomChart_Line> lines = TestEnv.All<CustomChart_Line>(_manager.ChartPanel).ToList();
+            List<CustomChart_Pie> pies = TestEnv.All<CustomChart_Pie>(_manager.ChartPanel).ToList();
             Assert.Equal(new[] { 10, 2, 5 }, new[] { radars.Count, lines.Count, pies.Count });
 
             CustomChart_Radar thyroid8h = radars.Single(c => c.Name == "2-8小时甲状腺当量剂量");

@@ -31,21 +31,6 @@ namespace GALNONIA.Tests
             return Path.Combine(_project.Path, "FHA", folder, name);
         }
 
-        private static IEnumerable<T> Find<T>(Control parent) where T : Control
-        {
-            foreach (Control c in parent.Controls)
-            {
-                if (c is T)
-                {
-                    yield return (T)c;
-                }
-                foreach (T inner in Find<T>(c))
-                {
-                    yield return inner;
-                }
-            }
-        }
-
         /// <summary>Picks the two files as the browse buttons do and moves onto panel 1.</summary>
         private void Import(string stand, string actuality)
         {
@@ -145,12 +130,12 @@ namespace GALNONIA.Tests
             _manager.OutPanelList[0].Active();
 
             Assert.Empty(TestEnv.Messages);
-            List<CustomDataGridView> grids = Find<CustomDataGridView>(_manager.OutPanelList[0]).ToList();
+            List<CustomDataGridView> grids = TestEnv.All<CustomDataGridView>(_manager.OutPanelList[0]).ToList();
             Assert.Equal(2, grids.Count);
             DataTable table = (DataTable)grids[0].DataSource;
             Assert.Equal("0002小时-0008小时排放量（GBq）", table.Columns[2].ColumnName);
             Assert.Equal(new object[] { "Kr 85 m", "4.5E+00", "5.5E+00", "6.5E+00" }, table.Rows[1].ItemArray);
-            Assert.Equal(2, Find<TextBox>(_manager.OutPanelList[0]).Count());
+            Assert.Equal(2, TestEnv.All<TextBox>(_manager.OutPanelList[0]).Count());
         }
 
         [Fact]
@@ -160,7 +145,7 @@ namespace GALNONIA.Tests
             _manager.ChartPanel.Active();
 
             Assert.Empty(TestEnv.Messages);
-            List<CustomChart_Column> charts = Find<CustomChart_Column>(_manager.ChartPanel).ToList();
+            List<CustomChart_Column> charts = TestEnv.All<CustomChart_Column>(_manager.ChartPanel).ToList();
             Assert.Equal(6, charts.Count);
             Assert.Equal("每种核素0008小时-0024小时排放量（GBq）", charts[2].Name);
             Assert.Equal(new[] { 30.0, 6.5 }, charts[2].Series[0].Points.Select(p => p.YValues[0]));

@@ -59,16 +59,6 @@ namespace GALNONIA.Tests
             return File.ReadAllText(Path.Combine(_dir, "OutputFile", name));
         }
 
-        private static IEnumerable<Control> All(Control root)
-        {
-            foreach (Control c in root.Controls)
-            {
-                yield return c;
-                foreach (Control d in All(c))
-                    yield return d;
-            }
-        }
-
         /// <summary>The tokens of the report line for a nuclide.</summary>
         private static string[] ReportRow(string report, string nuclide)
         {
@@ -126,7 +116,7 @@ namespace GALNONIA.Tests
             _manager.OutPanelList[0].Active();
 
             Assert.Equal(shown, TestEnv.Messages.Count);
-            Dictionary<string, DataTable> tables = All(_manager.OutPanelList[0]).OfType<CustomDataGridView>()
+            Dictionary<string, DataTable> tables = TestEnv.All<CustomDataGridView>(_manager.OutPanelList[0])
                 .ToDictionary(g => g.Name, g => (DataTable)g.DataSource);
             Assert.Equal(4, tables.Count);
             string gas = Output("GALEGAS.OUT"), liq = Output("GALELIQ.OUT");
@@ -164,7 +154,7 @@ namespace GALNONIA.Tests
             _manager.ChartPanel.Active();
 
             Assert.Equal(shown, TestEnv.Messages.Count);
-            Dictionary<string, Series> series = All(_manager.ChartPanel).OfType<Chart>().ToDictionary(c => c.Name, c => c.Series[0]);
+            Dictionary<string, Series> series = TestEnv.All<Chart>(_manager.ChartPanel).ToDictionary(c => c.Name, c => c.Series[0]);
             Assert.Equal(7, series.Count);
             string gas = Output("GALEGAS.OUT"), liq = Output("GALELIQ.OUT");
 

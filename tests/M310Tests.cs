@@ -80,18 +80,9 @@ namespace GALNONIA.Tests
         /// <summary>The first T inside the tab pages of these titles, each within the one before.</summary>
         private static T Find<T>(Control root, params string[] pages) where T : Control
         {
-            if (pages.Length == 0) return Descendants(root).OfType<T>().FirstOrDefault();
-            return Descendants(root).OfType<TabPage>().Where(p => p.Text == pages[0])
+            if (pages.Length == 0) return TestEnv.All<T>(root).FirstOrDefault();
+            return TestEnv.All<TabPage>(root).Where(p => p.Text == pages[0])
                 .Select(p => Find<T>(p, pages.Skip(1).ToArray())).FirstOrDefault(c => c != null);
-        }
-
-        private static IEnumerable<Control> Descendants(Control root)
-        {
-            foreach (Control child in root.Controls)
-            {
-                yield return child;
-                foreach (Control c in Descendants(child)) yield return c;
-            }
         }
 
         [Fact]

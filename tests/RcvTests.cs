@@ -40,23 +40,6 @@ namespace GALNONIA.Tests
             _manager.InpFileText = path;
         }
 
-        private static string WriteTemp(string text)
-        {
-            string path = Path.Combine(Path.GetTempPath(), "galnonia-tests", Guid.NewGuid().ToString("N") + ".rcv");
-            Directory.CreateDirectory(Path.GetDirectoryName(path));
-            File.WriteAllText(path, text);
-            return path;
-        }
-
-        private static IEnumerable<T> All<T>(Control root) where T : Control
-        {
-            foreach (Control c in root.Controls)
-            {
-                if (c is T) yield return (T)c;
-                foreach (T t in All<T>(c)) yield return t;
-            }
-        }
-
         private void WriteOutput()
         {
             File.WriteAllText(ProjectFile("OutputFile", "RCV.out"),
@@ -70,7 +53,7 @@ namespace GALNONIA.Tests
         [Fact]
         public void ImportedFileIsSavedIntoTheProjectWithThePanelEdits()
         {
-            Choose(WriteTemp("20,1.5,2.8,1,0.0152,2,10,0.5\r\nnuclide as T1/2 fp1 vf fi\r\nXe133 3.5E+03 1.26E+02 1 1 0\r\nI131 2.1E+01 1.93E+02 0 0.01 1"));
+            Choose(TestEnv.WriteTemp(".rcv", "20,1.5,2.8,1,0.0152,2,10,0.5\r\nnuclide as T1/2 fp1 vf fi\r\nXe133 3.5E+03 1.26E+02 1 1 0\r\nI131 2.1E+01 1.93E+02 0 0.01 1"));
             _manager.Active(1);
             ((InpPanel_RCV1)_manager.InpPanelList[1]).inp2.Value = 7.5m;
             _manager.Active(2);
@@ -113,16 +96,16 @@ namespace GALNONIA.Tests
             WriteOutput();
             File.WriteAllText(ProjectFile("OutputFile", "RCV.sta"), "FAILED");
             _manager.OutPanelList[0].Active();
-            Assert.Empty(All<CustomDataGridView>(_manager.OutPanelList[0]));
+            Assert.Empty(TestEnv.All<CustomDataGridView>(_manager.OutPanelList[0]));
 
             WriteOutput();
             TestEnv.Host(_manager.OutPanelList[0]);
             _manager.OutPanelList[0].Active();
-            DataTable table = (DataTable)All<CustomDataGridView>(_manager.OutPanelList[0]).Single().DataSource;
+            DataTable table = (DataTable)TestEnv.All<CustomDataGridView>(_manager.OutPanelList[0]).Single().DataSource;
             Assert.Equal(2, table.Rows.Count);
             Assert.Equal(new object[] { "Kr85m", "1.0E+01", "2.0E+00", "3.0E+00", "1.5E+01" }, table.Rows[0].ItemArray);
             Assert.Equal(new object[] { "I 131 g", "0.0E+00", "4.0E+00", "5.0E+00", "9.0E+00" }, table.Rows[1].ItemArray);
-            Assert.Single(All<TextBoxBase>(_manager.OutPanelList[0]));
+            Assert.Single(TestEnv.All<TextBoxBase>(_manager.OutPanelList[0]));
         }
 
         [Fact]
@@ -133,8 +116,8 @@ namespace GALNONIA.Tests
             _manager.ChartPanel.Active();
             _manager.ChartPanel.Active();
 
-            Assert.Single(All<CustomMulChart>(_manager.ChartPanel));
-            Dictionary<string, Chart> charts = All<Chart>(_manager.ChartPanel).ToDictionary(c => c.Name);
+            Assert.Single(TestEnv.All<CustomMulChart>(_manager.ChartPanel));
+            Dictionary<string, Chart> charts = TestEnv.All<Chart>(_manager.ChartPanel).ToDictionary(c => c.Name);
             Assert.Equal(4, charts.Count);
             Series letdown = charts["每种核素的下泄排放量"].Series[0];
             Assert.Equal(new[] { "Kr85m", "I 131 g" }, letdown.Points.Select(p => p.AxisLabel));
@@ -148,10 +131,10 @@ namespace GALNONIA.Tests
             Choose("");
             Assert.Equal("请选择需要导入的输入文件。", Assert.Throws<PlatException>(() => _manager.Active(1)).Message);
 
-            Choose(WriteTemp("20,1.5,x,1,0.0152,2,10,0.5\r\nnuclide as T1/2 fp1 vf fi\r\nXe133 3.5E+03 1.26E+02 1 1 0"));
+            Choose(TestEnv.WriteTemp(".rcv", "20,1.5,x,1,0.0152,2,10,0.5\r\nnuclide as T1/2 fp1 vf fi\r\nXe133 3.5E+03 1.26E+02 1 1 0"));
             Assert.Equal("输入文件第1行格式错误。", Assert.Throws<Exception>(() => _manager.Active(1)).Message);
 
-            Choose(WriteTemp("20,1.5,2.8,1,0.0152,2,10,0.5\r\nnuclide as T1/2 fp1 vf fi\r\nXe133 3.5E+03 1.26E+02 1 1 0\r\nI131 2.1E+01"));
+            Choose(TestEnv.WriteTemp(".rcv", "20,1.5,2.8,1,0.0152,2,10,0.5\r\nnuclide as T1/2 fp1 vf fi\r\nXe133 3.5E+03 1.26E+02 1 1 0\r\nI131 2.1E+01"));
             Assert.Equal("输入文件第4行格式错误。", Assert.Throws<Exception>(() => _manager.Active(1)).Message);
         }
     }

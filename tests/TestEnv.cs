@@ -130,6 +130,31 @@ namespace GALNONIA.Tests
             return true;
         }
 
+        /// <summary>Writes the text to a new temporary file with the given extension (an import file).</summary>
+        public static string WriteTemp(string extension, string text)
+        {
+            string path = Path.Combine(Path.GetTempPath(), "galnonia-tests", Guid.NewGuid().ToString("N") + extension);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllText(path, text);
+            return path;
+        }
+
+        /// <summary>Every control of type T inside root, each before its own children.</summary>
+        public static IEnumerable<T> All<T>(Control root) where T : Control
+        {
+            foreach (Control child in root.Controls)
+            {
+                if (child is T)
+                {
+                    yield return (T)child;
+                }
+                foreach (T c in All<T>(child))
+                {
+                    yield return c;
+                }
+            }
+        }
+
         /// <summary>Presses the run page's button and waits for the runner's closing message.</summary>
         public static string Run(CalcPanelManager manager)
         {

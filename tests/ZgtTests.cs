@@ -44,23 +44,6 @@ namespace GALNONIA.Tests
             _manager.InpFileTextActuality = actuality;
         }
 
-        private static string WriteTemp(string text)
-        {
-            string path = Path.Combine(Path.GetTempPath(), "galnonia-tests", Guid.NewGuid().ToString("N") + ".zgt");
-            Directory.CreateDirectory(Path.GetDirectoryName(path));
-            File.WriteAllText(path, text);
-            return path;
-        }
-
-        private static IEnumerable<T> All<T>(Control root) where T : Control
-        {
-            foreach (Control c in root.Controls)
-            {
-                if (c is T) yield return (T)c;
-                foreach (T t in All<T>(c)) yield return t;
-            }
-        }
-
         private static string[] Fields(string line)
         {
             return line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
@@ -79,8 +62,8 @@ namespace GALNONIA.Tests
         [Fact]
         public void BothImportedModelsAreSavedIntoTheProjectWithThePanelEdits()
         {
-            Choose(WriteTemp("2.5,1.2,0.8,0.3,0.05,4,1,0.5,24\r\n" + Header + "Xe133 7.0E+02 3.5E+03 1.26E+02 1 1 0.5 0"),
-                   WriteTemp("1.5,0.6,0.4,0.1,0.02,2,1,0.5,12\r\n" + Header + "I131 2.1 10.5 193 0 0.01 0.01 1\r\nKr85m 12 60 4.48 1 1 0.5 0"));
+            Choose(TestEnv.WriteTemp(".zgt", "2.5,1.2,0.8,0.3,0.05,4,1,0.5,24\r\n" + Header + "Xe133 7.0E+02 3.5E+03 1.26E+02 1 1 0.5 0"),
+                   TestEnv.WriteTemp(".zgt", "1.5,0.6,0.4,0.1,0.02,2,1,0.5,12\r\n" + Header + "I131 2.1 10.5 193 0 0.01 0.01 1\r\nKr85m 12 60 4.48 1 1 0.5 0"));
             _manager.Active(1);
             ((InpPanel_ZGT1)_manager.InpPanelList[1]).InpPanel_Stand.inp3.Value = 7.25m;
             _manager.Active(2);
@@ -130,11 +113,11 @@ namespace GALNONIA.Tests
             TestEnv.Host(_manager.OutPanelList[0]);
             _manager.OutPanelList[0].Active();
 
-            DataTable table = (DataTable)All<CustomDataGridView>(_manager.OutPanelList[0]).Single().DataSource;
+            DataTable table = (DataTable)TestEnv.All<CustomDataGridView>(_manager.OutPanelList[0]).Single().DataSource;
             Assert.Equal(2, table.Rows.Count);
             Assert.Equal(new object[] { "Kr 85m", "6.0E+00", "7.0E+00", "8.0E+00", "9.0E+00", "1.0E+01", "4.0E+01" }, table.Rows[0].ItemArray);
             Assert.Equal("I131", table.Rows[1][0]);
-            Assert.Single(All<TextBoxBase>(_manager.OutPanelList[0]));
+            Assert.Single(TestEnv.All<TextBoxBase>(_manager.OutPanelList[0]));
         }
 
         [Fact]
@@ -146,27 +129,27 @@ namespace GALNONIA.Tests
             _manager.ChartPanel.Active();
 
             Assert.Empty(TestEnv.Messages);
-            TabControl models = All<TabControl>(_manager.ChartPanel).First();
+            TabControl models = TestEnv.All<TabControl>(_manager.ChartPanel).First();
             Assert.Equal(new[] { "保守模型计算结果", "现实模型计算结果" }, models.TabPages.Cast<TabPage>().Select(p => p.Text));
-            Dictionary<string, Chart> real = All<Chart>(models.TabPages[1]).ToDictionary(c => c.Name);
+            Dictionary<string, Chart> real = TestEnv.All<Chart>(models.TabPages[1]).ToDictionary(c => c.Name);
             Assert.Equal(6, real.Count);
             Series deaerator = real["每种核素通过除气器的排放量"].Series[0];
             Assert.Equal(new[] { "Kr 85m", "I131" }, deaerator.Points.Select(p => p.AxisLabel));
             Assert.Equal(new[] { 8.0, 0.0 }, deaerator.Points.Select(p => p.YValues[0]));
-            Assert.Equal(new[] { 15.0 }, All<Chart>(models.TabPages[0]).Single(c => c.Name == "每种核素总的排放量").Series[0].Points.Select(p => p.YValues[0]));
+            Assert.Equal(new[] { 15.0 }, TestEnv.All<Chart>(models.TabPages[0]).Single(c => c.Name == "每种核素总的排放量").Series[0].Points.Select(p => p.YValues[0]));
         }
 
         [Fact]
         public void ImportWithoutAFileOrWithAMalformedFileIsRefused()
         {
-            string good = WriteTemp("2.5,1.2,0.8,0.3,0.05,4,1,0.5,24\r\n" + Header + "Xe133 7.0E+02 3.5E+03 1.26E+02 1 1 0.5 0");
+            string good = TestEnv.WriteTemp(".zgt", "2.5,1.2,0.8,0.3,0.05,4,1,0.5,24\r\n" + Header + "Xe133 7.0E+02 3.5E+03 1.26E+02 1 1 0.5 0");
             Choose("", good);
             Assert.Equal("请选择需要导入的保守模式输入文件。", Assert.Throws<PlatException>(() => _manager.Active(1)).Message);
 
-            Choose(good, WriteTemp("1.5,0.6,0.4,0.1,0.02,2,1,0.5\r\n" + Header + "I131 2.1 10.5 193 0 0.01 0.01 1"));
+            Choose(good, TestEnv.WriteTemp(".zgt", "1.5,0.6,0.4,0.1,0.02,2,1,0.5\r\n" + Header + "I131 2.1 10.5 193 0 0.01 0.01 1"));
             Assert.Equal("输入文件第1行格式错误。", Assert.Throws<Exception>(() => _manager.Active(1)).Message);
 
-            Choose(good, WriteTemp("1.5,0.6,0.4,0.1,0.02,2,1,0.5,12\r\n" + Header + "I131 2.1 10.5 193 0 0.01"));
+            Choose(good, TestEnv.WriteTemp(".zgt", "1.5,0.6,0.4,0.1,0.02,2,1,0.5,12\r\n" + Header + "I131 2.1 10.5 193 0 0.01"));
             Assert.Equal("输入文件第3行格式错误。", Assert.Throws<Exception>(() => _manager.Active(1)).Message);
         }
     }
