@@ -142,7 +142,7 @@ namespace GALNONIA.Tests
             Assert.Equal(ReportRow(liq, "OTHERS").Skip(4), liquid.Rows.Cast<DataRow>().First(r => (string)r[0] == "所有其他核素(Ci/a)").ItemArray.Skip(1).Select(o => o.ToString()));
             Assert.Equal("3.00E+02", liquid.Rows.Cast<DataRow>().Single(r => (string)r[0] == "氚(Ci/a)")[1]);
             // the two text tabs show the reports themselves
-            Assert.Equal(new[] { liq, gas }, All(_manager.OutPanelList[0]).OfType<TextBox>().Select(t => t.Text));
+            Assert.Equal(new[] { liq, gas }, TestEnv.All<TextBox>(_manager.OutPanelList[0]).Select(t => t.Text));
         }
 
         [Fact]
