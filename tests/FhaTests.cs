@@ -51,7 +51,7 @@ namespace GALNONIA.Tests
         [Fact]
         public void ImportedFilesFillThePanelsAndSaveBackWithTheChangesMade()
         {
-            Import(Input, File.ReadAllText(Path.Combine(TestEnv.Root, "conf", "InpFile", "FHA_actuality.fha")));
+            Import(Input, File.ReadAllText(Path.Combine(TestEnv.Root, "conf", "InpFile", "FHA_actuality.fha")).Replace("10000,40000,30000", "11000.7,42000.4,31000.9"));
             InpPanel_FHA_paras1 paras = ((InpPanel_FHA1)_manager.InpPanelList[1]).InpPanel_Stand;
             InpPanel_FHA_nuclide nuclide = ((InpPanel_FHA2)_manager.InpPanelList[2]).InpPanel_Stand;
             DataTable table = (DataTable)nuclide.dg_nuclide.DataSource;
@@ -79,6 +79,7 @@ namespace GALNONIA.Tests
             Assert.Equal(new[] { "Kr85", "3.0E+05", "4.0E+03", "0.5", "1", "1", "1" }, lines[4]);
             Assert.Equal(new[] { "I131e", "4.0E+06", "2.0E+02", "0.2", "0.6", "0.05", "0.1" }, lines[5]);
             Assert.Equal(new[] { "I131o", "4000000", "200", "0.2", "0.4", "0.5", "0.2" }, lines[6]);
+            Assert.Equal("11000.7,42000.4,31000.9", File.ReadAllLines(ProjectFile("InputFile", "FHA_actuality.fha"))[2]);
         }
 
         [Fact]

@@ -367,12 +367,11 @@ namespace GALNONIA.input.FHA.fun
                 str_Output.Append(inpPanel_Actuality.inp_t2.Value).Append(",");
                 str_Output.Append(inpPanel_Actuality.inp_t3.Value).Append(",");
                 str_Output.Append(inpPanel_Actuality.inp_t4.Value).Append("\r\n");
-                // Unlike the conservative model, inp3 to inp5 are written as truncated integers
-                // and the t values as decimals, so the two files can format the same value
-                // differently.
-                str_Output.Append((int)inpPanel_Actuality.inp3.Value).Append(",");
-                str_Output.Append((int)inpPanel_Actuality.inp4.Value).Append(",");
-                str_Output.Append((int)inpPanel_Actuality.inp5.Value).Append("\r\n");
+                // Unlike the conservative model, the t values are written as decimals, so the two
+                // files can format the same value differently.
+                str_Output.Append((double)inpPanel_Actuality.inp3.Value).Append(",");
+                str_Output.Append((double)inpPanel_Actuality.inp4.Value).Append(",");
+                str_Output.Append((double)inpPanel_Actuality.inp5.Value).Append("\r\n");
                 if (((InpPanel_FHA2)_inpPanelList[2]).InpPanel_Actuality.IsFileInp_Nuclide)
                     str_Output.Append(CreateNuclideText(((InpPanel_FHA2)_inpPanelList[2]).InpPanel_Actuality.textBox_import_nuclides.Text));
                 else
