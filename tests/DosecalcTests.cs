@@ -110,6 +110,8 @@ namespace GALNONIA.Tests
         public void RunningPutsTheDosesComputedFromTheInputIntoTheProject()
         {
             Import(Template("jlf.dos"), Template("pavanout.dos"), Template("inp.dos").Replace("I131     2.00E+11", "I131     4.00E+11"));
+            // Declining to replace the project's inputs runs on the imported files.
+            TestEnv.Answer = DialogResult.No;
             _manager.SaveInpFile();
 
             Assert.Equal("计算程序执行完成。", TestEnv.Run(_manager));

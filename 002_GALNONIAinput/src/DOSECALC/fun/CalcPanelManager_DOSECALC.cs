@@ -127,18 +127,16 @@ namespace GALNONIA.input.DOSECALC.fun
         { }
         /// <summary>
         /// When the user picked files, the user must confirm before the project copies are
-        /// overwritten. The list of full names is cleared first and then rebuilt by CreateInpFile.
+        /// overwritten. CreateInpFile clears the list of full names and rebuilds it.
         /// </summary>
         public override void SaveInpFile()
         {
-
-            _calcPramInfo.CalcUnitInfos[0].InpFileFullNames.Clear();
 
             if (this.IsFileInp)
             {
                 if (PlatOptLog.ShowOkOrCancel("是否用选择的输入文件替换工程中的输入文件？") == DialogResult.No)
                 {
-                    // Cancelling returns with the list of full names already cleared and no files
+                    // Cancelling returns with the imported list of full names kept and no files
                     // written.
                     return;
                 }
@@ -172,6 +170,7 @@ namespace GALNONIA.input.DOSECALC.fun
         /// </summary>
         void CreateInpFile()
         {
+            _calcPramInfo.CalcUnitInfos[0].InpFileFullNames.Clear();
             string filePath;
             StringBuilder stb = new StringBuilder();
             filePath = _projectInfo.Path + @"\" + _calcPramInfo.DisplayName + @"\InputFile\" + _calcPramInfo.CalcUnitInfos[0].InpFileDefNames[0].FileName;
