@@ -261,7 +261,7 @@ namespace GALNONIA.input.DOSECALC.fun
             _calcPramInfo.CalcUnitInfos[0].InpFileFullNames.Add(filePath);
             // The source file is written only if the nuclide grid has rows or inp1 has a value.
             // Otherwise the path is still recorded but no file is written, and any old file stays.
-            if (((CustomDataGridView)((InpPanel_DOSECALC1)this._inpPanelList[1]).InpPanel_DOSECALC_source.dg_nuclide).RowCount != 0 || ((InpPanel_DOSECALC1)this._inpPanelList[1]).InpPanel_DOSECALC_source.inp1.Value != null)
+            if (((CustomDataGridView)((InpPanel_DOSECALC1)this._inpPanelList[1]).InpPanel_DOSECALC_source.dg_nuclide).RowCount != 0 || !string.IsNullOrEmpty(((InpPanel_DOSECALC1)this._inpPanelList[1]).InpPanel_DOSECALC_source.inp1.Value))
             {
                 StringBuilder stb3 = new StringBuilder();
                 // inp1's value becomes the first line, above the nuclide table.
