@@ -259,9 +259,10 @@ namespace GALNONIA.input.DOSECALC.fun
 
             filePath = _projectInfo.Path + @"\" + _calcPramInfo.DisplayName + @"\InputFile\" + _calcPramInfo.CalcUnitInfos[0].InpFileDefNames[2].FileName;
             _calcPramInfo.CalcUnitInfos[0].InpFileFullNames.Add(filePath);
-            // The source file is written only if the nuclide grid has rows or inp1 has a value.
+            // The source file is written only if the nuclide table has rows (the grid's blank new
+            // row is not one) or inp1 has a value.
             // Otherwise the path is still recorded but no file is written, and any old file stays.
-            if (((CustomDataGridView)((InpPanel_DOSECALC1)this._inpPanelList[1]).InpPanel_DOSECALC_source.dg_nuclide).RowCount != 0 || !string.IsNullOrEmpty(((InpPanel_DOSECALC1)this._inpPanelList[1]).InpPanel_DOSECALC_source.inp1.Value))
+            if (((DataTable)((CustomDataGridView)((InpPanel_DOSECALC1)this._inpPanelList[1]).InpPanel_DOSECALC_source.dg_nuclide).DataSource).Rows.Count != 0 || !string.IsNullOrEmpty(((InpPanel_DOSECALC1)this._inpPanelList[1]).InpPanel_DOSECALC_source.inp1.Value))
             {
                 StringBuilder stb3 = new StringBuilder();
                 // inp1's value becomes the first line, above the nuclide table.
