@@ -31,7 +31,7 @@ namespace GALNONIA.input.M310.view.inp.liq
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.inp43 = new ControlDll.CustomTextBoxGroup.CustomTextBoxGroup();
             this.inp42 = new ControlDll.CustomTextBoxGroup.CustomTextBoxGroup();
-            this.inp41 = new ControlDll.CustomTextBoxGroup.CustomTextBoxGroup();
+            this.inp41 = new ControlDll.CustomTextBoxGroup.CustomTextTableGroup();
             this.inp40 = new ControlDll.CustomTextBoxGroup.CustomTextBoxGroup();
             this.inp39 = new ControlDll.CustomTextBoxGroup.CustomTextBoxGroup();
             this.inp38 = new ControlDll.CustomTextBoxGroup.CustomTextBoxGroup();
@@ -109,25 +109,24 @@ namespace GALNONIA.input.M310.view.inp.liq
             // 
             this.inp41.BackColor = System.Drawing.Color.Transparent;
             this.inp41.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.inp41.InpNum = 0;
             this.inp41.IsScientific = false;
             this.inp41.Location = new System.Drawing.Point(33, 170);
             this.inp41.Maximum = 1E+25D;
             this.inp41.Minimum = 0D;
             this.inp41.Name = "inp41";
             this.inp41.Precision = 4;
-            this.inp41.Size = new System.Drawing.Size(661, 21);
+            this.inp41.Size = new System.Drawing.Size(661, 100);
             this.inp41.TabIndex = 3;
-            this.inp41.TitleText = "各排污时间段的时长（以逗号分隔）：";
-            this.inp41.UnitText = "h";
+            this.inp41.TitleText = "各排污时间段的时长（h）：";
             this.inp41.Value = "";
-            this.inp41.ValueType = ControlDll.CustomTextBoxGroup.TextBoxValueType.Double;
             // 
             // inp42
             // 
             this.inp42.BackColor = System.Drawing.Color.Transparent;
             this.inp42.Cursor = System.Windows.Forms.Cursors.Hand;
             this.inp42.IsScientific = false;
-            this.inp42.Location = new System.Drawing.Point(33, 215);
+            this.inp42.Location = new System.Drawing.Point(33, 285);
             this.inp42.Maximum = 1E+25D;
             this.inp42.Minimum = 0D;
             this.inp42.Name = "inp42";
@@ -144,7 +143,7 @@ namespace GALNONIA.input.M310.view.inp.liq
             this.inp43.BackColor = System.Drawing.Color.Transparent;
             this.inp43.Cursor = System.Windows.Forms.Cursors.Hand;
             this.inp43.IsScientific = false;
-            this.inp43.Location = new System.Drawing.Point(33, 260);
+            this.inp43.Location = new System.Drawing.Point(33, 330);
             this.inp43.Maximum = 1E+25D;
             this.inp43.Minimum = 0D;
             this.inp43.Name = "inp43";
@@ -173,7 +172,7 @@ namespace GALNONIA.input.M310.view.inp.liq
         public ControlDll.CustomTextBoxGroup.CustomTextBoxGroup inp38;
         public ControlDll.CustomTextBoxGroup.CustomTextBoxGroup inp39;
         public ControlDll.CustomTextBoxGroup.CustomTextBoxGroup inp40;
-        public ControlDll.CustomTextBoxGroup.CustomTextBoxGroup inp41;
+        public ControlDll.CustomTextBoxGroup.CustomTextTableGroup inp41;
         public ControlDll.CustomTextBoxGroup.CustomTextBoxGroup inp42;
         public ControlDll.CustomTextBoxGroup.CustomTextBoxGroup inp43;
     }

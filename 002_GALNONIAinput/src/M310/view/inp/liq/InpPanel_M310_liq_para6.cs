@@ -27,9 +27,11 @@ namespace GALNONIA.input.M310.view.inp.liq
                 inp39.Value = CalcDataHandle_M310.ReadTable2Para(para, source);
                 para = "QBRS";
                 inp40.Value = CalcDataHandle_M310.ReadTable2Para(para, source);
-                // TN 各值以逗号分隔，去掉 ReadTable3Para 结果开头的 "X"
+                // TN 表的行数为时间段数 SGBDN，各值以逗号分隔，去掉 ReadTable3Para 结果开头的 "X"
                 para = "TN";
+                inp41.InpNum = Convert.ToInt32(float.Parse(inp39.Value));
                 inp41.Value = CalcDataHandle_M310.ReadTable3Para(para, source).TrimStart('X', ',');
+                inp41.Validate();
                 para = "QCVC";
                 inp42.Value = CalcDataHandle_M310.ReadTable2Para(para, source);
                 para = "TERD";
