@@ -1,7 +1,9 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
@@ -95,18 +97,38 @@ namespace GALNONIA.Tests
             Assert.Equal("1.00E-02", GasPage1(manager).inp1.Value);
             var liq6 = (InpPanel_M310_liq_para6)((InpPanel_M310_1)manager.InpPanelList[6]).InpPanel_Liq;
             Assert.Equal(new[] { 1000d, 2000d, 1500d, 2500d }, liq6.inp41.Value.Split(',').Select(double.Parse));
+            Assert.False(liq6.inp41.HasError);
             DataTable fission = ((InpPanel_M310_3)manager.InpPanelList[8]).InpPanel_M310_nuclides3.DataTable1;
             Assert.Equal(20, fission.Rows.Count);
             Assert.Equal(new object[] { "BR 84", "3.06E-01", "1.36E-01" }, fission.Rows[0].ItemArray);
 
             GasPage1(manager).inp2.Value = "20";
+            // The TN list is typed into page 6's table, one value a row, each key sent to the cell's editor.
+            Form form = TestEnv.Host(manager.InpPanelList[6]);
+            DataGridView tn = TestEnv.All<DataGridView>(liq6.inp41).Single();
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            string[] typed = { "3000", "1000", "500", "4000" };
+            for (int i = 0; i < typed.Length; i++)
+            {
+                tn.CurrentCell = tn.Rows[i].Cells[1];
+                tn.BeginEdit(true);
+                foreach (char c in typed[i])
+                {
+                    wndProc.Invoke(tn.EditingControl, new object[] { Message.Create(tn.EditingControl.Handle, 0x102 /* WM_CHAR */, (IntPtr)c, IntPtr.Zero) });
+                }
+                tn.EndEdit();
+            }
+            Assert.Equal("3000,1000,500,4000", liq6.inp41.Value);
             manager.SaveInpFile();
+            form.Close();
 
             Assert.Contains("保存成功。", TestEnv.Messages);
             string inputFolder = Path.Combine(manager.ProjectInfo.Path, "M310", "InputFile");
             foreach (string name in GasFiles.Concat(LiqFiles))
             {
-                string expected = File.ReadAllText(Template(name)).Replace("QCVC    |  1.36E+01", "QCVC    |  2.00E+01");
+                string expected = File.ReadAllText(Template(name)).Replace("QCVC    |  1.36E+01", "QCVC    |  2.00E+01")
+                    .Replace("|  1.00E+03 ||TN(2)     |  2.00E+03", "|  3.00E+03 ||TN(2)     |  1.00E+03")
+                    .Replace("|  1.50E+03 ||TN(4)     |  2.50E+03", "|  5.00E+02 ||TN(4)     |  4.00E+03");
                 Assert.Equal(expected.Replace("\r\n", "\n"), File.ReadAllText(Path.Combine(inputFolder, name)).Replace("\r\n", "\n"));
             }
         }
