@@ -580,13 +580,11 @@ namespace GALNONIA.input.M310.fun
                 // to even, so 2.5 gives 2.
                 if (j <= Convert.ToInt32(float.Parse(gaspara6.inp39.Value)))
                 {
-                    // inp41 is split on commas with no trimming. For each filled row it must hold
-                    // at least j+1 entries, because inpstr2[j] is read as the partner value. A
-                    // count of 3 therefore needs four entries, and fewer entries throw
-                    // ArgumentOutOfRangeException. Any entry that double.Parse rejects throws
-                    // FormatException.
+                    // inp41 (one value a period) is split on commas with no trimming. A row's
+                    // partner value past the list is written as 0, so a count of 3 gives TN(4) 0.
+                    // Any entry that double.Parse rejects throws FormatException.
                     List<string> inpstr2 = gaspara6.inp41.Value.Split(new char[] { ',' }).ToList<string>();
-                    sb.AppendLine(CalcDataHandle_M310.CreateTable2_liq("TN(" + j + ")", Convert.ToDecimal(double.Parse(inpstr2[j - 1].ToString())), "TN(" + (j + 1) + ")", Convert.ToDecimal(double.Parse(inpstr2[j].ToString()))));
+                    sb.AppendLine(CalcDataHandle_M310.CreateTable2_liq("TN(" + j + ")", Convert.ToDecimal(double.Parse(inpstr2[j - 1].ToString())), "TN(" + (j + 1) + ")", Convert.ToDecimal(j < inpstr2.Count ? double.Parse(inpstr2[j].ToString()) : 0)));
                 }
                 else
                 {
