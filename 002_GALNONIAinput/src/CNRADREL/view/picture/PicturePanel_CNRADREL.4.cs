@@ -108,7 +108,7 @@ namespace GALNONIA.input.CNRADREL.view.picture {
                     stringTemp = fileMap[37 - 1];
                     stringTemp = stringTemp.Remove(6, 8);
                     dataTemp = double.Parse(grida1.Rows[3].Cells[1].Value.ToString());
-                    dataTempSting = dataTemp.ToString("F2");
+                    dataTempSting = dataTemp.ToString("F4");
                     strLen = dataTempSting.Length;
                     if (strLen < 8) {
                         for (int i = 0; i < (8 - strLen); i++)
@@ -129,7 +129,7 @@ namespace GALNONIA.input.CNRADREL.view.picture {
                     // replaced in the same remove-then-insert way as the first field.
                     stringTemp = stringTemp.Remove(26, 8);
                     dataTemp = double.Parse(grida1.Rows[4].Cells[1].Value.ToString());
-                    dataTempSting = dataTemp.ToString("F2");
+                    dataTempSting = dataTemp.ToString("F4");
                     strLen = dataTempSting.Length;
                     if (strLen < 8) {
                         for (int i = 0; i < (8 - strLen); i++)
@@ -165,7 +165,7 @@ namespace GALNONIA.input.CNRADREL.view.picture {
                     stringTemp = fileMap[36 - 1];
                     stringTemp = stringTemp.Remove(6, 8);
                     dataTemp = double.Parse(grida3.Rows[1].Cells[1].Value.ToString());
-                    dataTempSting = dataTemp.ToString("F2");
+                    dataTempSting = dataTemp.ToString("F4");
                     strLen = dataTempSting.Length;
                     if (strLen < 8) {
                         for (int i = 0; i < (8 - strLen); i++)
@@ -181,7 +181,7 @@ namespace GALNONIA.input.CNRADREL.view.picture {
                     stringTemp = fileMap[36 - 1];
                     stringTemp = stringTemp.Remove(26, 8);
                     dataTemp = double.Parse(grida3.Rows[2].Cells[1].Value.ToString());
-                    dataTempSting = dataTemp.ToString("F2");
+                    dataTempSting = dataTemp.ToString("F4");
                     strLen = dataTempSting.Length;
                     if (strLen < 8) {
                         for (int i = 0; i < (8 - strLen); i++)
@@ -488,10 +488,9 @@ namespace GALNONIA.input.CNRADREL.view.picture {
                     flag = 0;
                 }
                 if (grida14.Rows[2].Cells[1].Value != null) {
-                    // This writes the same record and the same columns as the block above, so when
-                    // both cells are filled the value from row 2 is the one saved.
+                    // Row 2 (run time) is the second field of record 49, at column 26.
                     stringTemp = fileMap[49 - 1];
-                    stringTemp = stringTemp.Remove(6, 8);
+                    stringTemp = stringTemp.Remove(26, 8);
                     dataTemp = double.Parse(grida14.Rows[2].Cells[1].Value.ToString());
                     dataTempSting = dataTemp.ToString("F2");
                     strLen = dataTempSting.Length;
@@ -499,7 +498,7 @@ namespace GALNONIA.input.CNRADREL.view.picture {
                         for (int i = 0; i < (8 - strLen); i++)
                             dataTempSting += " ";
                     }
-                    stringTemp = stringTemp.Insert(6, dataTempSting);
+                    stringTemp = stringTemp.Insert(26, dataTempSting);
                     fileMap[49 - 1] = stringTemp;
                 }
                 else {
@@ -508,7 +507,7 @@ namespace GALNONIA.input.CNRADREL.view.picture {
                 /*气泡扩散激活能面板*/
                 if (grida15.Rows[1].Cells[1].Value != null) {
                     stringTemp = fileMap[41 - 1];
-                    stringTemp = stringTemp.Remove(6, 8);
+                    stringTemp = stringTemp.Remove(26, 8);
                     dataTemp = double.Parse(grida15.Rows[1].Cells[1].Value.ToString());
                     dataTempSting = dataTemp.ToString("F2");
                     strLen = dataTempSting.Length;
@@ -516,7 +515,7 @@ namespace GALNONIA.input.CNRADREL.view.picture {
                         for (int i = 0; i < (8 - strLen); i++)
                             dataTempSting += " ";
                     }
-                    stringTemp = stringTemp.Insert(6, dataTempSting);
+                    stringTemp = stringTemp.Insert(26, dataTempSting);
                     fileMap[41 - 1] = stringTemp;
                 }
                 else {
@@ -595,8 +594,7 @@ namespace GALNONIA.input.CNRADREL.view.picture {
                 }
                 /*控制变量面板*/
                 if (grida20.Rows[1].Cells[1].Value != null) {
-                    // F4 keeps four decimals for this first field of record 54. The second field
-                    // at column 26 uses F2.
+                    // F4 keeps four decimals for both fields of record 54.
                     stringTemp = fileMap[54 - 1];
                     stringTemp = stringTemp.Remove(6, 8);
                     dataTemp = double.Parse(grida20.Rows[1].Cells[1].Value.ToString());
@@ -616,7 +614,7 @@ namespace GALNONIA.input.CNRADREL.view.picture {
                     stringTemp = fileMap[54 - 1];
                     stringTemp = stringTemp.Remove(26, 8);
                     dataTemp = double.Parse(grida20.Rows[2].Cells[1].Value.ToString());
-                    dataTempSting = dataTemp.ToString("F2");
+                    dataTempSting = dataTemp.ToString("F4");
                     strLen = dataTempSting.Length;
                     if (strLen < 8) {
                         for (int i = 0; i < (8 - strLen); i++)
@@ -630,11 +628,11 @@ namespace GALNONIA.input.CNRADREL.view.picture {
                 }
                 /*其他面板*/
                 if (grida21.Rows[1].Cells[1].Value != null) {
-                    // Records 56 and 57 both take their first field from row 1 of grida21.
+                    // Records 56 and 57 take their first field from rows 1 and 2 of grida21.
                     stringTemp = fileMap[56 - 1];
                     stringTemp = stringTemp.Remove(6, 8);
                     dataTemp = double.Parse(grida21.Rows[1].Cells[1].Value.ToString());
-                    dataTempSting = dataTemp.ToString("F2");
+                    dataTempSting = dataTemp.ToString("F4");
                     strLen = dataTempSting.Length;
                     if (strLen < 8) {
                         for (int i = 0; i < (8 - strLen); i++)
@@ -646,11 +644,11 @@ namespace GALNONIA.input.CNRADREL.view.picture {
                 else {
                     flag = 0;
                 }
-                if (grida21.Rows[1].Cells[1].Value != null) {
+                if (grida21.Rows[2].Cells[1].Value != null) {
                     stringTemp = fileMap[57 - 1];
                     stringTemp = stringTemp.Remove(6, 8);
-                    dataTemp = double.Parse(grida21.Rows[1].Cells[1].Value.ToString());
-                    dataTempSting = dataTemp.ToString("F2");
+                    dataTemp = double.Parse(grida21.Rows[2].Cells[1].Value.ToString());
+                    dataTempSting = dataTemp.ToString("F4");
                     strLen = dataTempSting.Length;
                     if (strLen < 8) {
                         for (int i = 0; i < (8 - strLen); i++)

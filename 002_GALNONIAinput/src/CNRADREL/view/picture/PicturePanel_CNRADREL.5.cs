@@ -141,7 +141,7 @@ namespace GALNONIA.input.CNRADREL.view.picture
                         str = this.fileMap[36];
                         str = str.Remove(26, 8);
                         a = double.Parse(this.gridb1.Rows[4].Cells[1].Value.ToString());
-                        str_change = a.ToString("F2");
+                        str_change = a.ToString("F4");
                         length = str_change.Length;
                         if ((length < 8))
                             for (i = 0; (i < (8 - length)); i++)
@@ -730,7 +730,7 @@ namespace GALNONIA.input.CNRADREL.view.picture
                         str = this.fileMap[31];
                         str = str.Remove(26, 8);
                         a = double.Parse(this.gridb14.Rows[2].Cells[1].Value.ToString());
-                        str_change = a.ToString("F2");
+                        str_change = a.ToString("F4");
                         length = str_change.Length;
                         if ((length < 8))
                             for (i = 0; (i < (8 - length)); i++)
