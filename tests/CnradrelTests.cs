@@ -99,6 +99,13 @@ namespace GALNONIA.Tests
             return chart.Series[0].Points.First(p => p.AxisLabel == label).YValues[0];
         }
 
+        /// <summary>The KEY = value pairs of an input file, comments left out, values as numbers.</summary>
+        private static string[] Values(string text)
+        {
+            return Regex.Matches(Regex.Replace(text, "!.*", ""), @"(\S+) *= *(-?[\d.]+)").Cast<Match>()
+                .Select(m => m.Groups[1].Value + "=" + double.Parse(m.Groups[2].Value, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture)).ToArray();
+        }
+
         private static DataGridView Grid(PicturePanel_CNRADREL panel, string name)
         {
             return (DataGridView)typeof(PicturePanel_CNRADREL).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel);
@@ -197,6 +204,14 @@ namespace GALNONIA.Tests
             Assert.Equal(double.Parse(noble[0], CultureInfo.InvariantCulture).ToString("0.00E+00"), Grid(panel, "outa1").Rows[1].Cells[1].Value);
             string[] total = ReportRow("3、二回路相关系统结果", "TOTAL");
             Assert.Equal(double.Parse(total[0], CultureInfo.InvariantCulture).ToString("0.00E+00"), Grid(panel, "outb2").Rows[1].Cells[1].Value);
+
+            // Saves with no edits keep every value of the input file and its line ends.
+            string input = File.ReadAllText(ProjectFile("InputFile", "INPUT.TXT"), Gb2312);
+            panel.BtLiq_Click(null, EventArgs.Empty);
+            panel.BtGas_Click(null, EventArgs.Empty);
+            string unedited = File.ReadAllText(ProjectFile("InputFile", "INPUT.TXT"), Gb2312);
+            Assert.Equal(Values(input), Values(unedited));
+            Assert.DoesNotContain("\r\r", unedited);
 
             Grid(panel, "grida6").Rows[1].Cells[1].Value = "200";
             Grid(panel, "grida1").Rows[1].Cells[1].Value = "6100";

@@ -37,7 +37,7 @@ namespace GALNONIA.input.CNRADREL.fun
             m3 = Regex.Match(fileContent, @"(?<value>[\s\S]*?)\nNUCNUM", RegexOptions.Multiline);
             if (m3.Success)
             {
-                headString = m3.Groups["value"].Value;
+                headString = m3.Groups["value"].Value.TrimEnd('\r');
             }
 
             Match m4;
@@ -62,7 +62,7 @@ namespace GALNONIA.input.CNRADREL.fun
             string[] temLines = fileContent2.Trim().Split('\n');
             foreach (string line in temLines)
             {
-                fileMap.Add(line);
+                fileMap.Add(line.TrimEnd('\r'));
             }
             // The first line is always replaced with a fixed heading; it exists even when nothing
             // matched, because splitting an empty string yields one element.
