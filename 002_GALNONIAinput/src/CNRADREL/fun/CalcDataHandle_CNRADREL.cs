@@ -183,8 +183,8 @@ namespace GALNONIA.input.CNRADREL.fun
 
        
         /// <summary>
-        /// flag becomes 0 if any of the first nine cells in any row is empty. Rows already written
-        /// are kept, and every later row is skipped.
+        /// flag becomes 0 if any of the first nine cells in a row is empty (an all-blank row is
+        /// skipped). Rows already written are kept, and every later row is skipped.
         /// </summary>
         public static string CreateNuclide(DataTable dataTable,out int flag)
         {
@@ -192,7 +192,7 @@ namespace GALNONIA.input.CNRADREL.fun
             flag = 1;
             foreach (DataRow dr in dataTable.Rows)
             {
-                if (dr != null)
+                if (dr != null && string.Concat(dr.ItemArray) != "")
                 {
 
                     for (int i = 0; i < 9; i++)
