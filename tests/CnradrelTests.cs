@@ -127,11 +127,14 @@ namespace GALNONIA.Tests
             Assert.Equal("5.50E-03", nuclides.DataTable.Rows[2][2]);
 
             para1.inp1_1.Value = "190.5";
+            // Editing a cell of the grid under Mono commits a blank row into the table.
+            nuclides.DataTable.Rows.Add(nuclides.DataTable.NewRow());
             manager.CheckCalcPramInfo();
             manager.SaveInpFile();
 
             Assert.Contains("保存成功。", TestEnv.Messages);
             string saved = File.ReadAllText(ProjectFile("InputFile", "INPUT.TXT"), Gb2312);
+            Assert.Contains("\r\nNUCNUM=9  ", saved);
             Assert.Contains("\r\n WP = 190.5   t", saved);
             Assert.Contains("\r\n FD = 13.60   t/h", saved);
             Assert.Contains("\r\nTTC = 720.0   h     TTD = 48.0", saved);
@@ -143,6 +146,17 @@ namespace GALNONIA.Tests
             again.Active(1);
             Assert.Equal("190.5", Card<InpPanel_CNRADREL_para1>(again, 1).inp1_1.Value);
             Assert.Equal(9, ((InpPanel_CNRADREL_2)again.InpPanelList.Last()).DataTable.Rows.Count);
+
+            // Nuclides imported from a file (its 7 heading lines, then 3 rows) are the ones counted.
+            InpPanel_CNRADREL_2 fromFile = (InpPanel_CNRADREL_2)again.InpPanelList.Last();
+            fromFile.tb_nuclide.Text = TestEnv.WriteTemp(".txt", string.Join("\n", saved.Split('\n').Skip(3).Take(10)));
+            fromFile.IsFileInp_Nuclide = true;
+            again.CheckCalcPramInfo();
+            again.SaveInpFile();
+            saved = File.ReadAllText(ProjectFile("InputFile", "INPUT.TXT"), Gb2312);
+            Assert.Contains("\r\nNUCNUM=3  ", saved);
+            Assert.Contains("\r\nKR-88    1   2.44E-01 | 2.10E+00", saved);
+            Assert.DoesNotContain("\r\nI-131 ", saved);
         }
 
         [Fact]

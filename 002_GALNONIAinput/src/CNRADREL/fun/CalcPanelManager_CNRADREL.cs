@@ -275,10 +275,12 @@ namespace GALNONIA.input.CNRADREL.fun
                 // "DAUGHT=" is 7 wide, the value 3 and the blank 45, so its comment also starts at
                 // column 55.
                 paraTextSb.AppendLine(string.Format("{0,7}{1,-3}{2,45}{3,-30}", "DAUGHT=", para1.inp0_1.Value, "", "!是否需要计算子核，0为不计算，1为计算"));
-                InpPanel_CNRADREL_2 para2 = (InpPanel_CNRADREL_2)InpPanelList[InpPanelList.Count - 1];
-                // NUCNUM is the nuclide table's row count. This holds even when the rows are later
-                // taken from an imported file instead of the table.
-                paraTextSb.AppendLine(string.Format("{0,7}{1,-3}{2,45}{3,-30}", "NUCNUM=", para2.DataTable.Rows.Count, "", "!计算核素的总数"));
+                // NuclideInfoText overwrites the flag set above, so the final flag comes only from
+                // the nuclide check. When that check fails, the text is still built without
+                // nuclide rows, but SaveInpFile skips the write because flag is not 1.
+                string nuclideText = NuclideInfoText(out flag);
+                // NUCNUM is the number of nuclide rows written, from the table or an imported file.
+                paraTextSb.AppendLine(string.Format("{0,7}{1,-3}{2,45}{3,-30}", "NUCNUM=", nuclideText.Split('\n').Length - 1, "", "!计算核素的总数"));
                 // The fixed header table is written verbatim. The nuclide rows that follow sit
                 // under these column rulers.
                 paraTextSb.Append("----------------------|-----------------------------------|-----------------------------------|\r\n" +
@@ -291,10 +293,7 @@ namespace GALNONIA.input.CNRADREL.fun
                 // The header block ends without a line break, so this puts the nuclide rows on
                 // their own line.
                 paraTextSb.Append("\r\n");
-                // NuclideInfoText overwrites the flag set above, so the final flag comes only from
-                // the nuclide check. When that check fails, the text is still built without
-                // nuclide rows, but SaveInpFile skips the write because flag is not 1.
-                paraTextSb.Append(NuclideInfoText(out flag));
+                paraTextSb.Append(nuclideText);
                 paraTextSb.AppendLine("------------总体参数-----------------");
                 // Every value line pads so its trailing "!" comment starts at column 55. For
                 // example, " WP = " is 6 wide, the value 8, the unit 4, then 1 and 36 blank
