@@ -1267,8 +1267,7 @@ namespace GALNONIA.input.CNRADREL.view.picture
 
         /// <summary>
         /// For text cells in column 1 this reads the current value character by character. The
-        /// loop's results are discarded, so the input is never filtered. CurrentCell.Value must not
-        /// be null here, because ToString is called on it.
+        /// loop's results are discarded, so the input is never filtered. An empty cell reads as "".
         /// </summary>
         private void dataGridView1_EditingControlShowing(object sender, System.Windows.Forms.DataGridViewEditingControlShowingEventArgs e)
         {
@@ -1278,7 +1277,7 @@ namespace GALNONIA.input.CNRADREL.view.picture
                 if (((DataGridView)sender).CurrentCell.ColumnIndex == 1) //主要是判断目标列用的
                 {
                     char temp = ' ';
-                    string str = ((DataGridView)sender).CurrentCell.Value.ToString().Trim();
+                    string str = Convert.ToString(((DataGridView)sender).CurrentCell.Value).Trim();
                     for (int i = 0; i < str.Length; i++)
                     {
                         temp = Convert.ToChar(str.Substring(i, 1));
