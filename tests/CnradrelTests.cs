@@ -99,6 +99,13 @@ namespace GALNONIA.Tests
             return chart.Series[0].Points.First(p => p.AxisLabel == label).YValues[0];
         }
 
+        /// <summary>The KEY = value pairs of an input file, comments left out, values as numbers.</summary>
+        private static string[] Values(string text)
+        {
+            return Regex.Matches(Regex.Replace(text, "!.*", ""), @"(\S+) *= *(-?[\d.]+)").Cast<Match>()
+                .Select(m => m.Groups[1].Value + "=" + double.Parse(m.Groups[2].Value, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture)).ToArray();
+        }
+
         private static DataGridView Grid(PicturePanel_CNRADREL panel, string name)
         {
             return (DataGridView)typeof(PicturePanel_CNRADREL).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel);
@@ -120,11 +127,14 @@ namespace GALNONIA.Tests
             Assert.Equal("5.50E-03", nuclides.DataTable.Rows[2][2]);
 
             para1.inp1_1.Value = "190.5";
+            // Editing a cell of the grid under Mono commits a blank row into the table.
+            nuclides.DataTable.Rows.Add(nuclides.DataTable.NewRow());
             manager.CheckCalcPramInfo();
             manager.SaveInpFile();
 
             Assert.Contains("保存成功。", TestEnv.Messages);
             string saved = File.ReadAllText(ProjectFile("InputFile", "INPUT.TXT"), Gb2312);
+            Assert.Contains("\r\nNUCNUM=9  ", saved);
             Assert.Contains("\r\n WP = 190.5   t", saved);
             Assert.Contains("\r\n FD = 13.60   t/h", saved);
             Assert.Contains("\r\nTTC = 720.0   h     TTD = 48.0", saved);
@@ -136,6 +146,17 @@ namespace GALNONIA.Tests
             again.Active(1);
             Assert.Equal("190.5", Card<InpPanel_CNRADREL_para1>(again, 1).inp1_1.Value);
             Assert.Equal(9, ((InpPanel_CNRADREL_2)again.InpPanelList.Last()).DataTable.Rows.Count);
+
+            // Nuclides imported from a file (its 7 heading lines, then 3 rows) are the ones counted.
+            InpPanel_CNRADREL_2 fromFile = (InpPanel_CNRADREL_2)again.InpPanelList.Last();
+            fromFile.tb_nuclide.Text = TestEnv.WriteTemp(".txt", string.Join("\n", saved.Split('\n').Skip(3).Take(10)));
+            fromFile.IsFileInp_Nuclide = true;
+            again.CheckCalcPramInfo();
+            again.SaveInpFile();
+            saved = File.ReadAllText(ProjectFile("InputFile", "INPUT.TXT"), Gb2312);
+            Assert.Contains("\r\nNUCNUM=3  ", saved);
+            Assert.Contains("\r\nKR-88    1   2.44E-01 | 2.10E+00", saved);
+            Assert.DoesNotContain("\r\nI-131 ", saved);
         }
 
         [Fact]
@@ -197,6 +218,14 @@ namespace GALNONIA.Tests
             Assert.Equal(double.Parse(noble[0], CultureInfo.InvariantCulture).ToString("0.00E+00"), Grid(panel, "outa1").Rows[1].Cells[1].Value);
             string[] total = ReportRow("3、二回路相关系统结果", "TOTAL");
             Assert.Equal(double.Parse(total[0], CultureInfo.InvariantCulture).ToString("0.00E+00"), Grid(panel, "outb2").Rows[1].Cells[1].Value);
+
+            // Saves with no edits keep every value of the input file and its line ends.
+            string input = File.ReadAllText(ProjectFile("InputFile", "INPUT.TXT"), Gb2312);
+            panel.BtLiq_Click(null, EventArgs.Empty);
+            panel.BtGas_Click(null, EventArgs.Empty);
+            string unedited = File.ReadAllText(ProjectFile("InputFile", "INPUT.TXT"), Gb2312);
+            Assert.Equal(Values(input), Values(unedited));
+            Assert.DoesNotContain("\r\r", unedited);
 
             Grid(panel, "grida6").Rows[1].Cells[1].Value = "200";
             Grid(panel, "grida1").Rows[1].Cells[1].Value = "6100";

@@ -37,7 +37,7 @@ namespace GALNONIA.input.CNRADREL.fun
             m3 = Regex.Match(fileContent, @"(?<value>[\s\S]*?)\nNUCNUM", RegexOptions.Multiline);
             if (m3.Success)
             {
-                headString = m3.Groups["value"].Value;
+                headString = m3.Groups["value"].Value.TrimEnd('\r');
             }
 
             Match m4;
@@ -62,7 +62,7 @@ namespace GALNONIA.input.CNRADREL.fun
             string[] temLines = fileContent2.Trim().Split('\n');
             foreach (string line in temLines)
             {
-                fileMap.Add(line);
+                fileMap.Add(line.TrimEnd('\r'));
             }
             // The first line is always replaced with a fixed heading; it exists even when nothing
             // matched, because splitting an empty string yields one element.
@@ -183,8 +183,8 @@ namespace GALNONIA.input.CNRADREL.fun
 
        
         /// <summary>
-        /// flag becomes 0 if any of the first nine cells in any row is empty. Rows already written
-        /// are kept, and every later row is skipped.
+        /// flag becomes 0 if any of the first nine cells in a row is empty (an all-blank row is
+        /// skipped). Rows already written are kept, and every later row is skipped.
         /// </summary>
         public static string CreateNuclide(DataTable dataTable,out int flag)
         {
@@ -192,7 +192,7 @@ namespace GALNONIA.input.CNRADREL.fun
             flag = 1;
             foreach (DataRow dr in dataTable.Rows)
             {
-                if (dr != null)
+                if (dr != null && string.Concat(dr.ItemArray) != "")
                 {
 
                     for (int i = 0; i < 9; i++)

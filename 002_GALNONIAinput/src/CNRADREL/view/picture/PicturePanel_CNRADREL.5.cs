@@ -141,7 +141,7 @@ namespace GALNONIA.input.CNRADREL.view.picture
                         str = this.fileMap[36];
                         str = str.Remove(26, 8);
                         a = double.Parse(this.gridb1.Rows[4].Cells[1].Value.ToString());
-                        str_change = a.ToString("F2");
+                        str_change = a.ToString("F4");
                         length = str_change.Length;
                         if ((length < 8))
                             for (i = 0; (i < (8 - length)); i++)
@@ -730,7 +730,7 @@ namespace GALNONIA.input.CNRADREL.view.picture
                         str = this.fileMap[31];
                         str = str.Remove(26, 8);
                         a = double.Parse(this.gridb14.Rows[2].Cells[1].Value.ToString());
-                        str_change = a.ToString("F2");
+                        str_change = a.ToString("F4");
                         length = str_change.Length;
                         if ((length < 8))
                             for (i = 0; (i < (8 - length)); i++)
@@ -1267,8 +1267,7 @@ namespace GALNONIA.input.CNRADREL.view.picture
 
         /// <summary>
         /// For text cells in column 1 this reads the current value character by character. The
-        /// loop's results are discarded, so the input is never filtered. CurrentCell.Value must not
-        /// be null here, because ToString is called on it.
+        /// loop's results are discarded, so the input is never filtered. An empty cell reads as "".
         /// </summary>
         private void dataGridView1_EditingControlShowing(object sender, System.Windows.Forms.DataGridViewEditingControlShowingEventArgs e)
         {
@@ -1278,7 +1277,7 @@ namespace GALNONIA.input.CNRADREL.view.picture
                 if (((DataGridView)sender).CurrentCell.ColumnIndex == 1) //主要是判断目标列用的
                 {
                     char temp = ' ';
-                    string str = ((DataGridView)sender).CurrentCell.Value.ToString().Trim();
+                    string str = Convert.ToString(((DataGridView)sender).CurrentCell.Value).Trim();
                     for (int i = 0; i < str.Length; i++)
                     {
                         temp = Convert.ToChar(str.Substring(i, 1));
