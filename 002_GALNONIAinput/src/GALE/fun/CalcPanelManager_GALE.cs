@@ -366,8 +366,11 @@ namespace GALNONIA.input.GALE.fun
 
 
                 InpPanel_GALE_para6 inpPanel_16 = (InpPanel_GALE_para6)((InpPanel_GALE1)this._inpPanelList[6]).InpPanel;
-                // Card 21 takes no unit factor, so its flow is written exactly as entered.
-                str.AppendLine(string.Format("{0,-16}{1,-25}{2,8}{3,7}{4,-6}{5,4}", "CARD 21", (object)"DIRTY WASTES             ", Convert.ToDecimal(float.Parse(inpPanel_16.inp21a1.Value)).ToString("#0.0"), " GPD AT", Convert.ToDecimal(float.Parse(inpPanel_16.inp21a2.Value)).ToString("#0.0000"), "PCA"));
+                if (inpPanel_16.u21.SelectedIndex == 0)
+                    this.unitConst1 = 1;
+                else
+                    this.unitConst1 = 6341.154090044388;
+                str.AppendLine(string.Format("{0,-16}{1,-25}{2,8}{3,7}{4,-6}{5,4}", "CARD 21", (object)"DIRTY WASTES             ", Convert.ToDecimal(float.Parse(inpPanel_16.inp21a1.Value) * this.unitConst1).ToString("#0.0"), " GPD AT", Convert.ToDecimal(float.Parse(inpPanel_16.inp21a2.Value)).ToString("#0.0000"), "PCA"));
 
                 str.AppendLine(string.Format("{0,-16}{1,4}{2,8}{3,5}{4,8}{5,5}{6,8}", "CARD 22", "DFI=", Convert.ToDecimal(float.Parse(inpPanel_16.inp22a1.Value)).ToString("#0.0"), "DFCS=", Convert.ToDecimal(float.Parse(inpPanel_16.inp22a2.Value)).ToString("#0.0"), "DFO =", Convert.ToDecimal(float.Parse(inpPanel_16.inp22a3.Value)).ToString("#0.0")));
 
@@ -548,7 +551,11 @@ namespace GALNONIA.input.GALE.fun
                 str.AppendLine(string.Format("{0,-16}{1,11}{2,6}{3,13}{4,6}{5,18}{6,6}", "CARD 20", "COLLECTION ", Convert.ToDecimal(float.Parse(inpPanel_15.inp20a1.Value)).ToString("#0.00"), " DAYS PROCESS ", Convert.ToDecimal(float.Parse(inpPanel_15.inp20a2.Value)).ToString("#0.00"), " DAYS FRACT DISCH ", Convert.ToDecimal(float.Parse(inpPanel_15.inp20a3.Value)).ToString("#0.00")));
 
                 InpPanel_GALE_para6 inpPanel_16 = (InpPanel_GALE_para6)((InpPanel_GALE1)this._inpPanelList[6]).InpPanel;
-                str.AppendLine(string.Format("{0,-16}{1,-25}{2,8}{3,7}{4,-6}{5,4}", "CARD 21", (object)"DIRTY WASTES             ", Convert.ToDecimal(float.Parse(inpPanel_16.inp21a1.Value)).ToString("#0.0"), " GPD AT", Convert.ToDecimal(float.Parse(inpPanel_16.inp21a2.Value)).ToString("#0.0000"), "PCA"));
+                if (inpPanel_16.u21.SelectedIndex == 0)
+                    this.unitConst1 = 1;
+                else
+                    this.unitConst1 = 6341.154090044388;
+                str.AppendLine(string.Format("{0,-16}{1,-25}{2,8}{3,7}{4,-6}{5,4}", "CARD 21", (object)"DIRTY WASTES             ", Convert.ToDecimal(float.Parse(inpPanel_16.inp21a1.Value) * this.unitConst1).ToString("#0.0"), " GPD AT", Convert.ToDecimal(float.Parse(inpPanel_16.inp21a2.Value)).ToString("#0.0000"), "PCA"));
 
                 str.AppendLine(string.Format("{0,-16}{1,4}{2,8}{3,5}{4,8}{5,5}{6,8}", "CARD 22", "DFI=", Convert.ToDecimal(float.Parse(inpPanel_16.inp22a1.Value)).ToString("#0.0"), "DFCS=", Convert.ToDecimal(float.Parse(inpPanel_16.inp22a2.Value)).ToString("#0.0"), "DFO =", Convert.ToDecimal(float.Parse(inpPanel_16.inp22a3.Value)).ToString("#0.0")));
 
@@ -601,8 +608,7 @@ namespace GALNONIA.input.GALE.fun
                 double cubicVolume = Double.Parse(inpPanel_101.inp37.Value) * this.unitConst1;
                 String cubicStr = (Double.Parse(inpPanel_101.inp37.Value) * this.unitConst1).ToString("#0.00");
 
-                //没有转化一开始的数据，，，，，动态图表载有数据的
-                str.AppendLine(string.Format("{0,-16}{1,-56}{2,8}", "CARD 37 CONVOL", (object)"CONTATNMENT VOLUNE (MILLION HT3)", "2.45"));
+                str.AppendLine(string.Format("{0,-16}{1,-56}{2,8}", "CARD 37 CONVOL", (object)"CONTATNMENT VOLUNE (MILLION HT3)", cubicStr));
                 str.AppendLine(string.Format("{0,-16}{1,-30}{2,-4}{3,5}{4,-4}{5,13}{6,7}", "CARD 38", "CNTMT ATM. CLEANUP   CHARCOAL!", Convert.ToDecimal(float.Parse(inpPanel_101.inp38a1.Value)).ToString("#0.0"), "HEPA!", Convert.ToDecimal(float.Parse(inpPanel_101.inp38a2.Value)).ToString("#0.0"), "RATE(1000CFM) ", Convert.ToDecimal(float.Parse(inpPanel_101.inp38a3.Value) * this.unitConst2).ToString("#0.00")));
 
                 str.AppendLine(string.Format("{0,-16}{1,-30}{2,-4}{3,5}{4,-4}{5,13}{6,7}", "CARD 39", "CNTMT-HIGH VOL PURGE CHARCOAL!", Convert.ToDecimal(float.Parse(inpPanel_101.inp39a1.Value)).ToString("#0.0"), "HEPA!", Convert.ToDecimal(float.Parse(inpPanel_101.inp39a2.Value)).ToString("#0.0"), "NUMBER/YEAR   ", Convert.ToDecimal(float.Parse(inpPanel_101.inp39a3.Value)).ToString("#0.00")));
