@@ -156,7 +156,7 @@ namespace GALNONIA.input.GALE.view.dynamicPic
                     gridb4.Rows[1].Cells[1].Value = CalcDataHandle.HandleDecimal(73, 8, fileLiqMap[3])
                                                     * (decimal.One);
                     gridb7.Rows[1].Cells[1].Value = (CalcDataHandle.HandleDecimal(73, 8, fileLiqMap[4])
-                                                    * ((decimal)(0.02271))).ToString("0.00");
+                                                    * ((decimal)(0.2271))).ToString("0.00");
                     // For example, 2 becomes 907.2. This result is stored as an unrounded decimal.
                     gridb2.Rows[1].Cells[1].Value = (CalcDataHandle.HandleDecimal(73, 8, fileLiqMap[6])
                                                     * ((decimal)(453.6)));
@@ -283,9 +283,6 @@ namespace GALNONIA.input.GALE.view.dynamicPic
             }
             else if (unitSelect_liq.SelectedIndex == 1)
             {
-                // This second label set assigns some rows that the first set does not, and the
-                // reverse. Cells assigned in only one set keep their last label when the selection
-                // changes.
                 gridb1.Rows[1].Cells[2].Value = "吨";
                 gridb4.Rows[1].Cells[2].Value = "立方米/时";
                 gridb7.Rows[1].Cells[2].Value = "立方米/时";
@@ -294,18 +291,18 @@ namespace GALNONIA.input.GALE.view.dynamicPic
                 gridb3.Rows[1].Cells[2].Value = "吨/小时";
                 gridb10.Rows[1].Cells[2].Value = "天";
                 gridb5.Rows[1].Cells[2].Value = "立方米/时";
-                gridb11.Rows[1].Cells[2].Value = "天";
+                gridb11.Rows[4].Cells[2].Value = "天";
                 gridb14.Rows[1].Cells[2].Value = "天";
                 gridb13.Rows[1].Cells[2].Value = "立方米/时";
                 gridb25.Rows[1].Cells[2].Value = "立方米/时";
                 gridb15.Rows[4].Cells[2].Value = "天";
                 gridb18.Rows[1].Cells[2].Value = "天";
                 gridb17.Rows[1].Cells[2].Value = "立方米/时";
-                gridb19.Rows[1].Cells[2].Value = "天";
+                gridb19.Rows[4].Cells[2].Value = "天";
                 gridb22.Rows[1].Cells[2].Value = "天";
-                gridb23.Rows[1].Cells[2].Value = "天";
+                gridb23.Rows[4].Cells[2].Value = "天";
                 gridb26.Rows[1].Cells[2].Value = "天";
-                gridb27.Rows[1].Cells[2].Value = "天";
+                gridb27.Rows[4].Cells[2].Value = "天";
             }
 
             #endregion
@@ -407,9 +404,9 @@ namespace GALNONIA.input.GALE.view.dynamicPic
                     line = line.Remove(36, 8);
                     d = double.Parse(grida3.Rows[1].Cells[1].Value.ToString());
                     if (unitSelect_gas.SelectedIndex == 1) d *= 2.204585537918871;
-                    // This field uses four decimals in an 8-wide column starting at 36. For
-                    // example, 1.5 becomes "  1.5000".
-                    d1 = d.ToString("F4");
+                    // This field uses two decimals in an 8-wide column starting at 36. For
+                    // example, 1.5 becomes "    1.50".
+                    d1 = d.ToString("F2");
                     d2 = d1.Length;
                     if (d2 < 8)
                     {
@@ -444,10 +441,10 @@ namespace GALNONIA.input.GALE.view.dynamicPic
                 if (grida5.Rows[1].Cells[1].Value != null)
                 {
                     line = fileGasMap[14];
-                    line = line.Remove(42, 8);
+                    line = line.Remove(41, 8);
                     d = double.Parse(grida5.Rows[1].Cells[1].Value.ToString());
                     if (unitSelect_gas.SelectedIndex == 1) d *= 6341.154090044388;
-                    // One decimal in an 8-wide column starting at 42. For example, 0.5 with the
+                    // One decimal in an 8-wide column starting at 41. For example, 0.5 with the
                     // second unit becomes 3170.6 after scaling, then "  3170.6".
                     d1 = d.ToString("F1");
                     d2 = d1.Length;
@@ -456,7 +453,7 @@ namespace GALNONIA.input.GALE.view.dynamicPic
                         for (int i = 0; i < 8 - d2; i++)
                             d1 = " " + d1;
                     }
-                    line = line.Insert(42, d1);
+                    line = line.Insert(41, d1);
                     fileGasMap[14] = line;
                 }
                 else index = 0;
@@ -555,7 +552,7 @@ namespace GALNONIA.input.GALE.view.dynamicPic
                    if (grida11.Rows[1].Cells[1].Value != null)
                 {
                     line = fileGasMap[11];
-                    line = line.Remove(42, 8);
+                    line = line.Remove(41, 8);
                     d = double.Parse(grida11.Rows[1].Cells[1].Value.ToString());
                     if (unitSelect_gas.SelectedIndex == 1) d *= 6341.154090044388;
                     d1 = d.ToString("F1");
@@ -565,7 +562,7 @@ namespace GALNONIA.input.GALE.view.dynamicPic
                         for (int i = 0; i < 8 - d2; i++)
                             d1 = " " + d1;
                     }
-                    line = line.Insert(42, d1);
+                    line = line.Insert(41, d1);
                     fileGasMap[11] = line;
                 }
                 else index = 0;

@@ -222,8 +222,8 @@ public partial class PicturePanel_GALE:PicturePanel{
                 if (gridb3.Rows[1].Cells[1].Value != null)
                 {
                     g1 = fileLiqMap[8];
-                    // This field starts at column 36 instead of 72. F4 keeps four decimals, so
-                    // 0.0065 becomes "0.0065" (6 characters) and is padded to "  0.0065".
+                    // This field starts at column 36 instead of 72. F2 keeps two decimals, so
+                    // 75 becomes "75.00" (5 characters) and is padded to "   75.00".
                     g1 = g1.Remove(36, 8);
                     g2 = double.Parse(gridb3.Rows[1].Cells[1].Value.ToString());
                     if (unitSelect_liq.SelectedIndex == 1)
@@ -231,7 +231,7 @@ public partial class PicturePanel_GALE:PicturePanel{
                         g2 = g2 * 2.204585537918871;
                     }
 
-                    g3 = g2.ToString("F4");
+                    g3 = g2.ToString("F2");
                     g4 = g3.Length;
                     if (g4 < 8)
                     {
@@ -306,9 +306,9 @@ public partial class PicturePanel_GALE:PicturePanel{
                 if (gridb25.Rows[1].Cells[1].Value != null)
                 {
                     g1 = fileLiqMap[11];
-                    // The value goes to column 42 with one decimal. Example: 15850.7 is already 7
+                    // The value goes to column 41 with one decimal. Example: 15850.7 is already 7
                     // characters, so one space is added to give " 15850.7".
-                    g1 = g1.Remove(42, 8);
+                    g1 = g1.Remove(41, 8);
                     g2 = double.Parse(gridb25.Rows[1].Cells[1].Value.ToString());
                     if (unitSelect_liq.SelectedIndex == 1)
                     {
@@ -322,7 +322,7 @@ public partial class PicturePanel_GALE:PicturePanel{
                         for (j = 0; j < 8 - g4; j++)
                             g3 = " " + g3;
                     }
-                    g1 = g1.Insert(42, g3);
+                    g1 = g1.Insert(41, g3);
                     fileLiqMap[11] = g1;
                 }
                 else
@@ -334,10 +334,10 @@ public partial class PicturePanel_GALE:PicturePanel{
                 if (gridb27.Rows[1].Cells[1].Value != null)
                 {
                     g1 = fileLiqMap[12];
-                    // Row 12 holds three 8-wide fields at columns 21, 34 and 46. They are edited
+                    // Row 12 holds three 8-wide fields at columns 20, 33 and 46. They are edited
                     // left to right. If a field widens the line, the positions used by the fields
                     // after it no longer match the template columns.
-                    g1 = g1.Remove(21, 8);
+                    g1 = g1.Remove(20, 8);
                     g2 = double.Parse(gridb27.Rows[1].Cells[1].Value.ToString());
                     if (unitSelect_liq.SelectedIndex == 1)
                     {
@@ -351,7 +351,7 @@ public partial class PicturePanel_GALE:PicturePanel{
                         for (j = 0; j < 8 - g4; j++)
                             g3 = " " + g3;
                     }
-                    g1 = g1.Insert(21, g3);
+                    g1 = g1.Insert(20, g3);
                     fileLiqMap[12] = g1;
                 }
                 else
@@ -362,7 +362,7 @@ public partial class PicturePanel_GALE:PicturePanel{
                 if (gridb27.Rows[2].Cells[1].Value != null)
                 {
                     g1 = fileLiqMap[12];
-                    g1 = g1.Remove(34, 8);
+                    g1 = g1.Remove(33, 8);
                     g2 = double.Parse(gridb27.Rows[2].Cells[1].Value.ToString());
                     if (unitSelect_liq.SelectedIndex == 1)
                     {
@@ -376,7 +376,7 @@ public partial class PicturePanel_GALE:PicturePanel{
                         for (j = 0; j < 8 - g4; j++)
                             g3 = " " + g3;
                     }
-                    g1 = g1.Insert(34, g3);
+                    g1 = g1.Insert(33, g3);
                     fileLiqMap[12] = g1;
                 }
                 else
@@ -495,10 +495,10 @@ public partial class PicturePanel_GALE:PicturePanel{
                 if (gridb5.Rows[1].Cells[1].Value != null)
                 {
                     g1 = fileLiqMap[14];
-                    // The value is formatted with one decimal into an 8-wide slot at column 42.
+                    // The value is formatted with one decimal into an 8-wide slot at column 41.
                     // After the unit factor is applied, the result must still fit in 8 characters
                     // to keep the columns in place.
-                    g1 = g1.Remove(42, 8);
+                    g1 = g1.Remove(41, 8);
                     g2 = double.Parse(gridb5.Rows[1].Cells[1].Value.ToString());
                     if (unitSelect_liq.SelectedIndex == 1)
                     {
@@ -512,7 +512,7 @@ public partial class PicturePanel_GALE:PicturePanel{
                         for (j = 0; j < 8 - g4; j++)
                             g3 = " " + g3;
                     }
-                    g1 = g1.Insert(42, g3);
+                    g1 = g1.Insert(41, g3);
                     fileLiqMap[14] = g1;
                 }
                 else
@@ -524,7 +524,7 @@ public partial class PicturePanel_GALE:PicturePanel{
                 if (gridb13.Rows[1].Cells[1].Value != null)
                 {
                     g1 = fileLiqMap[17];
-                    g1 = g1.Remove(42, 8);
+                    g1 = g1.Remove(41, 8);
                     g2 = double.Parse(gridb13.Rows[1].Cells[1].Value.ToString());
                     if (unitSelect_liq.SelectedIndex == 1)
                     {
@@ -538,7 +538,7 @@ public partial class PicturePanel_GALE:PicturePanel{
                         for (j = 0; j < 8 - g4; j++)
                             g3 = " " + g3;
                     }
-                    g1 = g1.Insert(42, g3);
+                    g1 = g1.Insert(41, g3);
                     fileLiqMap[17] = g1;
                 }
                 else
@@ -550,7 +550,7 @@ public partial class PicturePanel_GALE:PicturePanel{
                 {
                     g1 = fileLiqMap[17];
                     // The second field on line 17 is 6 wide at column 56, to the right of the
-                    // 8-wide field at column 42 (columns 42–49), so the two fields do not overlap.
+                    // 8-wide field at column 41 (columns 41–48), so the two fields do not overlap.
                     g1 = g1.Remove(56, 6);
                     g2 = double.Parse(gridb13.Rows[2].Cells[1].Value.ToString());
                     if (unitSelect_liq.SelectedIndex == 1)
@@ -558,7 +558,7 @@ public partial class PicturePanel_GALE:PicturePanel{
                         g2 = g2 * 1;//kg/s
                     }
 
-                    g3 = g2.ToString("F2");
+                    g3 = g2.ToString("F4");
                     g4 = g3.Length;
                     if (g4 < 6)
                     {
@@ -578,8 +578,8 @@ public partial class PicturePanel_GALE:PicturePanel{
                 {
                     g1 = fileLiqMap[18];
                     // Lines 18, 21, 24 and 27 all use the same layout as line 12: three 8-wide
-                    // one-decimal fields at columns 21, 34 and 46.
-                    g1 = g1.Remove(21, 8);
+                    // one-decimal fields at columns 20, 33 and 46.
+                    g1 = g1.Remove(20, 8);
                     g2 = double.Parse(gridb15.Rows[1].Cells[1].Value.ToString());
                     if (unitSelect_liq.SelectedIndex == 1)
                     {
@@ -593,7 +593,7 @@ public partial class PicturePanel_GALE:PicturePanel{
                         for (j = 0; j < 8 - g4; j++)
                             g3 = " " + g3;
                     }
-                    g1 = g1.Insert(21, g3);
+                    g1 = g1.Insert(20, g3);
                     fileLiqMap[18] = g1;
                 }
                 else
@@ -604,7 +604,7 @@ public partial class PicturePanel_GALE:PicturePanel{
                 if (gridb15.Rows[2].Cells[1].Value != null)
                 {
                     g1 = fileLiqMap[18];
-                    g1 = g1.Remove(34, 8);
+                    g1 = g1.Remove(33, 8);
                     g2 = double.Parse(gridb15.Rows[2].Cells[1].Value.ToString());
                     if (unitSelect_liq.SelectedIndex == 1)
                     {
@@ -618,7 +618,7 @@ public partial class PicturePanel_GALE:PicturePanel{
                         for (j = 0; j < 8 - g4; j++)
                             g3 = " " + g3;
                     }
-                    g1 = g1.Insert(34, g3);
+                    g1 = g1.Insert(33, g3);
                     fileLiqMap[18] = g1;
                 }
                 else
@@ -734,7 +734,7 @@ public partial class PicturePanel_GALE:PicturePanel{
                 if (gridb17.Rows[1].Cells[1].Value != null)
                 {
                     g1 = fileLiqMap[20];
-                    g1 = g1.Remove(42, 8);
+                    g1 = g1.Remove(41, 8);
                     g2 = double.Parse(gridb17.Rows[1].Cells[1].Value.ToString());
                     if (unitSelect_liq.SelectedIndex == 1)
                     {
@@ -748,7 +748,7 @@ public partial class PicturePanel_GALE:PicturePanel{
                         for (j = 0; j < 8 - g4; j++)
                             g3 = " " + g3;
                     }
-                    g1 = g1.Insert(42, g3);
+                    g1 = g1.Insert(41, g3);
                     fileLiqMap[20] = g1;
                 }
                 else
@@ -766,7 +766,7 @@ public partial class PicturePanel_GALE:PicturePanel{
                         g2 = g2 * 1;//kg/s
                     }
 
-                    g3 = g2.ToString("F2");
+                    g3 = g2.ToString("F4");
                     g4 = g3.Length;
                     if (g4 < 6)
                     {
@@ -785,7 +785,7 @@ public partial class PicturePanel_GALE:PicturePanel{
                 if (gridb19.Rows[1].Cells[1].Value != null)
                 {
                     g1 = fileLiqMap[21];
-                    g1 = g1.Remove(21, 8);
+                    g1 = g1.Remove(20, 8);
                     g2 = double.Parse(gridb19.Rows[1].Cells[1].Value.ToString());
                     if (unitSelect_liq.SelectedIndex == 1)
                     {
@@ -799,7 +799,7 @@ public partial class PicturePanel_GALE:PicturePanel{
                         for (j = 0; j < 8 - g4; j++)
                             g3 = " " + g3;
                     }
-                    g1 = g1.Insert(21, g3);
+                    g1 = g1.Insert(20, g3);
                     fileLiqMap[21] = g1;
                 }
                 else
@@ -810,7 +810,7 @@ public partial class PicturePanel_GALE:PicturePanel{
                 if (gridb19.Rows[2].Cells[1].Value != null)
                 {
                     g1 = fileLiqMap[21];
-                    g1 = g1.Remove(34, 8);
+                    g1 = g1.Remove(33, 8);
                     g2 = double.Parse(gridb19.Rows[2].Cells[1].Value.ToString());
                     if (unitSelect_liq.SelectedIndex == 1)
                     {
@@ -824,7 +824,7 @@ public partial class PicturePanel_GALE:PicturePanel{
                         for (j = 0; j < 8 - g4; j++)
                             g3 = " " + g3;
                     }
-                    g1 = g1.Insert(34, g3);
+                    g1 = g1.Insert(33, g3);
                     fileLiqMap[21] = g1;
                 }
                 else
@@ -963,7 +963,7 @@ public partial class PicturePanel_GALE:PicturePanel{
                 if (gridb11.Rows[1].Cells[1].Value != null)
                 {
                     g1 = fileLiqMap[24];
-                    g1 = g1.Remove(21, 8);
+                    g1 = g1.Remove(20, 8);
                     g2 = double.Parse(gridb11.Rows[1].Cells[1].Value.ToString());
                     if (unitSelect_liq.SelectedIndex == 1)
                     {
@@ -977,7 +977,7 @@ public partial class PicturePanel_GALE:PicturePanel{
                         for (j = 0; j < 8 - g4; j++)
                             g3 = " " + g3;
                     }
-                    g1 = g1.Insert(21, g3);
+                    g1 = g1.Insert(20, g3);
                     fileLiqMap[24] = g1;
                 }
                 else
@@ -988,7 +988,7 @@ public partial class PicturePanel_GALE:PicturePanel{
                 if (gridb11.Rows[2].Cells[1].Value != null)
                 {
                     g1 = fileLiqMap[24];
-                    g1 = g1.Remove(34, 8);
+                    g1 = g1.Remove(33, 8);
                     g2 = double.Parse(gridb11.Rows[2].Cells[1].Value.ToString());
                     if (unitSelect_liq.SelectedIndex == 1)
                     {
@@ -1002,7 +1002,7 @@ public partial class PicturePanel_GALE:PicturePanel{
                         for (j = 0; j < 8 - g4; j++)
                             g3 = " " + g3;
                     }
-                    g1 = g1.Insert(34, g3);
+                    g1 = g1.Insert(33, g3);
                     fileLiqMap[24] = g1;
                 }
                 else
@@ -1117,7 +1117,7 @@ public partial class PicturePanel_GALE:PicturePanel{
                 if (gridb23.Rows[1].Cells[1].Value != null)
                 {
                     g1 = fileLiqMap[27];
-                    g1 = g1.Remove(21, 8);
+                    g1 = g1.Remove(20, 8);
                     g2 = double.Parse(gridb23.Rows[1].Cells[1].Value.ToString());
                     if (unitSelect_liq.SelectedIndex == 1)
                     {
@@ -1131,7 +1131,7 @@ public partial class PicturePanel_GALE:PicturePanel{
                         for (j = 0; j < 8 - g4; j++)
                             g3 = " " + g3;
                     }
-                    g1 = g1.Insert(21, g3);
+                    g1 = g1.Insert(20, g3);
                     fileLiqMap[27] = g1;
                 }
                 else
@@ -1142,7 +1142,7 @@ public partial class PicturePanel_GALE:PicturePanel{
                 if (gridb23.Rows[2].Cells[1].Value != null)
                 {
                     g1 = fileLiqMap[27];
-                    g1 = g1.Remove(34, 8);
+                    g1 = g1.Remove(33, 8);
                     g2 = double.Parse(gridb23.Rows[2].Cells[1].Value.ToString());
                     if (unitSelect_liq.SelectedIndex == 1)
                     {
@@ -1156,7 +1156,7 @@ public partial class PicturePanel_GALE:PicturePanel{
                         for (j = 0; j < 8 - g4; j++)
                             g3 = " " + g3;
                     }
-                    g1 = g1.Insert(34, g3);
+                    g1 = g1.Insert(33, g3);
                     fileLiqMap[27] = g1;
                 }
                 else
@@ -1200,9 +1200,7 @@ public partial class PicturePanel_GALE:PicturePanel{
                         g2 = g2 * 1;//kg/s
                     }
 
-                    // This field alone uses F3 in its 6-wide slot. Example: 1.234 becomes "
-                    // 1.234", and values of 10 or more fill all 6 characters or run past them.
-                    g3 = g2.ToString("F3");
+                    g3 = g2.ToString("F2");
                     g4 = g3.Length;
                     if (g4 < 6)
                     {

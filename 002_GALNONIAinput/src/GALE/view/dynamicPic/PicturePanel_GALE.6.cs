@@ -62,7 +62,7 @@ namespace GALNONIA.input.GALE.view.dynamicPic
             length_liq = pictureBox2.Image.Width;
 
             EventHandler leaveLiq = new EventHandler(this.EnterComplete_liq);
-            string[] treat = new string[] { "碘去污因子", "铯铷去污因子", "其他核素去污因子", "收集时间" };
+            string[] treat = new string[] { "碘去污因子", "铯铷去污因子", "其他核素去污因子", "处理时间" };
             AddGrid(false, gridb6, labelb6, "反应堆", new string[] { "热功率", "一回路冷却剂质量" }, 0, 0, leaveLiq);
             AddGrid(false, gridb4, labelb4, "下泄", new string[] { "一回路下泄流量" }, 1, 0, leaveLiq);
             AddGrid(false, gridb7, labelb7, "阳床除盐器", new string[] { "流量" }, 2, 0, leaveLiq);
@@ -81,11 +81,11 @@ namespace GALNONIA.input.GALE.view.dynamicPic
             AddGrid(false, gridb11, labelb11, "排污处理", treat, 3, 2, leaveLiq);
             AddGrid(false, gridb23, labelb23, "再生废液处理", treat, 4, 2, leaveLiq);
             AddGrid(false, gridb9, labelb9, "排污处理份额", new string[] { "处理份额" }, 5, 2, leaveLiq);
-            AddGrid(false, gridb26, labelb26, "硼回收", new string[] { "处理时间" }, 0, 3, leaveLiq);
-            AddGrid(false, gridb14, labelb14, "洁净废液", new string[] { "处理时间" }, 1, 3, leaveLiq);
-            AddGrid(false, gridb18, labelb18, "脏废液", new string[] { "处理时间" }, 2, 3, leaveLiq);
-            AddGrid(false, gridb10, labelb10, "排污", new string[] { "处理时间" }, 3, 3, leaveLiq);
-            AddGrid(false, gridb22, labelb22, "再生废液", new string[] { "处理时间" }, 4, 3, leaveLiq);
+            AddGrid(false, gridb26, labelb26, "硼回收", new string[] { "收集时间" }, 0, 3, leaveLiq);
+            AddGrid(false, gridb14, labelb14, "洁净废液", new string[] { "收集时间" }, 1, 3, leaveLiq);
+            AddGrid(false, gridb18, labelb18, "脏废液", new string[] { "收集时间" }, 2, 3, leaveLiq);
+            AddGrid(false, gridb10, labelb10, "排污", new string[] { "收集时间" }, 3, 3, leaveLiq);
+            AddGrid(false, gridb22, labelb22, "再生废液", new string[] { "收集时间" }, 4, 3, leaveLiq);
             AddGrid(false, gridb28, labelb28, "硼回收", new string[] { "排放份额" }, 0, 4, leaveLiq);
             AddGrid(false, gridb16, labelb16, "洁净废液", new string[] { "排放份额" }, 1, 4, leaveLiq);
             AddGrid(false, gridb20, labelb20, "脏废液", new string[] { "排放份额" }, 2, 4, leaveLiq);
