@@ -13,6 +13,9 @@
 //           DETERGENT = P*i*1E-8, TOTAL = ADJUSTED + DETERGENT; ALL OTHERS is row n+1 of the
 //           last table; (EXCEPT TRITIUM) is the column sums of all rows and ALL OTHERS;
 //           TRITIUM RELEASE = P*0.1.
+// Liquid layout: the page break ("1" after a blank line) comes before the table, where the
+// continuation reader looks for it; the fission rows run up to the last "(CONTINUED)" line, as
+// the output table takes every line in between as a row.
 using System;
 using System.Globalization;
 using System.IO;
@@ -96,7 +99,7 @@ public static class GaleStandin
         Line(r, "  NO  NUCLIDE    COOLANT    COOLANT      FUEL HANDLG   REACTOR    AUXILIARY   TURBINE   VENT OFFGAS   EXHAUST     TOTAL");
         Line(r, Dashes);
         string[] iodine = { "I-131", "I-132", "I-133", "I-134", "I-135" };
-        for (int i = 0; i < iodine.Length; i++) GasRow(r, i + 1, iodine[i], 5, true);
+        for (int i = 0; i < iodine.Length; i++) GasRow(r, i + 1, iodine[i], 6, true);
         Line(r, "0" + Dashes);
         Line(r, "0                              TOTAL H-3 RELEASED VIA GASEOUS PATHWAY = " + F(P * 0.1) + " CI/YR");
         Line(r, "                               C-14 RELEASED VIA GASEOUS PATHWAY = " + F(P * 0.0025) + " CI/YR");
@@ -148,8 +151,10 @@ public static class GaleStandin
         Line(r, "1");
         Line(r, "                    LIQUID EFFLUENTS, STAND IN REPORT");
         Line(r, head);
-        Line(r, "");
         Line(r, "                                         LIQUID EFFLUENTS");
+        Line(r, "");
+        Line(r, "1");
+        Line(r, "   LIQUID EFFLUENTS (CONTINUED)");
         Line(r, " NUCLIDE  HALF LIFE   PRIMARY  SECONDARY   BORON RS  MISC WASTES  SECONDARY  TURBINE BLDG  TOTAL LWS   ADJUSTED  DETERGENT      TOTAL");
         Line(r, "            (DAYS)   (MICROCI/ML)          (CURIES)   (CURIES)   (CURIES)   (CURIES)    (CURIES)    (CI/YR)    (CI/YR)    (CI/YR)");
         Line(r, " CORROSION AND ACTIVATION PRODUCTS");
@@ -159,8 +164,6 @@ public static class GaleStandin
         Line(r, "0FISSION PRODUCTS");
         string[] fission = { "SR-89", "I-131", "CS-134", "CS-137", "BA-140" };
         for (int i = 0; i < fission.Length; i++) LiquidRow(r, string.Format(" {0,-8}", fission[i]), ++row, true, sums);
-        Line(r, "");
-        Line(r, "1");
         Line(r, "   LIQUID EFFLUENTS (CONTINUED)");
         LiquidRow(r, "ALL OTHERS", ++row, false, sums);
         Line(r, "");

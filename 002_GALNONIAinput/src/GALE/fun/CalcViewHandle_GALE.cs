@@ -45,7 +45,7 @@ namespace GALNONIA.input.GALE.fun
         /// <summary>气态排放物：碘的各核素年排放总量。</summary>
         public static void CreateChart1_Gas(string reportText, out SeriesInfo s)
         {
-            CreateSeries(reportText, IodinePattern, 10, 1, 9, out s);
+            CreateSeries(reportText, IodinePattern, 11, 1, 10, out s);
         }
 
         /// <summary>气态排放物：惰性气体的各核素年排放总量。</summary>

@@ -270,14 +270,14 @@ namespace GALNONIA.input.GALE.view.outp
                     for (int t = 1; t < lineList.Count - 1; t++)
                     {
                         String line = lineList[t].Trim();
-                        if (line.StartsWith("TOTAL NOBLE GASES"))
+                        if (Regex.IsMatch(line, @"^0\s+TOTAL NOBLE GASES"))
                         {
                             String[] arr1 = Regex.Split(line, @"\s+");
                             DataRow row = dataTable.NewRow();
                             row[0] = "全部惰性气体";
-                            // The label "TOTAL NOBLE GASES" takes tokens 0 to 2, so index 3 is the
-                            // first number on that line.
-                            row[1] = arr1[3];
+                            // The printer-control "0" and the label "TOTAL NOBLE GASES" take tokens
+                            // 0 to 3, so index 4 is the first number on that line.
+                            row[1] = arr1[4];
                             dataTable.Rows.Add(row);
                         }
                     }
