@@ -9,12 +9,13 @@ namespace ZgkeLib
     public static class ControlImage_print
     {
         /// <summary>
-        /// 把面板连同其上的图片和表格画到一张同样大小的位图上。
+        /// 把面板连同其上的图片和表格画到一张位图上，位图与面板的全部内容(含滚动到视野外的部分)同样大小。
         /// </summary>
         public static Bitmap GetPanel(Panel panel)
         {
-            Bitmap bitmap = new Bitmap(panel.Width, panel.Height);
-            Draw(panel, bitmap, Point.Empty);
+            Rectangle all = panel.DisplayRectangle;
+            Bitmap bitmap = new Bitmap(all.Width, all.Height);
+            Draw(panel, bitmap, new Point(-all.X, -all.Y));
             return bitmap;
         }
 
