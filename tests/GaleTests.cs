@@ -75,6 +75,7 @@ namespace GALNONIA.Tests
             InpPanel_GALE_para1 page1 = Page<InpPanel_GALE_para1>(1);
             Assert.Equal("3000.00", page1.inp2.Value);
             Page<InpPanel_GALE_para4>(4).inp15a1.Value = "800";
+            Page<InpPanel_GALE_para10>(10).inp37.Value = "3.10";
 
             _manager.SaveInpFile();
 
@@ -87,6 +88,7 @@ namespace GALNONIA.Tests
             Assert.Equal(3000m, CalcDataHandle.HandleDecimal(73, 8, gas[1]));
             Assert.Equal(800m, CalcDataHandle.HandleDecimal(42, 8, gas[14]));
             Assert.Equal(550m, CalcDataHandle.HandleDecimal(73, 8, gas[2]));
+            Assert.Equal(3.10m, CalcDataHandle.HandleDecimal(73, 8, gas[36]));
             Assert.Equal("REFERENCE PWR", CalcDataHandle.HandleString(33, 28, gas[0]));
         }
 
@@ -121,16 +123,17 @@ namespace GALNONIA.Tests
             Assert.Equal(4, tables.Count);
             string gas = Output("GALEGAS.OUT"), liq = Output("GALELIQ.OUT");
 
-            // iodine: nuclide, then the releases without the two coolant figures; then H-3 and C-14
+            // iodine: nuclide, then the six releases without the two coolant figures; then H-3 and C-14
             DataTable iodine = tables["碘的各种核素的放射性年排放量"];
             string[] i131 = ReportRow(gas, "I-131");
-            Assert.Equal(new[] { "I-131" }.Concat(i131.Skip(4)), iodine.Rows[0].ItemArray.Select(o => o.ToString()));
+            Assert.Equal(new[] { "I-131" }.Concat(i131.Skip(4).Take(6)), iodine.Rows[0].ItemArray.Select(o => o.ToString()));
             Assert.Equal(7, iodine.Rows.Count);
             Assert.Equal("3.00E+02", iodine.Rows[5][1]);
 
             DataTable noble = tables["惰性气体的放射性年排放量"];
-            Assert.Equal(10, noble.Rows.Count);
+            Assert.Equal(11, noble.Rows.Count);
             Assert.Equal(new[] { "XE-133" }.Concat(ReportRow(gas, "XE-133").Skip(4)), noble.Rows[7].ItemArray.Select(o => o.ToString()));
+            Assert.Equal(new object[] { "全部惰性气体", Regex.Match(gas, @"TOTAL NOBLE GASES\s+(\S+)").Groups[1].Value }, noble.Rows[10].ItemArray.Take(2));
 
             DataTable particle = tables["气载粒子的各种核素的放射性年排放量"];
             Assert.Equal(7, particle.Rows.Count);
@@ -138,6 +141,7 @@ namespace GALNONIA.Tests
 
             // liquid: nuclide, then the eight release columns after half-life and coolant figures
             DataTable liquid = tables["液态排放物的放射性活度和年排放量"];
+            Assert.Equal(13, liquid.Rows.Count);
             Assert.Equal(new[] { "CO-60" }.Concat(ReportRow(liq, "CO-60").Skip(4)), liquid.Rows[4].ItemArray.Select(o => o.ToString()));
             Assert.Equal(ReportRow(liq, "OTHERS").Skip(4), liquid.Rows.Cast<DataRow>().First(r => (string)r[0] == "所有其他核素(Ci/a)").ItemArray.Skip(1).Select(o => o.ToString()));
             Assert.Equal("3.00E+02", liquid.Rows.Cast<DataRow>().Single(r => (string)r[0] == "氚(Ci/a)")[1]);
@@ -191,6 +195,14 @@ namespace GALNONIA.Tests
                 .Sum(m => double.Parse(Regex.Split(m.Value.Trim(), @"\s+")[4]));
             Assert.Equal(reactor, (double)grid("outa7").Rows[1].Cells[1].Value, 6);
             Assert.Equal(ReportRow(Output("GALELIQ.OUT"), "(EXCEPT")[11], grid("outb7").Rows[1].Cells[1].Value);
+
+            // saving a diagram with no edits leaves both inputs as they were
+            string gasFile = Path.Combine(_dir, "InputFile", "GALEGAS.GAL"), liqFile = Path.Combine(_dir, "InputFile", "GALELIQ.GAL");
+            string gasText = File.ReadAllText(gasFile), liqText = File.ReadAllText(liqFile);
+            _manager.PicturePanel.GetType().GetMethod("BtGas_Click").Invoke(_manager.PicturePanel, new object[] { null, EventArgs.Empty });
+            _manager.PicturePanel.GetType().GetMethod("BtLiq_Click").Invoke(_manager.PicturePanel, new object[] { null, EventArgs.Empty });
+            Assert.Equal(gasText, File.ReadAllText(gasFile));
+            Assert.Equal(liqText, File.ReadAllText(liqFile));
 
             grid("gridb6").Rows[1].Cells[1].Value = "3100";
             _manager.PicturePanel.GetType().GetMethod("BtLiq_Click").Invoke(_manager.PicturePanel, new object[] { null, EventArgs.Empty });
