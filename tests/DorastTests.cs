@@ -87,11 +87,26 @@ namespace GALNONIA.Tests
             Assert.Equal(6, InpPanel_DORAST2.devicelist.RowCount);
             Assert.Equal(3500, ((Device_FPA)_manager.DorastInfo.DeviceList[0]).TP);
             Assert.Equal(8, _manager.DorastInfo.Egn);
-            Assert.Equal(7, ((DataTable)InpPanel_DORAST3.datagrid_nuclide.DataSource).Rows.Count);
-            Assert.Equal("Co-60", InpPanel_DORAST3.datagrid_nuclide.Rows[6].Cells[0].Value);
+            DataGridView grid = InpPanel_DORAST3.datagrid_nuclide;
+            Assert.Equal(7 + 1, grid.Rows.Count);   // and the new-row line
+            Assert.Equal("Co-60", grid.Rows[6].Cells[0].Value);
 
             ((InpPanel_DORAST1)_manager.InpPanelList[1]).inp_Describution.Value = "改过的备注";
-            ((DataTable)InpPanel_DORAST3.datagrid_nuclide.DataSource).Rows[2][1] = "7.5E-02";
+            grid.Rows[2].Cells[1].Value = "7.5E-02";
+            TestEnv.Host(_manager.InpPanelList[3]);
+            // a nuclide typed by hand into the new-row line, its cells left as Tab leaves them
+            grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[0];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = "Cs-137";
+            grid.CurrentCell = grid.Rows[7].Cells[1];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = "3E-04";
+            grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[0];
+            // and a row left empty, as Return after the last row's edit leaves one
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = "";
+            grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[1];
+            Assert.Equal(7 + 3, grid.Rows.Count);
             _manager.Active(2);
             _manager.Active(3);
             _manager.SaveInpFile();
@@ -108,7 +123,7 @@ namespace GALNONIA.Tests
             Assert.Contains("TP 3500\r\n", saved);
             Assert.DoesNotContain("IsConfed", saved);
             Assert.Contains("#nuclide (Ci/L)\r\nKr-85m 1.00E-03\r\nKr-88 2.00E-03\r\nXe-133 7.50E-02\r\n", saved);
-            Assert.EndsWith("Co-60 2.00E-05\r\n#end\r\n", saved);
+            Assert.EndsWith("Co-60 2.00E-05\r\nCs-137 3.00E-04\r\n#end\r\n", saved);
         }
 
         [Fact]

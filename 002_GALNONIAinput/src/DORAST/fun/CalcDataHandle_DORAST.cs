@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -412,32 +411,38 @@ namespace GALNONIA.input.DORAST.fun
             //手动输入
             else
             {
-                DataTable table = (DataTable)InpPanel_DORAST3.datagrid_nuclide.DataSource;
-                for (int i = 0; i < table.Rows.Count; i++)
+                DataGridViewRowCollection rows = InpPanel_DORAST3.datagrid_nuclide.Rows;
+                for (int i = 0; i < rows.Count; i++)
                 {
-                    for (int j = 0; j < table.Columns.Count; j++)
+                    // The grid's new-row line and rows with no name are no nuclides.
+                    if (rows[i].IsNewRow || string.IsNullOrWhiteSpace(Convert.ToString(rows[i].Cells[0].Value)))
+                    {
+                        continue;
+                    }
+
+                    // Rows are joined with CRLF and no trailing newline, because CreateInpFile
+                    // adds the final line break itself.
+                    if (sb.Length > 0)
+                    {
+                        sb.Append("\r\n");
+                    }
+
+                    for (int j = 0; j < rows[i].Cells.Count; j++)
                     {
                         // Column 0 is the nuclide name. Each later column is scaled and appended
                         // with no separator, so the grid is expected to have exactly two columns.
                         if (j == 0)
                         {
-                            var nuclide = table.Rows[i][j].ToString();
-                            sb.Append(table.Rows[i][j]).Append(" ");
+                            var nuclide = rows[i].Cells[j].Value.ToString();
+                            sb.Append(rows[i].Cells[j].Value).Append(" ");
                         }
                         else
                         {
-                            var value1 = double.Parse(table.Rows[i][j].ToString());
+                            var value1 = double.Parse(Convert.ToString(rows[i].Cells[j].Value));
                             double uf1 = InpPanel_DORAST3.UnitFactor;
-                            double nuclideValue = double.Parse(table.Rows[i][j].ToString()) * InpPanel_DORAST3.UnitFactor;
+                            double nuclideValue = double.Parse(Convert.ToString(rows[i].Cells[j].Value)) * InpPanel_DORAST3.UnitFactor;
                             sb.Append(nuclideValue.ToString("0.00E+00"));
                         }
-                    }
-
-                    // Rows are joined with CRLF and no trailing newline, because CreateInpFile
-                    // adds the final line break itself.
-                    if (i != (table.Rows.Count - 1))
-                    {
-                        sb.Append("\r\n");
                     }
                 }
             }

@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using GALNONIA.exception;
@@ -29,14 +28,13 @@ namespace GALNONIA.input.DORAST.view.inp
         public static string tb_nuclide;
 
         /// <summary>
-        /// 核素表格（DataSource 为两列的 DataTable：核素、浓度）
+        /// 核素表格（两列：核素、浓度；不绑定数据源，Mono 的绑定表格在手动加行时出错）
         /// </summary>
         public static DataGridView datagrid_nuclide;
 
         private static readonly string[] _unitNames = { "Ci/L", "Ci/m3", "Bq/L", "Bq/m3" };
         private static readonly double[] _unitFactors = { 1, 1E-3, 1 / 3.7E10, 1 / 3.7E13 };
 
-        private DataTable _dataTable;
         private RadioButton radioButton_file;
         private RadioButton radioButton_grid;
         private TextBox textBox_nuclide;
@@ -48,10 +46,8 @@ namespace GALNONIA.input.DORAST.view.inp
             : base(calcPanelManager)
         {
             InitializeComponent();
-            _dataTable = new DataTable();
-            _dataTable.Columns.Add("核素");
-            _dataTable.Columns.Add("浓度");
-            datagrid_nuclide.DataSource = _dataTable;
+            datagrid_nuclide.Columns.Add("核素", "核素");
+            datagrid_nuclide.Columns.Add("浓度", "浓度");
             comboBox_unit.Items.AddRange(_unitNames);
             comboBox_unit.SelectedIndex = 0;
             radioButton_grid.Checked = true;
@@ -62,7 +58,7 @@ namespace GALNONIA.input.DORAST.view.inp
         /// </summary>
         public override void InitParas(string source)
         {
-            _dataTable.Rows.Clear();
+            datagrid_nuclide.Rows.Clear();
             radioButton_grid.Checked = true;
             comboBox_unit.SelectedIndex = 0;
             Match match = Regex.Match(source, @"\#nuclide\b.*\r\n(?<value>[\s\S]*?)\#end");
@@ -70,8 +66,6 @@ namespace GALNONIA.input.DORAST.view.inp
             {
                 return;
             }
-            // 解除绑定后再加行（Mono 的表格对绑定时加入的行少显示一行）
-            datagrid_nuclide.DataSource = null;
             try
             {
                 foreach (string line in Regex.Split(match.Groups["value"].Value, @"\r\n"))
@@ -81,16 +75,12 @@ namespace GALNONIA.input.DORAST.view.inp
                         continue;
                     }
                     string[] items = Regex.Split(line.Trim(), @"\s+");
-                    _dataTable.Rows.Add(items[0], items[1]);
+                    datagrid_nuclide.Rows.Add(items[0], items[1]);
                 }
             }
             catch (Exception)
             {
                 throw new PlatException("输入文件格式错误。");
-            }
-            finally
-            {
-                datagrid_nuclide.DataSource = _dataTable;
             }
         }
 
