@@ -237,7 +237,7 @@ namespace GALNONIA.input.DORAST.view.inp
             inp_DataBase.DisplayMember = "Key";
             inp_DataBase.ValueMember = "Value";
 
-            // Index 0 is "6" in both lists, so Gmn starts at 6 through the change handler.
+            // Index 0 is "6" in both lists, so Gmn and Egn start at 6 through the change handlers.
             inp_Gmn.SelectedIndex = 0;
             inp_Egn.SelectedIndex = 0;
         }
@@ -310,7 +310,9 @@ namespace GALNONIA.input.DORAST.view.inp
 
         private void inp_Egn_SelectedIndexChanged(object sender, EventArgs e)
         {
-
+            fun.CalcPanelManager_DORAST manager = _calcPanelManager as fun.CalcPanelManager_DORAST;
+            // The items are only "6" and "8", so the parse succeeds whenever an item is selected.
+            manager.DorastInfo.Egn = int.Parse(inp_Egn.SelectedItem.ToString());
         }
         #endregion
 
