@@ -11,7 +11,7 @@ namespace ControlDll.CustomTextBoxGroup
         /// <summary>
         /// Labelled numeric box with the title, the inner text box, the unit label and the warning
         /// icon side by side. The value is checked as a double against inclusive bounds each time
-        /// the inner box is validated.
+        /// the inner box is validated; a 字符串 box takes any text and is not checked.
         /// </summary>
         private ValidataType _validataType = ValidataType.VALUE;
         private bool _hasError = false;
@@ -185,7 +185,11 @@ namespace ControlDll.CustomTextBoxGroup
         }
         private Func<string, double, double, string> GetValidateFunc()
         {
-            // Every value is checked as a double.
+            // Every value but a 字符串 one is checked as a double.
+            if (_valueType == TextBoxValueType.字符串)
+            {
+                return (valueSource, minimun, maximun) => null;
+            }
             return ValidateDouble;
         }
 
@@ -210,8 +214,12 @@ namespace ControlDll.CustomTextBoxGroup
         }
         private void textBox1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Only digits, backspace (8), '.', '+', '-', 'E' and 'e' get through. Any other key is
-            // swallowed by setting Handled.
+            // A 字符串 box takes every key. Otherwise only digits, backspace (8), '.', '+', '-', 'E'
+            // and 'e' get through. Any other key is swallowed by setting Handled.
+            if (_valueType == TextBoxValueType.字符串)
+            {
+                return;
+            }
             if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == 8 || e.KeyChar == '.' || e.KeyChar == '+' || e.KeyChar == '-' || e.KeyChar=='E' || e.KeyChar=='e')
             {
                  

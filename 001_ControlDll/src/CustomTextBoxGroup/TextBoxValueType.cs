@@ -1,14 +1,15 @@
 namespace ControlDll.CustomTextBoxGroup
 {
     /// <summary>
-    /// 控件数据值类型。The code tells apart only three kinds (Range, Double, Int); the other names
-    /// are further names of the double kind, or of the integer kind for the integer names.
+    /// 控件数据值类型。The code tells apart four kinds (Range, Double, Int, 字符串 for text); the
+    /// other names are further names of the double kind, or of the integer kind for the integer names.
     /// </summary>
     public enum TextBoxValueType
     {
         Range,
         Double,
         Int,
+        字符串,
 
         DOUBLE = Double,
         Decimal = Double,
@@ -30,7 +31,6 @@ namespace ControlDll.CustomTextBoxGroup
         大于零的浮点数 = Double,
         正浮点数 = Double,
         非负整数 = Double,
-        字符串 = Double,
 
         Integer = Int,
         IntPositiveValue = Int
