@@ -91,7 +91,7 @@ namespace GALNONIA.Tests
             Assert.Equal(7 + 1, grid.Rows.Count);   // and the new-row line
             Assert.Equal("Co-60", grid.Rows[6].Cells[0].Value);
 
-            ((InpPanel_DORAST1)_manager.InpPanelList[1]).inp_Describution.Value = "改过的备注";
+            ((InpPanel_DORAST1)_manager.InpPanelList[1]).inp_Describution.Value = "";
             grid.Rows[2].Cells[1].Value = "7.5E-02";
             TestEnv.Host(_manager.InpPanelList[3]);
             // a nuclide typed by hand into the new-row line, its cells left as Tab leaves them
@@ -114,7 +114,7 @@ namespace GALNONIA.Tests
             Assert.Equal(new[] { "是否用选择的输入文件替换工程中的输入文件？", "保存成功。" }, TestEnv.Messages);
             string saved = File.ReadAllText(ProjectFile("InputFile", "DORAST.DOR"));
             Assert.Equal(_project.Path + "\\设备源项\\InputFile\\DORAST.DOR", _project.CurCalcProgramInfo.CalcUnitInfos[0].InpFileFullNames.Single());
-            Assert.Contains("#input\r\n01152024\r\nDORAST示例\r\n改过的备注\r\n", saved);
+            Assert.Contains("#input\r\n01152024\r\nDORAST示例\r\n\r\n", saved);
             Assert.Contains("#type\r\ncondition 0\r\n", saved);
             Assert.Contains("LIB ENDF\r\n", saved);
             Assert.Contains("GMN 6\r\nEGN 8\r\n", saved);
@@ -124,6 +124,12 @@ namespace GALNONIA.Tests
             Assert.DoesNotContain("IsConfed", saved);
             Assert.Contains("#nuclide (Ci/L)\r\nKr-85m 1.00E-03\r\nKr-88 2.00E-03\r\nXe-133 7.50E-02\r\n", saved);
             Assert.EndsWith("Co-60 2.00E-05\r\nCs-137 3.00E-04\r\n#end\r\n", saved);
+
+            // the saved file read back: the empty 备注 stays empty
+            Import(ProjectFile("InputFile", "DORAST.DOR"));
+            Assert.Equal("DORAST示例", _manager.DorastInfo.Name);
+            Assert.Equal("", ((InpPanel_DORAST1)_manager.InpPanelList[1]).inp_Describution.Value);
+            Assert.Equal("Cs-137", grid.Rows[7].Cells[0].Value);
         }
 
         [Fact]

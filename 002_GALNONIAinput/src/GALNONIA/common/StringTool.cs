@@ -55,12 +55,6 @@ namespace GALNONIA.common
             string line = reader.ReadLine();
             while (line!=null)
             {
-                // Blank lines are dropped entirely, not kept as empty lines.
-                if (string.IsNullOrWhiteSpace(line.Trim()))
-                {
-                    line = reader.ReadLine();
-                    continue;
-                }
                 if (line.Contains("*"))
                 {
                     // Cuts the line before the "*" comment marker and also drops the one character
