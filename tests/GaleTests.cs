@@ -123,10 +123,10 @@ namespace GALNONIA.Tests
             Assert.Equal(4, tables.Count);
             string gas = Output("GALEGAS.OUT"), liq = Output("GALELIQ.OUT");
 
-            // iodine: nuclide, then the six releases without the two coolant figures; then H-3 and C-14
+            // iodine: nuclide, then the six releases and the total without the two coolant figures; then H-3 and C-14
             DataTable iodine = tables["碘的各种核素的放射性年排放量"];
             string[] i131 = ReportRow(gas, "I-131");
-            Assert.Equal(new[] { "I-131" }.Concat(i131.Skip(4).Take(6)), iodine.Rows[0].ItemArray.Select(o => o.ToString()));
+            Assert.Equal(new[] { "I-131" }.Concat(i131.Skip(4)), iodine.Rows[0].ItemArray.Select(o => o.ToString()));
             Assert.Equal(7, iodine.Rows.Count);
             Assert.Equal("3.00E+02", iodine.Rows[5][1]);
 

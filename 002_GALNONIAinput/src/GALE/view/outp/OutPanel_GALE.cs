@@ -152,7 +152,7 @@ namespace GALNONIA.input.GALE.view.outp
 
         private CustomDataGridView CreateDataTable_iodine(String fileStr)
         {
-            String columnTitle = "核素,燃料装卸厂房通风系统(Ci/a),反应堆厂房通风系统(Ci/a),核辅助厂房通风系统(Ci/a),汽轮机厂房排污系统(Ci/a),凝汽器通风除气(Ci/a),年排放总量(Ci/a)";
+            String columnTitle = "核素,燃料装卸厂房通风系统(Ci/a),反应堆厂房通风系统(Ci/a),核辅助厂房通风系统(Ci/a),汽轮机厂房排污系统(Ci/a),排污通风除气(Ci/a),凝汽器通风除气(Ci/a),年排放总量(Ci/a)";
             String tableName = "碘的各种核素的放射性年排放量";
 
             DataTable dataTable = new DataTable(tableName);
@@ -229,7 +229,7 @@ namespace GALNONIA.input.GALE.view.outp
 
             // The last two rows are the H-3 and C-14 or Ar-41 single-value rows, so they are left
             // out of the count passed here; with no matched block the count is -2.
-            CustomDataGridView dataGridView = new CustomDataGridView(dataTable, 2, 7, dataTable.Rows.Count - 2);
+            CustomDataGridView dataGridView = new CustomDataGridView(dataTable, 2, 8, dataTable.Rows.Count - 2);
             dataGridView.Name = tableName;
             return dataGridView;
         }
