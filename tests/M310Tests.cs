@@ -91,14 +91,12 @@ namespace GALNONIA.Tests
         public void ImportedFilesAreLoadedOntoThePagesAndSavedBackWithTheChangedValue()
         {
             CalcPanelManager_M310 manager = NewManager();
-            // Liquid files of three blowdown periods: TN(4), past the count, is 0.
-            Func<string, string> threePeriods = t => t.Replace("|SGBDN     |  4.00E+00", "|SGBDN     |  3.00E+00").Replace("||TN(4)     |  2.50E+03", "||TN(4)     |  0.00E+00");
-            Choose(manager, GasFiles.Select(Template).ToArray(), LiqFiles.Select(n => TestEnv.WriteTemp(".M31", threePeriods(File.ReadAllText(Template(n))))).ToArray());
+            Choose(manager, GasFiles.Select(Template).ToArray(), LiqFiles.Select(Template).ToArray());
             manager.Active(1);
 
             Assert.Equal("1.00E-02", GasPage1(manager).inp1.Value);
             var liq6 = (InpPanel_M310_liq_para6)((InpPanel_M310_1)manager.InpPanelList[6]).InpPanel_Liq;
-            Assert.Equal(new[] { 1000d, 2000d, 1500d }, liq6.inp41.Value.Split(',').Select(double.Parse));
+            Assert.Equal(new[] { 1000d, 2000d, 1500d, 2500d }, liq6.inp41.Value.Split(',').Select(double.Parse));
             Assert.False(liq6.inp41.HasError);
             DataTable fission = ((InpPanel_M310_3)manager.InpPanelList[8]).InpPanel_M310_nuclides3.DataTable1;
             Assert.Equal(20, fission.Rows.Count);
@@ -107,9 +105,13 @@ namespace GALNONIA.Tests
             GasPage1(manager).inp2.Value = "20";
             // The TN list is typed into page 6's table, one value a row, each key sent to the cell's editor.
             Form form = TestEnv.Host(manager.InpPanelList[6]);
+            // SGBDN typed as 3 and left: the table keeps the first three periods.
+            liq6.inp39.Value = "3";
+            typeof(Control).GetMethod("OnValidated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(liq6.inp39, new object[] { EventArgs.Empty });
+            Assert.Equal(new[] { 1000d, 2000d, 1500d }, liq6.inp41.Value.Split(',').Select(double.Parse));
             DataGridView tn = TestEnv.All<DataGridView>(liq6.inp41).Single();
             MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
-            string[] typed = { "3000", "1000", "500" };
+            string[] typed = { "3000", "1000" };
             for (int i = 0; i < typed.Length; i++)
             {
                 tn.CurrentCell = tn.Rows[i].Cells[1];
@@ -120,17 +122,18 @@ namespace GALNONIA.Tests
                 }
                 tn.EndEdit();
             }
-            Assert.Equal("3000,1000,500", liq6.inp41.Value);
+            Assert.Equal("3000,1000,1.50E+03", liq6.inp41.Value);
             manager.SaveInpFile();
             form.Close();
 
             Assert.Contains("保存成功。", TestEnv.Messages);
             string inputFolder = Path.Combine(manager.ProjectInfo.Path, "M310", "InputFile");
+            // Three blowdown periods: TN(4), past the count, is 0.
+            Func<string, string> threePeriods = t => t.Replace("|SGBDN     |  4.00E+00", "|SGBDN     |  3.00E+00").Replace("||TN(4)     |  2.50E+03", "||TN(4)     |  0.00E+00");
             foreach (string name in GasFiles.Concat(LiqFiles))
             {
                 string expected = threePeriods(File.ReadAllText(Template(name))).Replace("QCVC    |  1.36E+01", "QCVC    |  2.00E+01")
-                    .Replace("|  1.00E+03 ||TN(2)     |  2.00E+03", "|  3.00E+03 ||TN(2)     |  1.00E+03")
-                    .Replace("|  1.50E+03 ||TN(4)", "|  5.00E+02 ||TN(4)");
+                    .Replace("|  1.00E+03 ||TN(2)     |  2.00E+03", "|  3.00E+03 ||TN(2)     |  1.00E+03");
                 Assert.Equal(expected.Replace("\r\n", "\n"), File.ReadAllText(Path.Combine(inputFolder, name)).Replace("\r\n", "\n"));
             }
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 using GALNONIA.input.common.fun;
 using GALNONIA.input.M310.fun;
@@ -13,7 +14,20 @@ namespace GALNONIA.input.M310.view.inp.liq
             : base(calcPanelManager)
         {
             InitializeComponent();
+            inp39.Validated += new EventHandler(inp39_Validated);
+        }
 
+        /// <summary>
+        /// 输入时间段数 SGBDN 后，TN 表的行数随之改变，余下各行保留已输入的值
+        /// </summary>
+        private void inp39_Validated(object sender, EventArgs e)
+        {
+            if (inp39.HasError)
+                return;
+            string[] values = inp41.Value.Split(',');
+            inp41.InpNum = Convert.ToInt32(float.Parse(inp39.Value));
+            inp41.Value = string.Join(",", Enumerable.Range(0, inp41.InpNum).Select(i => i < values.Length ? values[i] : ""));
+            inp41.Validate();
         }
 
         public override void InitParas(string source)
