@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms.DataVisualization.Charting;
@@ -47,13 +48,13 @@ public class CustomChart_Line : CustomChart
                 }
             }
 
-            // Pads the axis by 1% of the value itself, e.g. max 200 gives 202 and min 50 gives
-            // 49.5. For negative values the pad points inward: max -200 gives -202, below the
-            // data.
-            this.ChartAreas[0].AxisY.Maximum = maxValue + maxValue / 100;
-            // A zero minimum gets no padding, and a negative one moves down, e.g. -50 gives -49.5,
-            // which lies above that point.
-            this.ChartAreas[0].AxisY.Minimum = minValue - minValue / 100;  
+            // Pads the axis outward by 1% of the value's size, e.g. max 200 gives 202 and min -50
+            // gives -50.5. An all-zero series leaves the axis to scale itself.
+            if (maxValue != 0 || minValue != 0)
+            {
+                this.ChartAreas[0].AxisY.Maximum = maxValue + Math.Abs(maxValue) / 100;
+                this.ChartAreas[0].AxisY.Minimum = minValue - Math.Abs(minValue) / 100;
+            }
 
             this.Legends[0].Docking = Docking.Bottom;
             this.Legends[0].Alignment = StringAlignment.Center;
@@ -93,8 +94,11 @@ public class CustomChart_Line : CustomChart
                 }
             }
 
-            this.ChartAreas[0].AxisY.Maximum = maxValue + maxValue / 100;
-            this.ChartAreas[0].AxisY.Minimum = minValue - minValue / 100;  
+            if (maxValue != 0 || minValue != 0)
+            {
+                this.ChartAreas[0].AxisY.Maximum = maxValue + Math.Abs(maxValue) / 100;
+                this.ChartAreas[0].AxisY.Minimum = minValue - Math.Abs(minValue) / 100;
+            }
 
             this.ChartAreas[0].AxisY.Title = axisYTitle;
             this.ChartAreas[0].AxisY.TitleFont = new Font("Times New Roman", 12, FontStyle.Bold);
