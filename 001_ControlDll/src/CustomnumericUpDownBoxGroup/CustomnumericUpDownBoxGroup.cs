@@ -111,7 +111,14 @@ namespace ControlDll.CustomnumericUpDownBoxGroup
         public decimal Maximum
         {
             get { return _maximum; }
-            set { _maximum = value; }
+            set
+            {
+                _maximum = value;
+                if (value > numericUpDown.Maximum)
+                {
+                    numericUpDown.Maximum = value;
+                }
+            }
         }
 
         /// <summary>
@@ -172,9 +179,9 @@ namespace ControlDll.CustomnumericUpDownBoxGroup
         public decimal Value
         {
             get { return numericUpDown.Value; }
-            // Maximum and Minimum here only feed the error check. The inner box keeps its own
-            // limits, and NumericUpDown throws ArgumentOutOfRangeException for a value outside
-            // them.
+            // Maximum and Minimum here feed the error check. The inner box keeps its own limits,
+            // widened only when Maximum rises above them, and NumericUpDown throws
+            // ArgumentOutOfRangeException for a value outside them.
             set { numericUpDown.Value = value; }
         }
 
