@@ -165,6 +165,8 @@ namespace GALNONIA.input.CNRADREL.fun
                 if (string.IsNullOrWhiteSpace(line))
                     continue;
                 string[] values = Regex.Split(line.Replace("|", " ").Trim(), "\\s+");
+                if (values.Length < 9)
+                    continue;
                 // Thirteen fields means the nuclide name was split by a space, so the first two
                 // fields are joined; any other count is taken as already joined.
                 if (values.Length == 13)
