@@ -2561,7 +2561,7 @@ namespace GALNONIA.input.CNRADREL.fun
                     }
                     // The series is created with empty arrays when no TOTAL line exists.
                     // dataPoints is null only when the section pattern fails.
-                    dataPoints = new SeriesInfo(@"单台机组处于现实工况下惰性气体每种排放途径的份额(%)", plotNames.ToArray<String>(), plotValues.ToArray<Double>());
+                    dataPoints = new SeriesInfo(@"单台机组处于现实工况下液态放射性流出物每种排放途径的份额(%)", plotNames.ToArray<String>(), plotValues.ToArray<Double>());
                 }
             }
         }
@@ -2605,7 +2605,7 @@ namespace GALNONIA.input.CNRADREL.fun
                             readLine = rmp.ReadLine();
                         }
                     }
-                    dataPoints = new SeriesInfo(@"单台机组处于现实工况下惰性气体每种排放途径的份额(%)", plotNames.ToArray<String>(), plotValues.ToArray<Double>());
+                    dataPoints = new SeriesInfo(@"单台机组处于保守工况下液态放射性流出物每种排放途径的份额(%)", plotNames.ToArray<String>(), plotValues.ToArray<Double>());
                 }
             }
         }
@@ -2650,7 +2650,7 @@ namespace GALNONIA.input.CNRADREL.fun
                             readLine = rmp.ReadLine();
                         }
                     }
-                    dataPoints = new SeriesInfo(@"单台机组处于现实工况下惰性气体每种排放途径的份额(%)", plotNames.ToArray<String>(), plotValues.ToArray<Double>());
+                    dataPoints = new SeriesInfo(@"两台机组的处于现实和保守工况下液态放射性流出物每种排放途径的份额(%)", plotNames.ToArray<String>(), plotValues.ToArray<Double>());
                 }
             }
         }
