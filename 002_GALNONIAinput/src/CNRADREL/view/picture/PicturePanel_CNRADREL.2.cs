@@ -2832,7 +2832,7 @@ namespace GALNONIA.input.CNRADREL.view.picture
             outa3.AllowUserToResizeRows = false;
             outa3.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             outa3.Location = new System.Drawing.Point(Convert.ToInt32(14.0/lengthReal_gas*length_gas),Convert.ToInt32(4.35/heightReal_gas*height_gas));
-            outa3.Size = new System.Drawing.Size(Convert.ToInt32(2.6/lengthReal_gas*length_gas),Convert.ToInt32(1.04/heightReal_gas*height_gas));
+            outa3.Size = new System.Drawing.Size(Convert.ToInt32(2.6/lengthReal_gas*length_gas),Convert.ToInt32((rowHeight*7.0+0.13)/heightReal_gas*height_gas));
             // Seven rows are filled with captions and units, with realistic and conservative
             // discharges for noble gases, iodine and airborne particles.
             outa3.RowCount = 7;
@@ -2841,6 +2841,8 @@ namespace GALNONIA.input.CNRADREL.view.picture
             outa3.Rows[2].Height =  Convert.ToInt32(rowHeight/heightReal_gas*height_gas);
             outa3.Rows[3].Height =  Convert.ToInt32(rowHeight/heightReal_gas*height_gas);
             outa3.Rows[4].Height =  Convert.ToInt32(rowHeight/heightReal_gas*height_gas);
+            outa3.Rows[5].Height =  Convert.ToInt32(rowHeight/heightReal_gas*height_gas);
+            outa3.Rows[6].Height =  Convert.ToInt32(rowHeight/heightReal_gas*height_gas);
             outa3.Columns[0].Width = Convert.ToInt32(1.4/lengthReal_gas*length_gas);
             outa3.Columns[1].Width =  Convert.ToInt32(0.7/lengthReal_gas*length_gas);
             outa3.Columns[2].Width =  Convert.ToInt32(0.5/lengthReal_gas*length_gas);
@@ -2901,13 +2903,15 @@ namespace GALNONIA.input.CNRADREL.view.picture
             outa4.AllowUserToResizeRows = false;
             outa4.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             outa4.Location = new System.Drawing.Point(Convert.ToInt32(14.0/lengthReal_gas*length_gas),Convert.ToInt32(5.9/heightReal_gas*height_gas));
-            outa4.Size = new System.Drawing.Size(Convert.ToInt32(2.6/lengthReal_gas*length_gas),Convert.ToInt32(1.04/heightReal_gas*height_gas));
+            outa4.Size = new System.Drawing.Size(Convert.ToInt32(2.6/lengthReal_gas*length_gas),Convert.ToInt32((rowHeight*7.0+0.13)/heightReal_gas*height_gas));
             outa4.RowCount = 7;
             outa4.Rows[0].Height =  Convert.ToInt32(rowHeight/heightReal_gas*height_gas);
             outa4.Rows[1].Height =  Convert.ToInt32(rowHeight/heightReal_gas*height_gas);
             outa4.Rows[2].Height =  Convert.ToInt32(rowHeight/heightReal_gas*height_gas);
             outa4.Rows[3].Height =  Convert.ToInt32(rowHeight/heightReal_gas*height_gas);
             outa4.Rows[4].Height =  Convert.ToInt32(rowHeight/heightReal_gas*height_gas);
+            outa4.Rows[5].Height =  Convert.ToInt32(rowHeight/heightReal_gas*height_gas);
+            outa4.Rows[6].Height =  Convert.ToInt32(rowHeight/heightReal_gas*height_gas);
             outa4.Columns[0].Width = Convert.ToInt32(1.4/lengthReal_gas*length_gas);
             outa4.Columns[1].Width =  Convert.ToInt32(0.7/lengthReal_gas*length_gas);
             outa4.Columns[2].Width =  Convert.ToInt32(0.5/lengthReal_gas*length_gas);
@@ -3031,13 +3035,15 @@ namespace GALNONIA.input.CNRADREL.view.picture
             outa6.AllowUserToResizeRows = false;
             outa6.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             outa6.Location = new System.Drawing.Point(Convert.ToInt32(14.0/lengthReal_gas*length_gas),Convert.ToInt32(10.65/heightReal_gas*height_gas));
-            outa6.Size = new System.Drawing.Size(Convert.ToInt32(2.6/lengthReal_gas*length_gas),Convert.ToInt32(1.04/heightReal_gas*height_gas));
+            outa6.Size = new System.Drawing.Size(Convert.ToInt32(2.6/lengthReal_gas*length_gas),Convert.ToInt32((rowHeight*7.0+0.13)/heightReal_gas*height_gas));
             outa6.RowCount = 7;
             outa6.Rows[0].Height =  Convert.ToInt32(rowHeight/heightReal_gas*height_gas);
             outa6.Rows[1].Height =  Convert.ToInt32(rowHeight/heightReal_gas*height_gas);
             outa6.Rows[2].Height =  Convert.ToInt32(rowHeight/heightReal_gas*height_gas);
             outa6.Rows[3].Height =  Convert.ToInt32(rowHeight/heightReal_gas*height_gas);
             outa6.Rows[4].Height =  Convert.ToInt32(rowHeight/heightReal_gas*height_gas);
+            outa6.Rows[5].Height =  Convert.ToInt32(rowHeight/heightReal_gas*height_gas);
+            outa6.Rows[6].Height =  Convert.ToInt32(rowHeight/heightReal_gas*height_gas);
             outa6.Columns[0].Width = Convert.ToInt32(1.4/lengthReal_gas*length_gas);
             outa6.Columns[1].Width =  Convert.ToInt32(0.7/lengthReal_gas*length_gas);
             outa6.Columns[2].Width =  Convert.ToInt32(0.5/lengthReal_gas*length_gas);
