@@ -37,8 +37,10 @@ namespace GALNONIA.input.DORAST.fun
             // and description. If the match fails, all three keep their previous values.
             pattern = @"\#input\r\n(?<date>.*)\r\n(?<name>.*)\r\n(?<desc>.*)\r\n";
             match = Regex.Match(source, pattern);
+            int bodyStart = 0;
             if (match.Success)
             {
+                bodyStart = match.Index + match.Length;
                 string date = match.Groups["date"].Value;
                 string name = match.Groups["name"].Value;
                 string desc = match.Groups["desc"].Value;
@@ -49,7 +51,7 @@ namespace GALNONIA.input.DORAST.fun
             }
             //匹配放射源设置，0使用核素组文件选择，1使用手动输入数据
             pattern = @"condition(?<condition>.*)\r\n";
-            match = Regex.Match(source, pattern);
+            match = new Regex(pattern).Match(source, bodyStart);
             if (match.Success)
             {
                 string condition = match.Groups["condition"].Value;
@@ -61,7 +63,7 @@ namespace GALNONIA.input.DORAST.fun
             }
             //匹配核数据库选择 0ENDF;1ENDF+JEFF;2ENDF+JEFF+IRDF
             pattern = @"LIB(?<LIB>.*)\r\n";
-            match = Regex.Match(source, pattern);
+            match = new Regex(pattern).Match(source, bodyStart);
             if (match.Success)
             {
                 string dataBase = match.Groups["LIB"].Value;
@@ -73,7 +75,7 @@ namespace GALNONIA.input.DORAST.fun
 
             //匹配中子核密度，选中手动输入时可用
             pattern = @"GMN(?<GMN>.*)\r\n";
-            match = Regex.Match(source, pattern);
+            match = new Regex(pattern).Match(source, bodyStart);
             if (match.Success)
             {
                 string gmn = match.Groups["GMN"].Value;
@@ -84,7 +86,7 @@ namespace GALNONIA.input.DORAST.fun
 
             //匹配单位光子能量，选中手动输入时可用
             pattern = @"EGN(?<EGN>.*)\r\n";
-            match = Regex.Match(source, pattern);
+            match = new Regex(pattern).Match(source, bodyStart);
             if (match.Success)
             {
                 string egn = match.Groups["EGN"].Value;
@@ -94,7 +96,7 @@ namespace GALNONIA.input.DORAST.fun
             }
             //匹配单位
             pattern = @"Unit(?<Unit>.*)\r\n";
-            match = Regex.Match(source, pattern);
+            match = new Regex(pattern).Match(source, bodyStart);
             if (match.Success)
             {
                 string unit = match.Groups["Unit"].Value;
@@ -259,7 +261,7 @@ namespace GALNONIA.input.DORAST.fun
                         string[] strs = Regex.Split(match.Groups["value"].Value.Trim(), @"\s+");
                         foreach (string str in strs)
                         {
-                            lists.Add(double.Parse(str));
+                            if (str.Length > 0) lists.Add(double.Parse(str));
                         }
 
                         device.GetType().InvokeMember(propertyInfo.Name, BindingFlags.SetProperty, null, device,
