@@ -164,8 +164,10 @@ namespace GALNONIA.input.DORAST.view.inp
 
         private void treeView_selectedPram_DoubleClick(object sender, EventArgs e)
         {
-            // A double-click on empty space leaves SelectedNode null, and nothing is removed.
+            // A double-click on empty space hits no node, and nothing is removed.
             if (tv_selectedDevice.SelectedNode == null)
+                return;
+            if (tv_selectedDevice.GetNodeAt(tv_selectedDevice.PointToClient(Control.MousePosition)) == null)
                 return;
             _selectedDevices.RemoveAt(tv_selectedDevice.SelectedNode.Index);
             tv_selectedDevice.SelectedNode.Remove();
