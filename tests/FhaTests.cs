@@ -94,8 +94,8 @@ namespace GALNONIA.Tests
             _manager.SaveInpFile();
 
             string[] saved = File.ReadAllLines(ProjectFile("InputFile", "FHA_actuality.fha"));
-            Assert.Equal(new[] { "nuclide Ae(100h) T1/2 f f1 f2 f3", "Cs137     1.0E+04   1.1E+04   0.2       1         1         1         ",
-                "Xe133     2         3         4         5         6         7         " }, saved.Skip(3));
+            Assert.Equal(new[] { "nuclide Ae(100h) T1/2 f f1 f2 f3", "Cs137      1.0E+04    1.1E+04    0.2        1          1          1         ",
+                "Xe133      2          3          4          5          6          7         " }, saved.Skip(3));
         }
 
         [Fact]

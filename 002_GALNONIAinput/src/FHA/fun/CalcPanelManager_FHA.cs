@@ -516,7 +516,7 @@ namespace GALNONIA.input.FHA.fun
                 if (strz.Length < 7)
                     continue;
                 //使用format函数对导入的输入文件进行格式化输出
-                sb.AppendLine(string.Format("{0,-10}{1,-10}{2,-10}{3,-10}{4,-10}{5,-10}{6,-10}", strz[0], strz[1], strz[2], strz[3], strz[4], strz[5], strz[6]));
+                sb.AppendLine(string.Format("{0,-10} {1,-10} {2,-10} {3,-10} {4,-10} {5,-10} {6,-10}", strz[0], strz[1], strz[2], strz[3], strz[4], strz[5], strz[6]));
             }
             return sb.ToString();
         }
