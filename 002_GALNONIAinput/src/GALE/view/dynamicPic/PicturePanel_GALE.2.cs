@@ -56,11 +56,11 @@ namespace GALNONIA.input.GALE.view.dynamicPic
                 else if (unitSelect_gas.SelectedIndex == 1)
                 {
                     grida6.Rows[1].Cells[1].Value = CalcDataHandle.HandleDecimal(73, 8, fileGasMap[1]) * 1;
-                    // This cell and grida1 hold formatted strings, while the other cells hold
+                    // This cell, grida4 and grida1 hold formatted strings, while the others hold
                     // decimals. For example, 100 * 0.4536 gives "45.36".
                     grida6.Rows[2].Cells[1].Value =
                         (CalcDataHandle.HandleDecimal(73, 8, fileGasMap[2]) * 0.4536m).ToString("0.00");
-                    grida4.Rows[1].Cells[1].Value = CalcDataHandle.HandleDecimal(73, 8, fileGasMap[3]) * 1;
+                    grida4.Rows[1].Cells[1].Value = (CalcDataHandle.HandleDecimal(73, 8, fileGasMap[3]) * 0.2271m).ToString("0.00");
                     // A stored 2 is shown as 907.2.
                     grida2.Rows[1].Cells[1].Value = CalcDataHandle.HandleDecimal(73, 8, fileGasMap[6]) * 453.6m;
                     grida1.Rows[1].Cells[1].Value =

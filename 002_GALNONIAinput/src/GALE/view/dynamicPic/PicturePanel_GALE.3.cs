@@ -56,7 +56,7 @@ namespace GALNONIA.input.GALE.view.dynamicPic
                     gridb27.Rows[3].Cells[1].Value = CalcDataHandle.HandleDecimal(47, 8, fileLiqMap[12]);
                     gridb26.Rows[1].Cells[1].Value = CalcDataHandle.HandleDecimal(28, 6, fileLiqMap[13]);
                     gridb27.Rows[4].Cells[1].Value = CalcDataHandle.HandleDecimal(48, 6, fileLiqMap[13]);
-                    gridb28.Rows[1].Cells[1].Value = CalcDataHandle.HandleDecimal(73, 6, fileLiqMap[13]);
+                    gridb28.Rows[1].Cells[1].Value = CalcDataHandle.HandleDecimal(72, 6, fileLiqMap[13]);
                     gridb5.Rows[1].Cells[1].Value = CalcDataHandle.HandleDecimal(42, 8, fileLiqMap[14]);
                     gridb13.Rows[1].Cells[1].Value = CalcDataHandle.HandleDecimal(42, 8, fileLiqMap[17]);
                     gridb13.Rows[2].Cells[1].Value = CalcDataHandle.HandleDecimal(57, 6, fileLiqMap[17]);
@@ -120,7 +120,7 @@ namespace GALNONIA.input.GALE.view.dynamicPic
                     gridb27.Rows[3].Cells[1].Value = CalcDataHandle.HandleDecimal(47, 8, fileLiqMap[12]) * 1;
                     gridb26.Rows[1].Cells[1].Value = CalcDataHandle.HandleDecimal(28, 6, fileLiqMap[13]) * 1;
                     gridb27.Rows[4].Cells[1].Value = CalcDataHandle.HandleDecimal(48, 6, fileLiqMap[13]) * 1;
-                    gridb28.Rows[1].Cells[1].Value = CalcDataHandle.HandleDecimal(73, 6, fileLiqMap[13]) * 1;
+                    gridb28.Rows[1].Cells[1].Value = CalcDataHandle.HandleDecimal(72, 6, fileLiqMap[13]) * 1;
                     gridb5.Rows[1].Cells[1].Value = CalcDataHandle.HandleDecimal(42, 8, fileLiqMap[14]) * 0.0001577M;
                     gridb13.Rows[1].Cells[1].Value = CalcDataHandle.HandleDecimal(42, 8, fileLiqMap[17]) * 0.0001577M;
                     gridb13.Rows[2].Cells[1].Value = CalcDataHandle.HandleDecimal(57, 6, fileLiqMap[17]) * 1;
@@ -297,7 +297,7 @@ namespace GALNONIA.input.GALE.view.dynamicPic
                     // The same kilo-pound to tonne factor as the liquid side, rounded to two
                     // places as text.
                     grida6.Rows[2].Cells[1].Value = (CalcDataHandle.HandleDecimal(73, 8, fileGasMap[2]) * 0.4536M).ToString("0.00");
-                    grida4.Rows[1].Cells[1].Value = CalcDataHandle.HandleDecimal(73, 8, fileGasMap[3]) * 1;
+                    grida4.Rows[1].Cells[1].Value = (CalcDataHandle.HandleDecimal(73, 8, fileGasMap[3]) * 0.2271M).ToString("0.00");
                     grida2.Rows[1].Cells[1].Value = (CalcDataHandle.HandleDecimal(73, 8, fileGasMap[6]) * 453.6M);
                     grida1.Rows[1].Cells[1].Value = (CalcDataHandle.HandleDecimal(73, 8, fileGasMap[7]) * 0.4536M).ToString("0.00");
                     grida3.Rows[1].Cells[1].Value = (CalcDataHandle.HandleDecimal(37,8,  fileGasMap[8]) * 0.4536M).ToString("0.00");

@@ -423,9 +423,7 @@ namespace GALNONIA.input.GALE.view.dynamicPic
                     line = fileGasMap[3];
                     line = line.Remove(72, 8);
                     d = double.Parse(grida4.Rows[1].Cells[1].Value.ToString());
-                    // Multiplying by 1 leaves the value unchanged in both unit choices. It keeps
-                    // this block shaped like the others.
-                    if (unitSelect_gas.SelectedIndex == 1) d *= 1;
+                    if (unitSelect_gas.SelectedIndex == 1) d *= 4.4033465433729635;
                     d1 = d.ToString("F2");
                     d2 = d1.Length;
                     if (d2 < 8)
