@@ -31,6 +31,18 @@ namespace GALNONIA.input.common.fun
         }
 
         /// <summary>
+        /// 单位切换时取回原单位下的数值：框中文字若已被用户改过，就按切换前的单位折回原单位；未改过则仍用原值，来回切换不累积舍入。
+        /// </summary>
+        public static double BaseValueOf(string shown, double data, double factor, bool wasConverted)
+        {
+            string expected = wasConverted ? (data * factor).ToString() : data.ToString();
+            double v;
+            if (shown == expected || !Double.TryParse(shown, out v))
+                return data;
+            return wasConverted ? v / factor : v;
+        }
+
+        /// <summary>
         /// 把一段文字分成行。
         /// </summary>
         public static List<string> LoadInpSource(string text)

@@ -9,9 +9,9 @@ namespace GALNONIA.input.GALE.view.inp
     public partial class InpPanel_GALE_para2 : InpPanel
     {
         /// <summary>
-        /// Values as read from the cards, in the file's own units; unit switches always convert
-        /// from these, never from the displayed text, so toggling back and forth cannot accumulate
-        /// rounding.
+        /// Values as read from the cards, in the file's own units; unit switches convert from
+        /// these, taking up the displayed text only when the user has edited it, so toggling back
+        /// and forth cannot accumulate rounding.
         /// </summary>
         private double data1;
         private double data2;
@@ -78,10 +78,12 @@ namespace GALNONIA.input.GALE.view.inp
         }
 
         /// <summary>
-        /// Rebuilds the text from data1 each time, so switching back restores the exact file value.
+        /// Rebuilds the text from data1 each time, first taking up any value the user typed, so
+        /// switching back restores the exact stored value.
         /// </summary>
         private void selectChangeU7(object sender, EventArgs e)
         {
+            this.data1 = CalcDataHandle.BaseValueOf(this.inp7.Value, this.data1, 453.6, this.u7.SelectedIndex != 1);
             if (this.u7.SelectedIndex == 1)
                 this.inp7.Value = (this.data1 * 453.6).ToString();
             else
@@ -90,6 +92,7 @@ namespace GALNONIA.input.GALE.view.inp
 
         private void selectChangeU8(object sender, EventArgs e)
         {
+            this.data2 = CalcDataHandle.BaseValueOf(this.inp8.Value, this.data2, 0.4536, this.u8.SelectedIndex != 1);
             if (this.u8.SelectedIndex == 1)
                 this.inp8.Value = (this.data2 * 0.4536).ToString();
             else
@@ -98,6 +101,7 @@ namespace GALNONIA.input.GALE.view.inp
 
         private void selectChangeU9a1(object sender, EventArgs e)
         {
+            this.data3 = CalcDataHandle.BaseValueOf(this.inp9a1.Value, this.data3, 0.4536, this.u9a1.SelectedIndex != 1);
             if (this.u9a1.SelectedIndex == 1)
                 this.inp9a1.Value = (this.data3 * 0.4536).ToString();
             else
