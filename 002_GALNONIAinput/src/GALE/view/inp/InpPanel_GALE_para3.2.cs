@@ -187,7 +187,7 @@ namespace GALNONIA.input.GALE.view.inp
             this.inp12.Maximum = 1E+25D;
             this.inp12.Minimum = 0D;
             this.inp12.Name = "inp12";
-            this.inp12.Precision = 1;
+            this.inp12.Precision = 4;
             this.inp12.Size = new System.Drawing.Size(643, 21);
             this.inp12.TabIndex = 9;
             this.inp12.TitleText = "调硼排水：";
