@@ -84,6 +84,7 @@ namespace GALNONIA.input.GALE.view.inp
         /// </summary>
         private void selectChangeU18a1(object sender, EventArgs e)
         {
+            data1 = CalcDataHandle.BaseValueOf(inp18a1.Value, data1, 0.0001577, u18a1.SelectedIndex != 1);
             if (u18a1.SelectedIndex == 1)
                 inp18a1.Value = (data1 * 0.0001577).ToString();
             else
