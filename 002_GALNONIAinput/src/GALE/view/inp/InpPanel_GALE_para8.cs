@@ -87,12 +87,13 @@ namespace GALNONIA.input.GALE.view.inp
         #endregion
         #region 其他方法
         /// <summary>
-        /// Flow as read from card 27, before any unit conversion; both unit choices are derived
-        /// from it so toggling never compounds the factor.
+        /// Flow in gallons per day, as read from card 27 or as last typed; both unit choices are
+        /// derived from it so toggling never compounds the factor.
         /// </summary>
         private double data1;//后备用的数据
         private void selectChangeU27(object sender, EventArgs e)
         {
+            data1 = CalcDataHandle.BaseValueOf(inp27.Value, data1, 0.0001577, u27.SelectedIndex != 1);
             // Index 1 is cubic metres per hour: 0.0001577 turns gallons per day into it, e.g. 1000
             // gal/d shows as 0.1577.
             if (u27.SelectedIndex == 1)
