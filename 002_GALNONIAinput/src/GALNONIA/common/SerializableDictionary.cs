@@ -45,11 +45,16 @@ namespace GALNONIA.common
         {
             // Step past the dictionary's own start element; the loop then reads entries until the
             // closing tag of that wrapper.
+            bool wasEmpty = reader.IsEmptyElement;
             reader.Read();
+            if (wasEmpty)
+            {
+                return;
+            }
             XmlSerializer KeySerializer = new XmlSerializer(typeof(TKey));
             XmlSerializer ValueSerializer = new XmlSerializer(typeof(TValue));
-            // An empty wrapper element written as a self-closing tag has no end element, so this
-            // loop and the final ReadEndElement would misread it.
+            // An empty wrapper element written as a self-closing tag has no end element, so it is
+            // handled above, before this loop and the final ReadEndElement.
             while (reader.NodeType != System.Xml.XmlNodeType.EndElement) 
             {
                 reader.ReadStartElement("SerializableDictionary");
