@@ -82,6 +82,13 @@ namespace GALNONIA.input.M310.view.inp
                 textBox_inp2_2.Text = null;
                 textBox_inp2_3.Text = null;
                 textBox_inp2_4.Text = null;
+                (_calcPanelManager as CalcPanelManager_M310).Text_Gas[0] = null;
+                (_calcPanelManager as CalcPanelManager_M310).Text_Gas[1] = null;
+                (_calcPanelManager as CalcPanelManager_M310).Text_Gas[2] = null;
+                (_calcPanelManager as CalcPanelManager_M310).Text_Liq[0] = null;
+                (_calcPanelManager as CalcPanelManager_M310).Text_Liq[1] = null;
+                (_calcPanelManager as CalcPanelManager_M310).Text_Liq[2] = null;
+                (_calcPanelManager as CalcPanelManager_M310).Text_Liq[3] = null;
             }
 
             else
