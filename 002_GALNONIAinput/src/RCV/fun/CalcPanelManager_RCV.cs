@@ -135,7 +135,7 @@ namespace GALNONIA.input.RCV.fun
             this._calcPramInfo.CalcUnitInfos[0].InpFileFullNames[0] = inpFilePath;
 
             // The file is written only when at least one of inp1 to inp4 is nonzero. If all four
-            // are 0, nothing is written, yet SaveInpFile still reports success.
+            // are 0, nothing is written and an exception is thrown, so no success is reported.
             if ((double)((InpPanel_RCV1)this._inpPanelList[1]).inp1.Value != 0 || (double)((InpPanel_RCV1)this._inpPanelList[1]).inp2.Value != 0
                 || (double)((InpPanel_RCV1)this._inpPanelList[1]).inp3.Value != 0 || (double)((InpPanel_RCV1)this._inpPanelList[1]).inp4.Value != 0)
             {
@@ -203,6 +203,10 @@ namespace GALNONIA.input.RCV.fun
                         sw.Write(sb.ToString());
                     }
                 }
+            }
+            else
+            {
+                throw new PlatException("前四个参数不能全为0，输入文件未保存。");
             }
         
         }
