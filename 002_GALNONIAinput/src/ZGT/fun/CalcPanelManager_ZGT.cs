@@ -433,9 +433,9 @@
                   // ..." yield the same tokens.
                   String[] valList = Regex.Split(l_txt.Replace("|", " ").Trim(), @"\s+");
                   // Lines with fewer than 8 tokens, such as blank lines, are dropped. Tokens after
-                  // the eighth are ignored. A header line in the source file has exactly 8 tokens,
-                  // so it is copied as a data row.
-                  if (valList.Length < 8)
+                  // the eighth are ignored. A header line in the source file, whose first token is
+                  // "nuclide", is dropped too, since the fixed header is already written.
+                  if (valList.Length < 8 || String.Equals(valList[0], "nuclide", StringComparison.OrdinalIgnoreCase))
                   {
                       continue;
                   }
