@@ -33,14 +33,15 @@ namespace GALNONIA.input.ZGT.fun
                 table.Columns.Add(new System.Data.DataColumn(strCols[i].Trim()));
             }
             // The first line read is the title and the second is the field-name line. Both are
-            // read before the loop, so the loop starts on the field-name line and never on the
-            // title.
+            // read before the loop, so the loop starts on the first data line and never on a
+            // header line.
             using (TextReader readder = new StringReader(source))
             {
                 //字符串以换行符分分割
                 string curLine;
                 curLine = readder.ReadLine();//读取标题
                 curLine = readder.ReadLine();//读取字段名
+                curLine = readder.ReadLine();//读取第一行数据
                 while (curLine != null)
                 {
                     // Blank or whitespace-only lines produce no row. Without this skip, they would
@@ -120,10 +121,11 @@ namespace GALNONIA.input.ZGT.fun
                 List<string> labels = new List<string>();
                 List<double> yvalues = new List<double>();
                 string curLine;
-                // These two reads skip the title and field-name lines, matching CreateTable. If a
+                // The first two reads skip the title and field-name lines, matching CreateTable. If a
                 // third header line is added here, it would reach double.Parse.
                 curLine = readder.ReadLine();//第1行
                 curLine = readder.ReadLine();//第2行
+                curLine = readder.ReadLine();//第3行
                 while (curLine != null)
                 {
                     if (string.IsNullOrEmpty(curLine.Trim()))
@@ -197,6 +199,7 @@ namespace GALNONIA.input.ZGT.fun
                 string curLine;
                 curLine = readder.ReadLine();//第1行
                 curLine = readder.ReadLine();//第2行
+                curLine = readder.ReadLine();//第3行
                 while (curLine != null)
                 {
                     if (string.IsNullOrEmpty(curLine.Trim()))
@@ -267,6 +270,7 @@ namespace GALNONIA.input.ZGT.fun
                 string curLine;
                 curLine = readder.ReadLine();//第1行
                 curLine = readder.ReadLine();//第2行
+                curLine = readder.ReadLine();//第3行
                 while (curLine != null)
                 {
                     if (string.IsNullOrEmpty(curLine.Trim()))
@@ -339,6 +343,7 @@ namespace GALNONIA.input.ZGT.fun
                 string curLine;
                 curLine = readder.ReadLine();//第1行
                 curLine = readder.ReadLine();//第2行
+                curLine = readder.ReadLine();//第3行
                 while (curLine != null)
                 {
                     if (string.IsNullOrEmpty(curLine.Trim()))
@@ -411,6 +416,7 @@ namespace GALNONIA.input.ZGT.fun
                 string curLine;
                 curLine = readder.ReadLine();//第1行
                 curLine = readder.ReadLine();//第2行
+                curLine = readder.ReadLine();//第3行
                 while (curLine != null)
                 {
                     if (string.IsNullOrEmpty(curLine.Trim()))
@@ -482,6 +488,7 @@ namespace GALNONIA.input.ZGT.fun
                 string curLine;
                 curLine = readder.ReadLine();//第1行
                 curLine = readder.ReadLine();//第2行
+                curLine = readder.ReadLine();//第3行
                 while (curLine != null)
                 {
                     if (string.IsNullOrEmpty(curLine.Trim()))
