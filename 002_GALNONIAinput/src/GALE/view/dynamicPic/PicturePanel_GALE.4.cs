@@ -104,11 +104,11 @@ namespace GALNONIA.input.GALE.view.dynamicPic
                     gridb27.Rows[1].Cells[1].Value = CalcDataHandle.HandleDecimal(21, 8, fileLiqMap[12]);
                     gridb27.Rows[2].Cells[1].Value = CalcDataHandle.HandleDecimal(34, 8, fileLiqMap[12]);
                     gridb27.Rows[3].Cells[1].Value = CalcDataHandle.HandleDecimal(47, 8, fileLiqMap[12]);
-                    // Line 13 supplies three 6-wide fields at offsets 28, 48 and 73, spread across
+                    // Line 13 supplies three 6-wide fields at offsets 28, 48 and 72, spread across
                     // two grids.
                     gridb26.Rows[1].Cells[1].Value = CalcDataHandle.HandleDecimal(28, 6, fileLiqMap[13]);
                     gridb27.Rows[4].Cells[1].Value = CalcDataHandle.HandleDecimal(48, 6, fileLiqMap[13]);
-                    gridb28.Rows[1].Cells[1].Value = CalcDataHandle.HandleDecimal(73, 6, fileLiqMap[13]);
+                    gridb28.Rows[1].Cells[1].Value = CalcDataHandle.HandleDecimal(72, 6, fileLiqMap[13]);
                     gridb5.Rows[1].Cells[1].Value = CalcDataHandle.HandleDecimal(42, 8, fileLiqMap[14]);
                     gridb13.Rows[1].Cells[1].Value = CalcDataHandle.HandleDecimal(42, 8, fileLiqMap[17]);
                     gridb13.Rows[2].Cells[1].Value = CalcDataHandle.HandleDecimal(57, 6, fileLiqMap[17]);
@@ -182,7 +182,7 @@ namespace GALNONIA.input.GALE.view.dynamicPic
                                                     * (decimal.One);
                     gridb27.Rows[4].Cells[1].Value = CalcDataHandle.HandleDecimal(48, 6, fileLiqMap[13])
                                                     * (decimal.One);
-                    gridb28.Rows[1].Cells[1].Value = CalcDataHandle.HandleDecimal(73, 6, fileLiqMap[13])
+                    gridb28.Rows[1].Cells[1].Value = CalcDataHandle.HandleDecimal(72, 6, fileLiqMap[13])
                                                     * (decimal.One);
                     gridb5.Rows[1].Cells[1].Value = (CalcDataHandle.HandleDecimal(42, 8, fileLiqMap[14])
                                                     * (0.0001577M));
