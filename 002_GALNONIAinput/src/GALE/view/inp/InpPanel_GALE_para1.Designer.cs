@@ -82,6 +82,7 @@ namespace GALNONIA.input.GALE.view.inp
 
         private void selectChangeU3(object sender, EventArgs e)
         {
+            data1 = CalcDataHandle.BaseValueOf(this.inp3.Value, data1, 0.4536, this.u3.SelectedIndex != 1);
             if (this.u3.SelectedIndex == 1)
                 this.inp3.Value = (data1 * 0.4536).ToString();
             else
@@ -90,6 +91,7 @@ namespace GALNONIA.input.GALE.view.inp
 
         private void selectChangeU4(object sender, EventArgs e)
         {
+            data2 = CalcDataHandle.BaseValueOf(this.inp4.Value, data2, 0.2271, this.u4.SelectedIndex != 1);
             if (this.u4.SelectedIndex == 1)
                 this.inp4.Value = (data2 * 0.2271).ToString();
             else
@@ -98,6 +100,7 @@ namespace GALNONIA.input.GALE.view.inp
 
         private void selectChangeU5(object sender, EventArgs e)
         {
+            data3 = CalcDataHandle.BaseValueOf(this.inp5.Value, data3, 0.2271, this.u5.SelectedIndex != 1);
             if (this.u5.SelectedIndex == 1)
                 this.inp5.Value = (data3 * 0.2271).ToString();
             else

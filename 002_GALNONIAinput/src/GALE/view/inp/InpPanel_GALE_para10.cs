@@ -117,8 +117,9 @@ namespace GALNONIA.input.GALE.view.inp
         /// <param name="e"></param>
         private void selectChangeU37(object sender, EventArgs e)
         {
-            // Index 1 is the metric entry; index 0 shows the card value unchanged. Values the user
-            // typed in the box are discarded on switch.
+            // Index 1 is the metric entry; index 0 shows the card value unchanged. A value the user
+            // typed in the box is taken up first.
+            data1 = CalcDataHandle.BaseValueOf(inp37.Value, data1, 28310.0, u37.SelectedIndex != 1);
             if (u37.SelectedIndex == 1)
                 inp37.Value = (data1 * 28310.0).ToString();
             else
@@ -132,6 +133,7 @@ namespace GALNONIA.input.GALE.view.inp
         /// <param name="e"></param>
         private void selectChangeU38a3(object sender, EventArgs e)
         {
+            data2 = CalcDataHandle.BaseValueOf(inp38a3.Value, data2, 1699.0, u38a3.SelectedIndex != 1);
             if (u38a3.SelectedIndex == 1)
                 inp38a3.Value = (data2 * 1699.0).ToString();
             else

@@ -10,8 +10,8 @@ namespace GALNONIA.input.GALE.view.inp
     public class InpPanel_GALE_para11 : InpPanel
     {
         /// <summary>
-        /// Purge flow exactly as read from card 40, in the card's own unit; selectChangeU40 always
-        /// converts from this value, never from the displayed text.
+        /// Purge flow as read from card 40 or as last typed, in the card's own unit; selectChangeU40
+        /// converts from this value.
         /// </summary>
         private double data;
         #region GALE软件输入参数
@@ -132,8 +132,9 @@ namespace GALNONIA.input.GALE.view.inp
         /// <param name="e"></param>
         private void selectChangeU40(object sender, EventArgs e)
         {
-            // Index 1 is metric; switching discards anything typed, since the display is rebuilt
-            // from data.
+            // Index 1 is metric; a value the user typed is taken up into data before the display
+            // is rebuilt from it.
+            data = CalcDataHandle.BaseValueOf(inp40a3.Value, data, 1.699, u40a3.SelectedIndex != 1);
             if (u40a3.SelectedIndex == 1)
                 inp40a3.Value = (data * 1.699).ToString();
             else

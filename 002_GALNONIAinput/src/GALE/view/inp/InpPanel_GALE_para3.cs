@@ -59,6 +59,7 @@ namespace GALNONIA.input.GALE.view.inp
 
         private void selectChangeU12(object sender, EventArgs e)
         {
+            this.data1 = CalcDataHandle.BaseValueOf(this.inp12.Value, this.data1, 0.0001577, this.u12.SelectedIndex != 1);
             if (this.u12.SelectedIndex == 1)
                 this.inp12.Value = (this.data1 * 0.0001577).ToString();
             else

@@ -84,10 +84,11 @@ namespace GALNONIA.input.GALE.view.inp
 
         /// <summary>
         /// Index 1 is m^3/h and index 0 is gal/d, following the order of the Items list. The value
-        /// is always rebuilt from data1, never from the field's current text.
+        /// is rebuilt from data1, after a value the user typed has been taken up into it.
         /// </summary>
         private void selectChangeU15a1(object sender, EventArgs e)
         {
+            data1 = CalcDataHandle.BaseValueOf(inp15a1.Value, data1, 0.0001577, u15a1.SelectedIndex != 1);
             if (u15a1.SelectedIndex == 1)
                 inp15a1.Value = (data1*0.0001577).ToString();
             else

@@ -101,6 +101,7 @@ namespace GALNONIA.input.GALE.view.inp
             // This handler also runs when InitParas sets SelectedIndex, which happens before data1
             // is parsed, so at that point it uses the previous data1 until the explicit conversion
             // below runs.
+            data1 = CalcDataHandle.BaseValueOf(inp21a1.Value, data1, 0.0001577, u21.SelectedIndex != 1);
             if (u21.SelectedIndex == 1)
                 inp21a1.Value = (data1 * 0.0001577).ToString();
             else
