@@ -50,6 +50,7 @@ namespace GALNONIA.input.CNRADREL.view.inp
             if (radioButton_fileInp.Checked)
             {
                 textBox_inp.Text = null;
+                ((CalcPanelManager_CNRADREL)_calcPanelManager).InpFileText = null;
             }
             else
             {

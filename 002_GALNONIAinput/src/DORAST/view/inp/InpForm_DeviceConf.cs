@@ -175,6 +175,7 @@ namespace GALNONIA.input.DORAST.view.inp
             if (radioButton_fileInp.Checked)
             {
                 textBox_inp.Text = null;
+                ((fun.CalcPanelManager_DORAST)_calcPanelManager).InpFileText = null;
             }
             else
             {

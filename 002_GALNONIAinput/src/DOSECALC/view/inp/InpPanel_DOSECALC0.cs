@@ -62,11 +62,14 @@ namespace GALNONIA.input.DOSECALC.view.inp
             _calcPanelManager.CalcProgramInfo.CalcUnitInfos[0].InpFileFullNames.Clear();
             if (radioButton_fileInp.Checked)
             {
-                // Switching to file import clears the boxes but leaves the manager's paths as they
-                // were until the user browses again.
+                // Switching to file import clears the boxes and the manager's paths, so the user
+                // browses again.
                 tb_jlf.Text = null;
                 tb_pavanout.Text = null;
                 tb_inp.Text = null;
+                ((CalcPanelManager_DOSECALC)_calcPanelManager).jlfFileText = null;
+                ((CalcPanelManager_DOSECALC)_calcPanelManager).pavanoutFileText = null;
+                ((CalcPanelManager_DOSECALC)_calcPanelManager).SourceFileText = null;
             }
             else//手动输入
             {

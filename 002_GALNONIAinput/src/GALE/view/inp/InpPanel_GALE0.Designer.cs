@@ -67,6 +67,7 @@ namespace GALNONIA.input.GALE.view.inp
             if (radioButton_fileInp.Checked)
             {
                 textBox_inp1.Text = null;
+                ((CalcPanelManager_GALE)_calcPanelManager).InpFileText = null;
             }
             else
             {

@@ -58,6 +58,7 @@ namespace GALNONIA.input.RCV.view.inp
                 string inpPath = _calcPanelManager.ProjectInfo.Path + @"\" + _calcPanelManager.CalcProgramInfo.DisplayName + @"\InputFile\" + _calcPanelManager.CalcProgramInfo.CalcUnitInfos[0].InpFileDefNames[0].FileName;
 
                 textBox_inp.Text = null;
+                ((CalcPanelManager_RCV)_calcPanelManager).InpFileText = null;
             }
             else
             {

@@ -58,6 +58,8 @@ namespace GALNONIA.input.ZGT.view.inp
             {
                 textBox_standinp.Text = null;
                 textBox_actualinp.Text = null;
+                ((CalcPanelManager_ZGT)_calcPanelManager).InpFileTextStand = null;
+                ((CalcPanelManager_ZGT)_calcPanelManager).InpFileTextActuality = null;
             }
                 //手动输入时带入默认输入路径
             else
