@@ -512,8 +512,9 @@ namespace GALNONIA.input.FHA.fun
             {
                 string[] strz = Regex.Split(item.Replace("|", " ").Trim(), "\\s+");
                 // Lines with fewer than seven fields are dropped, which also drops blank lines.
-                // Fields beyond the seventh are ignored.
-                if (strz.Length < 7)
+                // Fields beyond the seventh are ignored. A header line of the file's own is dropped
+                // too, since the fixed header is already written.
+                if (strz.Length < 7 || string.Equals(strz[0], "nuclide", System.StringComparison.OrdinalIgnoreCase))
                     continue;
                 //使用format函数对导入的输入文件进行格式化输出
                 sb.AppendLine(string.Format("{0,-10} {1,-10} {2,-10} {3,-10} {4,-10} {5,-10} {6,-10}", strz[0], strz[1], strz[2], strz[3], strz[4], strz[5], strz[6]));

@@ -242,7 +242,12 @@ namespace GALNONIA.input.RCV.fun
                 // Each line needs at least six fields, or strs[5] throws IndexOutOfRangeException.
                 // Fields after the sixth are dropped.
                 string[] strs = Regex.Split(new_line, "\\s+");
-                string line_0 = string.Format("{0,-10}{1,-10}{2,-10}{3,-10}{4,-10}{5,-10}", strs[0], strs[1], strs[2], strs[3], strs[4], strs[5]);
+                // A header line of the file's own is dropped, since the fixed header is already written.
+                if (String.Equals(strs[0], "nuclide", StringComparison.OrdinalIgnoreCase))
+                {
+                    continue;
+                }
+                string line_0 = string.Format("{0,-10} {1,-10} {2,-10} {3,-10} {4,-10} {5,-10}", strs[0], strs[1], strs[2], strs[3], strs[4], strs[5]);
                 sb.AppendLine(line_0);
             }
             return sb.ToString();

@@ -439,10 +439,10 @@
                   {
                       continue;
                   }
-                  // Each token is left-aligned in a 10-character column. For example, "Co-60"
-                  // becomes "Co-60" plus five spaces. A token longer than 10 characters is not
-                  // cut, so it pushes the later columns to the right.
-                  sbNuclide.AppendLine(string.Format("{0,-10}{1,-10}{2,-10}{3,-10}{4,-10}{5,-10}{6,-10}{7,-10}", valList[0], valList[1], valList[2], valList[3], valList[4], valList[5], valList[6], valList[7]));
+                  // Each token is left-aligned in a 10-character column and followed by a space. For
+                  // example, "Co-60" becomes "Co-60" plus six spaces. A token longer than 10
+                  // characters is not cut, so it pushes the later columns to the right.
+                  sbNuclide.AppendLine(string.Format("{0,-10} {1,-10} {2,-10} {3,-10} {4,-10} {5,-10} {6,-10} {7,-10}", valList[0], valList[1], valList[2], valList[3], valList[4], valList[5], valList[6], valList[7]));
               }
               return sbNuclide.ToString();
           }
