@@ -82,7 +82,8 @@ namespace GALNONIA.Tests
         [Fact]
         public void AnImportedFileIsLoadedIntoThePanelsAndSavedBackWithTheChanges()
         {
-            Import(TemplateCopy(t => t.Replace("TP 3000", "TP 3500").Replace("EGN 6", "EGN 8")));
+            // a comment right after a value, and a description naming a keyword of a later line
+            Import(TemplateCopy(t => t.Replace("TP 3000", "TP 3500*power").Replace("EGN 6", "EGN 8").Replace("设备源项计算示例", "GMN 组数示例")));
             Assert.Equal(6, _manager.DorastInfo.DeviceList.Count);
             Assert.Equal(6, InpPanel_DORAST2.devicelist.RowCount);
             Assert.Equal(3500, ((Device_FPA)_manager.DorastInfo.DeviceList[0]).TP);

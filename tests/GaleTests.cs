@@ -74,7 +74,13 @@ namespace GALNONIA.Tests
             _manager.Active(1);
             InpPanel_GALE_para1 page1 = Page<InpPanel_GALE_para1>(1);
             Assert.Equal("3000.00", page1.inp2.Value);
-            Page<InpPanel_GALE_para4>(4).inp15a1.Value = "800";
+            InpPanel_GALE_para4 page4 = Page<InpPanel_GALE_para4>(4);
+            page4.inp15a1.Value = "800";
+            // A typed flow goes with the unit switches and comes back unchanged.
+            page4.u15a1.SelectedIndex = 1;
+            Assert.Equal((800 * 0.0001577).ToString(), page4.inp15a1.Value);
+            page4.u15a1.SelectedIndex = 0;
+            Assert.Equal("800", page4.inp15a1.Value);
             Page<InpPanel_GALE_para10>(10).inp37.Value = "3.10";
 
             _manager.SaveInpFile();

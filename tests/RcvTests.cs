@@ -130,6 +130,10 @@ namespace GALNONIA.Tests
         {
             Choose("");
             Assert.Equal("请选择需要导入的输入文件。", Assert.Throws<PlatException>(() => _manager.Active(1)).Message);
+            // Back from manual entry, the project's own file is not taken for a chosen one.
+            ((RadioButton)_manager.InpPanelList[0].Controls.Find("radioButton_userInp", true).Single()).Checked = true;
+            ((RadioButton)_manager.InpPanelList[0].Controls.Find("radioButton_fileInp", true).Single()).Checked = true;
+            Assert.Equal("请选择需要导入的输入文件。", Assert.Throws<PlatException>(() => _manager.Active(1)).Message);
 
             Choose(TestEnv.WriteTemp(".rcv", "20,1.5,x,1,0.0152,2,10,0.5\r\nnuclide as T1/2 fp1 vf fi\r\nXe133 3.5E+03 1.26E+02 1 1 0"));
             Assert.Equal("输入文件第1行格式错误。", Assert.Throws<Exception>(() => _manager.Active(1)).Message);

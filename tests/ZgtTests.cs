@@ -54,7 +54,7 @@ namespace GALNONIA.Tests
             File.WriteAllText(ProjectFile("OutputFile", "ZGT_Stand.out"),
                 "title\r\n\r\nXe133 1.0E+00 2.0E+00 3.0E+00 4.0E+00 5.0E+00 1.5E+01\r\n");
             File.WriteAllText(ProjectFile("OutputFile", "ZGT_Actuality.out"),
-                "title\r\n\r\nKr 85m 6.0E+00 7.0E+00 8.0E+00 9.0E+00 1.0E+01 4.0E+01\r\nI131 0.0E+00 1.0E+00 0.0E+00 0.0E+00 0.0E+00 1.0E+00\r\n");
+                "title\r\nnuclide decay-tank rcv-gas deaerator intermediate-tank pre-isolation total\r\nKr 85m 6.0E+00 7.0E+00 8.0E+00 9.0E+00 1.0E+01 4.0E+01\r\nI131 0.0E+00 1.0E+00 0.0E+00 0.0E+00 0.0E+00 1.0E+00\r\n");
             File.WriteAllText(ProjectFile("OutputFile", "ZGT_Stand.sta"), "OK");
             File.WriteAllText(ProjectFile("OutputFile", "ZGT_Actuality.sta"), "OK");
         }
