@@ -71,8 +71,8 @@ namespace GALNONIA.input.FHA.view.inp
             {
                 textBox_inp1.Text = null;
                 textBox_inp2.Text = null;
-                ((CalcPanelManager_FHA)_calcPanelManager).InpFileTextStand = textBox_inp1.Text;
-                ((CalcPanelManager_FHA)_calcPanelManager).InpFileTextActuality = textBox_inp2.Text;
+                ((CalcPanelManager_FHA)_calcPanelManager).InpFileTextStand = null;
+                ((CalcPanelManager_FHA)_calcPanelManager).InpFileTextActuality = null;
             }
             else
             {
