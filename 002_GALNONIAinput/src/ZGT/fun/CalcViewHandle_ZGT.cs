@@ -121,8 +121,8 @@ namespace GALNONIA.input.ZGT.fun
                 List<string> labels = new List<string>();
                 List<double> yvalues = new List<double>();
                 string curLine;
-                // The first two reads skip the title and field-name lines, matching CreateTable. If a
-                // third header line is added here, it would reach double.Parse.
+                // The first two reads skip the title and field-name lines and the third takes the
+                // first data line, matching CreateTable.
                 curLine = readder.ReadLine();//第1行
                 curLine = readder.ReadLine();//第2行
                 curLine = readder.ReadLine();//第3行
