@@ -57,10 +57,9 @@ namespace GALNONIA.common
             {
                 if (line.Contains("*"))
                 {
-                    // Cuts the line at the "*" comment marker;
-                    // "A B*x" keeps "A B". A line starting with "*" becomes empty
-                    // but is still appended.
-                    line = line.Substring(0, Math.Max(0, line.IndexOf("*", StringComparison.Ordinal)));
+                    // Cuts the line at the "*" comment marker: "A B*x" keeps "A B". A line starting
+                    // with "*" becomes empty but is still appended.
+                    line = line.Substring(0, line.IndexOf("*", StringComparison.Ordinal));
                 }
                 // CRLF on every platform: the readers of this text match "\r\n".
                 sb.Append(line.Trim()).Append("\r\n");
