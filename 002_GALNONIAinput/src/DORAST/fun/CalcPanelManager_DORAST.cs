@@ -98,8 +98,8 @@ namespace GALNONIA.input.DORAST.fun
             }
             CalcProgramInfo.CalcUnitInfos[0].InpFileFullNames.Add(this.InpFileText);
             var sourceText = CalcDataHandle.ReadFile(CalcProgramInfo.CalcUnitInfos[0].InpFileFullNames[0]);
-            //去除无效行和注释
-            StringTool.TrimNullLineAndAnnotation(ref sourceText);
+            //去除每行两端的空白和注释
+            StringTool.TrimLinesAndAnnotation(ref sourceText);
 
             //初始化界面信息
             if (string.IsNullOrEmpty(sourceText.Trim()))

@@ -48,7 +48,7 @@ namespace GALNONIA.common
             return result;
         }
 
-        public static void TrimNullLineAndAnnotation(ref string source)
+        public static void TrimLinesAndAnnotation(ref string source)
         {
             StringBuilder sb = new StringBuilder();
             TextReader reader = new StringReader(source);
