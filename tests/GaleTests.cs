@@ -114,6 +114,25 @@ namespace GALNONIA.Tests
         }
 
         [Fact]
+        public void ARunReportsAMissingOrTimedOutUnitAndALongOutputDoesNotStallIt()
+        {
+            ImportAndSave();
+            string programs = TestEnv.CopyPrograms("GALE");
+            File.Move(Path.Combine(programs, "GALELIQ.exe"), Path.Combine(programs, "GALELIQ.bak"));
+            Assert.StartsWith("计算程序运行失败：", TestEnv.Run(_manager));
+
+            // The liquid unit writes 200 KB to its standard output.
+            TestEnv.BuildProgram(Path.Combine(programs, "GALELIQ.exe"), "Console.Write(new string('x', 200000));");
+            Assert.Equal("计算程序执行完成。", TestEnv.Run(_manager));
+
+            // The gas unit outlasts its 5 s and is stopped, while the liquid unit finishes.
+            TestEnv.BuildProgram(Path.Combine(programs, "GALEGAS.exe"), "Thread.Sleep(20000);");
+            File.Delete(Path.Combine(programs, "GALELIQ.exe"));
+            File.Move(Path.Combine(programs, "GALELIQ.bak"), Path.Combine(programs, "GALELIQ.exe"));
+            Assert.Equal("计算程序运行超时。", TestEnv.Run(_manager));
+        }
+
+        [Fact]
         public void OutputTablesHoldTheNumbersOfTheReports()
         {
             ImportAndSave();

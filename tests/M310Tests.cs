@@ -53,7 +53,7 @@ namespace GALNONIA.Tests
         }
 
         /// <summary>Manual entry on the project's own files (copied from the templates), saved and run.</summary>
-        private static CalcPanelManager_M310 RunNewProject(bool liquid = true)
+        private static CalcPanelManager_M310 RunNewProject(bool liquid = true, Action<CalcPanelManager_M310> beforeRun = null)
         {
             CalcPanelManager_M310 manager = NewManager();
             var panel0 = (InpPanel_M310_0)manager.InpPanelList[0];
@@ -61,6 +61,7 @@ namespace GALNONIA.Tests
             panel0.checkBox_liq.Checked = liquid;
             manager.Active(1);
             manager.SaveInpFile();
+            if (beforeRun != null) beforeRun(manager);
             Assert.Equal("计算程序执行完成。", TestEnv.Run(manager));
             return manager;
         }
@@ -165,7 +166,8 @@ namespace GALNONIA.Tests
         [Fact]
         public void TheRunPutsEveryCaseAndTheCaseBSummaryIntoTheProject()
         {
-            CalcPanelManager_M310 manager = RunNewProject();
+            // A first run into a project that has no summary outputs yet.
+            CalcPanelManager_M310 manager = RunNewProject(beforeRun: m => { for (int i = 0; i < 4; i++) File.Delete(Output(m, 2, i)); });
 
             for (int i = 0; i < 3; i++) Assert.Contains("TABLE 7", File.ReadAllText(Output(manager, 0, i)));
             for (int i = 0; i < 4; i++) Assert.Contains("TABLE 5", File.ReadAllText(Output(manager, 1, i)));
@@ -184,6 +186,30 @@ namespace GALNONIA.Tests
             Assert.Equal("OK", File.ReadAllText(Output(manager, 2, 2)).Trim());
             Assert.Equal("", File.ReadAllText(Output(manager, 2, 3)));
             Assert.Equal("", File.ReadAllText(Output(manager, 1, 0)));
+        }
+
+        [Fact]
+        public void EachCaseWaitsForItsProgramToEndAndALongSummaryOutputIsRead()
+        {
+            CalcPanelManager_M310 manager = RunNewProject(liquid: false, beforeRun: m =>
+            {
+                string programs = TestEnv.CopyPrograms("M310");
+                // GAZOUT is written in two parts, a second apart; the summary writes 200 KB to its standard output.
+                TestEnv.BuildProgram(Path.Combine(programs, "MYGAS.exe"), "File.WriteAllText(\"GAZOUT\", \"PART 1\"); Thread.Sleep(1000); File.AppendAllText(\"GAZOUT\", \" PART 2\");");
+                TestEnv.BuildProgram(Path.Combine(programs, "dataSummary.exe"), "Console.Write(new string('x', 200000)); Console.Write(\"END\");");
+            });
+
+            for (int i = 0; i < 3; i++) Assert.Equal("PART 1 PART 2", File.ReadAllText(Output(manager, 0, i)));
+            Assert.EndsWith("END", manager.RunPanel.rtBox_runLog.Text);
+        }
+
+        [Fact]
+        public void AGasProgramThatEndsWithoutItsOutputDoesNotHoldUpTheRun()
+        {
+            CalcPanelManager_M310 manager = RunNewProject(liquid: false, beforeRun: m =>
+                TestEnv.BuildProgram(Path.Combine(TestEnv.CopyPrograms("M310"), "MYGAS.exe"), "Console.Write(\"no input\");"));
+
+            for (int i = 0; i < 3; i++) Assert.Equal("", File.ReadAllText(Output(manager, 0, i)));
         }
 
         [Fact]

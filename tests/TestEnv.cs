@@ -139,6 +139,32 @@ namespace GALNONIA.Tests
             return path;
         }
 
+        /// <summary>
+        /// A new program root holding a copy of the program folder's calcProgram\module, for a run
+        /// whose programs a test replaces; SystemConst.ROOTPATH is pointed at it.
+        /// </summary>
+        public static string CopyPrograms(string module)
+        {
+            string root = Path.Combine(Path.GetTempPath(), "galnonia-tests", Guid.NewGuid().ToString("N"));
+            string to = Path.Combine(root, "calcProgram", module);
+            Directory.CreateDirectory(to);
+            foreach (string file in Directory.GetFiles(Path.Combine(Root, "calcProgram", module)))
+            {
+                File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
+            }
+            SystemConst.ROOTPATH = root;
+            return to;
+        }
+
+        /// <summary>Builds a console program at path whose Main runs the given statements.</summary>
+        public static void BuildProgram(string path, string statements)
+        {
+            var parameters = new System.CodeDom.Compiler.CompilerParameters { GenerateExecutable = true, OutputAssembly = path };
+            var results = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(parameters,
+                "using System; using System.IO; using System.Threading; static class P { static void Main() { " + statements + " } }");
+            Assert.Empty(results.Errors);
+        }
+
         /// <summary>Every control of type T inside root, each before its own children.</summary>
         public static IEnumerable<T> All<T>(Control root) where T : Control
         {

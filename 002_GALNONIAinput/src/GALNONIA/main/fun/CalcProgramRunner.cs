@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Collections.Generic;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using GALNONIA.input.common.view;
 using GALNONIA.constant;
@@ -119,8 +120,15 @@ namespace GALNONIA.main.fun
                 }
             }
 
-            // DoWork sets "error" when a process is killed on timeout; any other result is the
-            // standard output of the last process checked.
+            // A failure in DoWork (a missing program, a failed copy) leaves no Result to read.
+            if (e.Error != null)
+            {
+                PlatOptLog.ShowError("计算程序运行失败：" + e.Error.Message);
+                return;
+            }
+
+            // DoWork sets "error" when a process is killed on timeout and keeps it; any other
+            // result is the standard output of the last process checked.
             if ("error".Equals((String)e.Result))
             {
                 PlatOptLog.ShowError("计算程序运行超时。");
@@ -162,20 +170,22 @@ namespace GALNONIA.main.fun
                 index++;
             }
 
-            // Each process gets up to 5000 ms in turn. Result is overwritten each time, so only
-            // the outcome of the last process in the list reaches the completed handler.
+            // Each process gets up to 5000 ms in turn, its standard output read while it runs so
+            // that a full pipe cannot stall it. A timeout's "error" is kept; otherwise the output
+            // of the last process in the list reaches the completed handler.
             foreach (Process exep in processList)
             {
+                Task<string> output = exep.StandardOutput.ReadToEndAsync();
                 //等待目标计算程序运行
                 if (!exep.WaitForExit(5000))
                 {
                     exep.Kill();
                     e.Result = "error";
                 }
-                else
+                else if (!"error".Equals(e.Result))
                 {
                     //把运行结果记录下来
-                    e.Result = exep.StandardOutput.ReadToEnd();
+                    e.Result = output.Result;
                 }
             }
         }
@@ -260,6 +270,8 @@ namespace GALNONIA.main.fun
            List<Process> processList = (List<Process>)e.Argument;
            // 已启动的计算程序（未选择的模型不启动）
            List<Process> startedList = new List<Process>();
+           // 各程序的标准输出，运行时读取，以免输出管道写满后程序停住；同一程序多次启动时保留最后一次的输出
+           Dictionary<Process, Task<string>> outputs = new Dictionary<Process, Task<string>>();
            int index = 0;
 
            string rootPath = SystemConst.ROOTPATH;
@@ -291,7 +303,7 @@ namespace GALNONIA.main.fun
                       for (int i = 0; i < 3; i++)
                       { 
                           // Stale GAZDAT and GAZOUT are removed before each case, because the wait
-                          // below treats the appearance of GAZOUT as completion.
+                          // below looks for a new GAZOUT.
                           if(File.Exists(GazIN_Valume[0]))
                               GazIN.Delete();
                           if(File.Exists(GazOUT_Valume[0]))
@@ -300,12 +312,13 @@ namespace GALNONIA.main.fun
                           FileTemp.Attributes = FileTemp.Attributes & ~FileAttributes.ReadOnly & ~FileAttributes.Hidden;
                           FileTemp.CopyTo(GazIN_Valume[0], true);
                           myEXE = processList[index];
-                          // The same Process object is restarted once per case, and nothing waits
-                          // for the previous run to exit.
+                          // The same Process object is restarted once per case, after the
+                          // previous run has exited.
                           myEXE.Start();
+                          outputs[myEXE] = myEXE.StandardOutput.ReadToEndAsync();
                           if (!startedList.Contains(myEXE)) startedList.Add(myEXE);
                           //重新加载mygas计算结果
-                          while (!File.Exists(GazOUT_Valume[0]))
+                          while (!File.Exists(GazOUT_Valume[0]) && !myEXE.HasExited)
                           {
                               if (File.Exists(GazOUT_Valume[0]))
                               {
@@ -314,6 +327,8 @@ namespace GALNONIA.main.fun
                               Application.DoEvents();
                               System.Threading.Thread.Sleep(200);        
                           }
+                          // GAZOUT may appear before MYGAS has finished writing it.
+                          myEXE.WaitForExit();
                           if (File.Exists(GazOUT_Valume[0]))
                           {
                               GazOut.Attributes = GazOut.Attributes & ~FileAttributes.ReadOnly & ~FileAttributes.Hidden;
@@ -342,9 +357,10 @@ namespace GALNONIA.main.fun
                           FileTemp.CopyTo(GazIN_Valume[1], true);
                           myEXE = processList[index];
                           myEXE.Start();
+                          outputs[myEXE] = myEXE.StandardOutput.ReadToEndAsync();
                           if (!startedList.Contains(myEXE)) startedList.Add(myEXE);
                           //重新加载myliq计算结果
-                          while (!File.Exists(GazOUT_Valume[1]))
+                          while (!File.Exists(GazOUT_Valume[1]) && !myEXE.HasExited)
                           {
                               if (File.Exists(GazOUT_Valume[1]))
                               {
@@ -353,6 +369,8 @@ namespace GALNONIA.main.fun
                               Application.DoEvents();
                               System.Threading.Thread.Sleep(200);
                           }
+                          // LIQOUT may appear before Myliq has finished writing it.
+                          myEXE.WaitForExit();
                           if (File.Exists(GazOUT_Valume[1]))
                           {
                               LiqOut.Attributes = LiqOut.Attributes & ~FileAttributes.ReadOnly & ~FileAttributes.Hidden;
@@ -374,6 +392,7 @@ namespace GALNONIA.main.fun
             myEXE = processList[index - 1];
             myEXE.Start();
             startedList.Add(myEXE);
+            outputs[myEXE] = myEXE.StandardOutput.ReadToEndAsync();
             myEXE.WaitForExit();
 
 
@@ -388,7 +407,7 @@ namespace GALNONIA.main.fun
                else
                {
                    //把运行结果记录下来
-                   e.Result = exep.StandardOutput.ReadToEnd();
+                   e.Result = outputs[exep].Result;
                }
            }
        }
@@ -443,9 +462,10 @@ namespace GALNONIA.main.fun
                 foreach (FileInfo file in AfterCopy)
                 {
                     FileInfo TempFileInfo = new FileInfo(_pramStartArgs._calProgramInfo.CalcUnitInfos[2].OutFileFullNames[index]);
-                    // Clearing attributes on a project output path that does not exist throws
-                    // FileNotFoundException here.
-                    TempFileInfo.Attributes = TempFileInfo.Attributes & ~FileAttributes.ReadOnly & ~FileAttributes.Hidden;
+                    // The project's copy is made writable before it is replaced; on a first run it
+                    // may not exist yet.
+                    if (TempFileInfo.Exists)
+                        TempFileInfo.Attributes = TempFileInfo.Attributes & ~FileAttributes.ReadOnly & ~FileAttributes.Hidden;
                     if (file.Exists)
                     {
                         file.Attributes = file.Attributes & ~FileAttributes.ReadOnly & ~FileAttributes.Hidden;
@@ -505,6 +525,11 @@ namespace GALNONIA.main.fun
 
            if (flag == 1)
            {
+               if (e.Error != null)
+               {
+                   PlatOptLog.ShowError("计算程序运行失败：" + e.Error.Message);
+                   return;
+               }
                if ("error".Equals((String)e.Result))
                {
                    PlatOptLog.ShowError("计算程序运行超时。");
