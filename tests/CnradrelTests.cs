@@ -205,7 +205,7 @@ namespace GALNONIA.Tests
         }
 
         [Fact]
-        public void DiagramsShowInputsAndResultsAndSaveGasEditsIntoTheInputFile()
+        public void DiagramsShowInputsAndResultsAndSaveEditsIntoTheInputFile()
         {
             CalcPanelManager_CNRADREL manager = ImportSaveRun();
             PicturePanel_CNRADREL panel = (PicturePanel_CNRADREL)manager.PicturePanel;
@@ -237,6 +237,19 @@ namespace GALNONIA.Tests
             Assert.Contains("\n FS = 6100.00 t/h", saved);
             Assert.Contains("\r\nXE-133   1   5.50E-03 | 6.50E+01", saved);
             Assert.Contains("\r\n------------总体参数-----------------\r\n", saved);
+
+            // Liquid: QLTA is saved into its own line, and each row of a grid is saved or, emptied, left as it was on its own.
+            Grid(panel, "gridb12").Rows[1].Cells[1].Value = "3500";
+            Grid(panel, "gridb17").Rows[2].Cells[1].Value = null;
+            Grid(panel, "gridb18").Rows[1].Cells[1].Value = null;
+            Grid(panel, "gridb18").Rows[2].Cells[1].Value = "7";
+            panel.BtLiq_Click(null, EventArgs.Empty);
+
+            saved = File.ReadAllText(ProjectFile("InputFile", "INPUT.TXT"), Gb2312);
+            Assert.Contains("\r\nQLTA= 3500.0  t/cy", saved);
+            Assert.Contains("\r\nDFTI= 100.0   -", saved);
+            Assert.Contains("\r\nDFBI= 100.0   -     DFBC= 10.0    -", saved);
+            Assert.Contains("\r\nDFCI= 100.0   -     DFCC= 7.0     -", saved);
         }
 
         [Fact]

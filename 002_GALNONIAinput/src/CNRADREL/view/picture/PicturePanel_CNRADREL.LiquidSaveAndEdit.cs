@@ -580,7 +580,7 @@ namespace GALNONIA.input.CNRADREL.view.picture
 
                     if (this.gridb12.Rows[1].Cells[1].Value != null)
                     {
-                        str = this.fileMap[25];
+                        str = this.fileMap[23];
                         str = str.Remove(6, 8);
                         a = double.Parse(this.gridb12.Rows[1].Cells[1].Value.ToString());
                         str_change = a.ToString("F1");
@@ -592,7 +592,7 @@ namespace GALNONIA.input.CNRADREL.view.picture
                             }
 
                         str = str.Insert(6, str_change);
-                        this.fileMap[25] = str;
+                        this.fileMap[23] = str;
                     }
                     else
                     {
@@ -914,10 +914,7 @@ namespace GALNONIA.input.CNRADREL.view.picture
                         num = 0;
                     }
 
-                    // The test reads row 1 of gridb17 while the value is parsed from row 2. An
-                    // empty row 2 with a filled row 1 reaches double.Parse with a null Value and
-                    // fails there.
-                    if (this.gridb17.Rows[1].Cells[1].Value != null)
+                    if (this.gridb17.Rows[2].Cells[1].Value != null)
                     {
                         str = this.fileMap[19];
                         str = str.Remove(26, 8);
@@ -938,9 +935,7 @@ namespace GALNONIA.input.CNRADREL.view.picture
                         num = 0;
                     }
 
-                    // The check is on row 1, but the value written comes from row 3 into
-                    // fileMap[19] at offset 46.
-                    if (this.gridb17.Rows[1].Cells[1].Value != null)
+                    if (this.gridb17.Rows[3].Cells[1].Value != null)
                     {
                         str = this.fileMap[19];
                         str = str.Remove(46, 8);
@@ -961,10 +956,9 @@ namespace GALNONIA.input.CNRADREL.view.picture
                         num = 0;
                     }
 
-                    // The check is on row 1, but the value comes from row 4 and goes into
-                    // fileMap[20] at offset 26 with two decimals. Field 6 of that line is filled
-                    // from gridb16 earlier.
-                    if (this.gridb17.Rows[1].Cells[1].Value != null)
+                    // Row 4 goes into fileMap[20] at offset 26 with two decimals. Field 6 of that
+                    // line is filled from gridb16 earlier.
+                    if (this.gridb17.Rows[4].Cells[1].Value != null)
                     {
                         str = this.fileMap[20];
                         str = str.Remove(26, 8);
@@ -1006,9 +1000,7 @@ namespace GALNONIA.input.CNRADREL.view.picture
                         num = 0;
                     }
 
-                    // The check is on row 1, but the values for offsets 26 and 46 of fileMap[29]
-                    // come from rows 2 and 3.
-                    if (this.gridb18.Rows[1].Cells[1].Value != null)
+                    if (this.gridb18.Rows[2].Cells[1].Value != null)
                     {
                         str = this.fileMap[29];
                         str = str.Remove(26, 8);
@@ -1029,7 +1021,7 @@ namespace GALNONIA.input.CNRADREL.view.picture
                         num = 0;
                     }
 
-                    if (this.gridb18.Rows[1].Cells[1].Value != null)
+                    if (this.gridb18.Rows[3].Cells[1].Value != null)
                     {
                         str = this.fileMap[29];
                         str = str.Remove(46, 8);
@@ -1050,10 +1042,9 @@ namespace GALNONIA.input.CNRADREL.view.picture
                         num = 0;
                     }
 
-                    // Here the check is on row 1 while the value comes from row 4 and goes into
-                    // fileMap[30] at offset 26. Field 6 of fileMap[30] is set from gridb13 row 3
-                    // earlier.
-                    if (this.gridb18.Rows[1].Cells[1].Value != null)
+                    // Row 4 goes into fileMap[30] at offset 26. Field 6 of fileMap[30] is set from
+                    // gridb13 row 3 earlier.
+                    if (this.gridb18.Rows[4].Cells[1].Value != null)
                     {
                         str = this.fileMap[30];
                         str = str.Remove(26, 8);
@@ -1074,9 +1065,6 @@ namespace GALNONIA.input.CNRADREL.view.picture
                         num = 0;
                     }
 
-                    // This block writes the same field as gridb12 row 1, fileMap[25] at offset 6.
-                    // It runs later, so when both grids hold a value, this one is what ends up in
-                    // the file.
                     if (this.gridb19.Rows[1].Cells[1].Value != null)
                     {
                         str = this.fileMap[25];
@@ -1098,9 +1086,7 @@ namespace GALNONIA.input.CNRADREL.view.picture
                         num = 0;
                     }
 
-                    // The check is on row 1, but rows 2 to 4 of gridb19 supply the values for
-                    // fileMap[25] offsets 26 and 46, and for fileMap[26] offset 26.
-                    if (this.gridb19.Rows[1].Cells[1].Value != null)
+                    if (this.gridb19.Rows[2].Cells[1].Value != null)
                     {
                         str = this.fileMap[25];
                         str = str.Remove(26, 8);
@@ -1121,7 +1107,7 @@ namespace GALNONIA.input.CNRADREL.view.picture
                         num = 0;
                     }
 
-                    if (this.gridb19.Rows[1].Cells[1].Value != null)
+                    if (this.gridb19.Rows[3].Cells[1].Value != null)
                     {
                         str = this.fileMap[25];
                         str = str.Remove(46, 8);
@@ -1142,7 +1128,7 @@ namespace GALNONIA.input.CNRADREL.view.picture
                         num = 0;
                     }
 
-                    if (this.gridb19.Rows[1].Cells[1].Value != null)
+                    if (this.gridb19.Rows[4].Cells[1].Value != null)
                     {
                         str = this.fileMap[26];
                         str = str.Remove(26, 8);
