@@ -82,6 +82,8 @@ namespace GALNONIA.Tests
             page4.u15a1.SelectedIndex = 0;
             Assert.Equal("800", page4.inp15a1.Value);
             Page<InpPanel_GALE_para10>(10).inp37.Value = "3.10";
+            // the cation bed flow (card 5) in m3/h while the letdown flow (card 4) stays in gpm
+            page1.u5.SelectedIndex = 1;
 
             _manager.SaveInpFile();
 
@@ -96,6 +98,13 @@ namespace GALNONIA.Tests
             Assert.Equal(550m, CalcDataHandle.HandleDecimal(73, 8, gas[2]));
             Assert.Equal(3.10m, CalcDataHandle.HandleDecimal(73, 8, gas[36]));
             Assert.Equal("REFERENCE PWR", CalcDataHandle.HandleString(33, 28, gas[0]));
+            Assert.Equal(7.5m, CalcDataHandle.HandleDecimal(73, 8, gas[4]));
+
+            // declining to replace the project's inputs leaves them as they were
+            TestEnv.Answer = DialogResult.No;
+            _manager.SaveInpFile();
+            Assert.Equal(gas, File.ReadAllLines(Path.Combine(_dir, "InputFile", "GALEGAS.GAL")));
+            Assert.Equal(liq, File.ReadAllLines(Path.Combine(_dir, "InputFile", "GALELIQ.GAL")));
         }
 
         [Fact]
@@ -236,6 +245,12 @@ namespace GALNONIA.Tests
             List<string> liq = File.ReadAllLines(Path.Combine(_dir, "InputFile", "GALELIQ.GAL")).ToList();
             Assert.Equal(45, liq.Count);
             Assert.Equal(3100m, CalcDataHandle.HandleDecimal(73, 8, liq[3]));
+
+            // in metric units the letdown flow shows in m3/h and is saved back in gpm
+            ((ComboBox)_manager.PicturePanel.GetType().GetField("unitSelect_liq", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_manager.PicturePanel)).SelectedIndex = 1;
+            Assert.Equal((75 * 0.2271).ToString("0.00"), grid("gridb4").Rows[1].Cells[1].Value);
+            _manager.PicturePanel.GetType().GetMethod("BtLiq_Click").Invoke(_manager.PicturePanel, new object[] { null, EventArgs.Empty });
+            Assert.Equal(75.0, (double)CalcDataHandle.HandleDecimal(73, 8, File.ReadAllLines(liqFile)[5]), 1);
         }
 
         [Fact]

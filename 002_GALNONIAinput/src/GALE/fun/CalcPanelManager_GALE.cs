@@ -126,11 +126,11 @@ namespace GALNONIA.input.GALE.fun
             //液态流出物
             String inpFileFullName_liq = _projectInfo.Path + "\\" + _calcPramInfo.DisplayName + "\\" + "InputFile" + "\\" + _calcPramInfo.CalcUnitInfos[1].InpFileDefNames[0].FileName;
 
-            // CreateText truncates or creates each file and closes it at once. Both files
-            // therefore exist and are empty even when the user declines below, or when the
+            // AppendText creates a missing file and leaves an existing one as it is, so both files
+            // exist, and keep what they held when the user declines below, or when the
             // first-panel check in CreateInpFile_Gas or CreateInpFile_Liq skips writing.
-            File.CreateText(inpFileFullName_gas).Close();
-            File.CreateText(inpFileFullName_liq).Close();
+            File.AppendText(inpFileFullName_gas).Close();
+            File.AppendText(inpFileFullName_liq).Close();
 
             // The full-name lists must hold exactly one entry each before the create methods run,
             // because those methods assign to index 0 rather than add.
@@ -139,8 +139,7 @@ namespace GALNONIA.input.GALE.fun
             _calcPramInfo.CalcUnitInfos[0].InpFileFullNames.Add(inpFileFullName_gas);
             _calcPramInfo.CalcUnitInfos[1].InpFileFullNames.Add(inpFileFullName_liq);
             // Importing from a file asks for confirmation first. Answering No returns before any
-            // cards are written and without the success message, which leaves the two empty files
-            // from above.
+            // cards are written and without the success message.
             if (this.IsFileInp)
             {
                 //通过文件导入
@@ -288,9 +287,7 @@ namespace GALNONIA.input.GALE.fun
 
                 str.AppendLine(string.Format("{0,-16}{1,-56}{2,8}", "CARD  4 LETDWN", (object)"PRIMARY SYSTEM LETDOWN RATE (GPM)", Convert.ToDecimal(float.Parse(inpPanel_11.inp4.Value) * this.unitConst2).ToString("#0.00")));
 
-                // This card reuses unitConst2, the factor chosen by u4, not the u5 factor stored
-                // in unitConst3.
-                str.AppendLine(string.Format("{0,-16}{1,-56}{2,8}", "CARD  5 CBFLR", (object)"LETDOWN CATION DEMINERALIZER FLOW (BHM)", Convert.ToDecimal(float.Parse(inpPanel_11.inp5.Value) * this.unitConst2).ToString("#0.00")));
+                str.AppendLine(string.Format("{0,-16}{1,-56}{2,8}", "CARD  5 CBFLR", (object)"LETDOWN CATION DEMINERALIZER FLOW (BHM)", Convert.ToDecimal(float.Parse(inpPanel_11.inp5.Value) * this.unitConst3).ToString("#0.00")));
                 str.AppendLine(string.Format("{0,-16}{1,-56}{2,8}", "CARD  6 NOGEN", (object)"NUMBER OF STEAM GENERATORS", Convert.ToDecimal(float.Parse(inpPanel_11.inp6.Value)).ToString("#0.00")));
 
 

@@ -100,7 +100,7 @@ namespace GALNONIA.input.GALE.view.dynamicPic
                     // string "5.60". This cell therefore holds text, while the "* 1" cells hold
                     // decimals.
                     gridb6.Rows[2].Cells[1].Value = (CalcDataHandle.HandleDecimal(73, 8, fileLiqMap[2]) * 0.4536M).ToString("0.00");
-                    gridb4.Rows[1].Cells[1].Value = CalcDataHandle.HandleDecimal(73, 8, fileLiqMap[3]) * 1;
+                    gridb4.Rows[1].Cells[1].Value = (CalcDataHandle.HandleDecimal(73, 8, fileLiqMap[3]) * 0.2271M).ToString("0.00");
                     // 0.2271 turns gallons per minute into cubic metres per hour: 0.003785 m³ × 60
                     // ≈ 0.2271. For example, 100 gal/min gives "22.71".
                     gridb7.Rows[1].Cells[1].Value = (CalcDataHandle.HandleDecimal(73, 8, fileLiqMap[4]) * 0.2271M).ToString("0.00");

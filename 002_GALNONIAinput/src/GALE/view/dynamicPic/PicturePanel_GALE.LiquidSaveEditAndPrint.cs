@@ -119,7 +119,7 @@ public partial class PicturePanel_GALE:PicturePanel{
                     g2 = double.Parse(gridb4.Rows[1].Cells[1].Value.ToString());
                     if (unitSelect_liq.SelectedIndex == 1)
                     {
-                        g2 = g2 * 1;//kg/s
+                        g2 = g2 * 4.4033465433729635;
                     }
 
                     g3 = g2.ToString("F2");

@@ -153,8 +153,8 @@ namespace GALNONIA.input.GALE.view.dynamicPic
                     // some neighbours store a raw decimal. For example, 100 becomes "45.36".
                     gridb6.Rows[2].Cells[1].Value = (CalcDataHandle.HandleDecimal(73, 8, fileLiqMap[2])
                                                     * ((decimal)(0.4536))).ToString("0.00");
-                    gridb4.Rows[1].Cells[1].Value = CalcDataHandle.HandleDecimal(73, 8, fileLiqMap[3])
-                                                    * (decimal.One);
+                    gridb4.Rows[1].Cells[1].Value = (CalcDataHandle.HandleDecimal(73, 8, fileLiqMap[3])
+                                                    * ((decimal)(0.2271))).ToString("0.00");
                     gridb7.Rows[1].Cells[1].Value = (CalcDataHandle.HandleDecimal(73, 8, fileLiqMap[4])
                                                     * ((decimal)(0.2271))).ToString("0.00");
                     // For example, 2 becomes 907.2. This result is stored as an unrounded decimal.
