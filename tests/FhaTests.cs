@@ -63,6 +63,8 @@ namespace GALNONIA.Tests
                 new[] { nuclide.shape1, nuclide.clean1, nuclide.filter1, nuclide.shape2, nuclide.clean2, nuclide.filter2 }.Select(b => b.Value));
 
             paras.inp3.Value = 250;
+            // t1 raised past t2 and t3 takes them along: the time points stay in order
+            paras.inp_t1.Value = 20;
             table.Rows[0][1] = "3.0E+05";
             nuclide.clean2.Value = "0.5";
             _manager.Active(2);
@@ -74,7 +76,7 @@ namespace GALNONIA.Tests
             Assert.Equal(path.Replace('/', '\\'), _manager.CalcProgramInfo.CalcUnitInfos[0].InpFileFullNames[0].Replace('/', '\\'));
             List<string[]> lines = File.ReadAllLines(path).Select(l => l.Split(new[] { ' ' }, System.StringSplitOptions.RemoveEmptyEntries)).ToList();
             Assert.Equal(new[] { "1.5" }, lines[0]);
-            Assert.Equal(new[] { "1,3,9,33" }, lines[1]);
+            Assert.Equal(new[] { "20,20,20,33" }, lines[1]);
             Assert.Equal(new[] { "250,300,400" }, lines[2]);
             Assert.Equal(new[] { "Kr85", "3.0E+05", "4.0E+03", "0.5", "1", "1", "1" }, lines[4]);
             Assert.Equal(new[] { "I131e", "4.0E+06", "2.0E+02", "0.2", "0.6", "0.05", "0.1" }, lines[5]);

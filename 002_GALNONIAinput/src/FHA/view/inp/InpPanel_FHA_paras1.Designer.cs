@@ -236,6 +236,7 @@ namespace GALNONIA.input.FHA.view.inp
             this.inp_t3.Size = new System.Drawing.Size(62, 21);
             this.inp_t3.TabIndex = 3;
             this.inp_t3.ValueChanged += new System.EventHandler(this.inp_t3_valueChanged);
+            this.inp_t3.ValueChanged += new System.EventHandler(this.inp_t4_valueChanged);
             // 
             // inp_t2
             // 
@@ -244,6 +245,7 @@ namespace GALNONIA.input.FHA.view.inp
             this.inp_t2.Size = new System.Drawing.Size(62, 21);
             this.inp_t2.TabIndex = 2;
             this.inp_t2.ValueChanged += new System.EventHandler(this.inp_t2_valueChanged);
+            this.inp_t2.ValueChanged += new System.EventHandler(this.inp_t3_valueChanged);
             // 
             // inp_t1
             // 
@@ -251,6 +253,7 @@ namespace GALNONIA.input.FHA.view.inp
             this.inp_t1.Name = "inp_t1";
             this.inp_t1.Size = new System.Drawing.Size(62, 21);
             this.inp_t1.TabIndex = 1;
+            this.inp_t1.ValueChanged += new System.EventHandler(this.inp_t2_valueChanged);
             // 
             // inp5
             // 
