@@ -255,9 +255,11 @@ namespace GALNONIA.Tests
         {
             ImportSaveRun();
             _manager.ChartPanel.Active();
+            Control first = TestEnv.All<ControlDll.CustomChart.CustomMulChart2>(_manager.ChartPanel).Single();
             _manager.ChartPanel.Active();
 
             Control chart = TestEnv.All<ControlDll.CustomChart.CustomMulChart2>(_manager.ChartPanel).Single();
+            Assert.True(first.IsDisposed);
             Dictionary<string, Control> models = Tabs(chart);
             Chart groups = (Chart)Tabs(models["3 TankMode1A"])["各群的核素的放射性活度"];
             string[] sum = ReportRow(3, "# Beta-Activity of Nuclide Group", "Sum");
@@ -271,9 +273,11 @@ namespace GALNONIA.Tests
         {
             ImportSaveRun();
             _manager.PicturePanel.Active();
+            Control first = TestEnv.All<ControlDll.CustomPicture.CustomMulPicture>(_manager.PicturePanel).Single();
             _manager.PicturePanel.Active();
 
             Control pictures = TestEnv.All<ControlDll.CustomPicture.CustomMulPicture>(_manager.PicturePanel).Single();
+            Assert.True(first.IsDisposed);
             Dictionary<string, Control> devices = Tabs(pictures);
             Assert.Equal(new[] { "1 FPA", "2 APA", "3 TK1A", "4 GPFB", "5 TK1C", "6 RS2D" }, devices.Keys);
             DataGridView fpa = TestEnv.All<DataGridView>(devices["1 FPA"]).Single();

@@ -98,7 +98,8 @@ namespace GALNONIA.input.DORAST.view.chart
             //载入到界面上
             CustomMulChart2 customMulChart2 = new CustomMulChart2(_chartViews);
             customMulChart2.Dock = DockStyle.Fill;
-            this.tp_chart.Controls.Clear();
+            // The earlier view is disposed, which also takes it off the page.
+            while (this.tp_chart.Controls.Count > 0) this.tp_chart.Controls[0].Dispose();
             this.tp_chart.Controls.Add(customMulChart2);
         }
 

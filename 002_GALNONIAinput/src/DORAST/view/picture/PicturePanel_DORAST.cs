@@ -194,7 +194,8 @@ namespace GALNONIA.input.DORAST.view.picture
 
                 customP.Dock = System.Windows.Forms.DockStyle.Fill;
                 panel1.Dock = System.Windows.Forms.DockStyle.Fill;
-                panel1.Controls.Clear();
+                // The earlier view is disposed, which also takes it off the panel.
+                while (panel1.Controls.Count > 0) panel1.Controls[0].Dispose();
                 panel1.Controls.Add(customP);
             }
           
