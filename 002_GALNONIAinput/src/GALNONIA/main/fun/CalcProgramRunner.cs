@@ -170,9 +170,10 @@ namespace GALNONIA.main.fun
                 index++;
             }
 
-            // Each process gets up to 5000 ms in turn, its standard output read while it runs so
-            // that a full pipe cannot stall it. A timeout's "error" is kept; otherwise the output
-            // of the last process in the list reaches the completed handler.
+            // Each process gets up to 5000 ms in turn. Its standard output is read from the start
+            // of its turn, so a full pipe cannot stall it while it is waited on. A timeout's
+            // "error" is kept; otherwise the output of the last process in the list reaches the
+            // completed handler.
             foreach (Process exep in processList)
             {
                 Task<string> output = exep.StandardOutput.ReadToEndAsync();
